@@ -1,0 +1,76 @@
+using System.Windows.Controls;
+
+namespace App
+{
+    public sealed partial class SplashView : UserControl
+    {
+        public SplashView()
+        {
+            // Loads SplashView.xaml and assigns LoadProgressBar; that field, and the
+            // LoadingStoryboard in its resources, can't be reached before this call.
+            this.InitializeComponent();
+        }
+    }
+
+    public sealed partial class LoginView : UserControl
+    {
+        public LoginView()
+        {
+            // PasswordInput stays null until this call, so read it only afterwards.
+            this.InitializeComponent();
+        }
+    }
+
+    public sealed partial class DateEntryView : UserControl
+    {
+        public DateEntryView()
+        {
+            // DateSelector is assigned here and is null before this call.
+            this.InitializeComponent();
+        }
+
+        private void TextBox_TextChanged(object sender, TextChangedEventArgs e)
+        {
+        }
+    }
+
+    public sealed partial class AboutView : UserControl
+    {
+        public AboutView()
+        {
+            this.InitializeComponent();
+        }
+    }
+
+    public sealed partial class HelpView : UserControl
+    {
+        public HelpView()
+        {
+            this.InitializeComponent();
+        }
+    }
+
+    public sealed partial class SettingsView2 : UserControl
+    {
+        public SettingsView2()
+        {
+            this.InitializeComponent();
+        }
+    }
+
+    public sealed partial class ToolbarView : UserControl
+    {
+        public ToolbarView()
+        {
+            this.InitializeComponent();
+        }
+    }
+
+    public sealed partial class ReportView : UserControl
+    {
+        public ReportView()
+        {
+            this.InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,386 @@
+using System;
+
+namespace App
+{
+    public sealed partial class FilterCounter
+    {
+        public FilterCounter()
+        {
+        }
+
+        public static ResultBuilder Instance = new ResultBuilder();
+
+        public static int CountByName(System.Collections.Generic.List<ReviewModels.ReviewItem> reviews, int mode, string name, string description, System.Collections.Generic.List<ReviewModels.ReviewItem> fallbackReviews = null)
+        {
+            NameFilterContext context = new NameFilterContext();
+            context.Name = name;
+            context.Description = description;
+            try
+            {
+                int count = EmbeddedResourceReader.ReadInt32(6296);
+                if ((mode == EmbeddedResourceReader.ReadInt32(6300) ? 1 : 0) == EmbeddedResourceReader.ReadInt32(6304))
+                {
+                    count = System.Linq.Enumerable.Count(System.Linq.Enumerable.Select(System.Linq.Enumerable.Where(reviews, context.Matches), SelectorCache.NameSelector ?? (SelectorCache.NameSelector = SelectorCache.Instance.ReadName)));
+                }
+                else
+                {
+                    count = System.Linq.Enumerable.Count(System.Linq.Enumerable.Select(System.Linq.Enumerable.Where(fallbackReviews, context.MatchesFallback), SelectorCache.NameFallbackSelector ?? (SelectorCache.NameFallbackSelector = SelectorCache.Instance.ReadNameFallback)));
+                }
+
+                return count;
+            }
+            catch (System.Exception ex)
+            {
+                System.Windows.MessageBoxResult result = StaticHolder091.Invoke(SingletonHolder133.Call(ex));
+                return EmbeddedResourceReader.ReadInt32(6308);
+            }
+        }
+
+        public static int CountByCode(System.Collections.Generic.List<ReviewModels.ReviewItem> reviews, int mode, string code, string description, System.Collections.Generic.List<ReviewModels.ReviewItem> fallbackReviews = null)
+        {
+            CodeFilterContext context = new CodeFilterContext();
+            context.Code = code;
+            context.Description = description;
+            try
+            {
+                int count = EmbeddedResourceReader.ReadInt32(6312);
+                if ((mode == EmbeddedResourceReader.ReadInt32(6316) ? 1 : 0) == EmbeddedResourceReader.ReadInt32(6320))
+                {
+                    count = System.Linq.Enumerable.Count(System.Linq.Enumerable.Select(System.Linq.Enumerable.Where(reviews, context.Matches), SelectorCache.CodeSelector ?? (SelectorCache.CodeSelector = SelectorCache.Instance.ReadCode)));
+                }
+                else
+                {
+                    count = System.Linq.Enumerable.Count(System.Linq.Enumerable.Select(System.Linq.Enumerable.Where(fallbackReviews, context.MatchesFallback), SelectorCache.CodeFallbackSelector ?? (SelectorCache.CodeFallbackSelector = SelectorCache.Instance.ReadCodeFallback)));
+                }
+
+                return count;
+            }
+            catch (System.Exception ex)
+            {
+                System.Windows.MessageBoxResult result = StaticHolder091.Invoke(SingletonHolder133.Call(ex));
+                return EmbeddedResourceReader.ReadInt32(6324);
+            }
+        }
+
+        public static int CountByType(System.Collections.Generic.List<ReviewModels.ReviewItem> reviews, int mode, string type, string description, System.Collections.Generic.List<ReviewModels.ReviewItem> fallbackReviews = null)
+        {
+            TypeFilterContext context = new TypeFilterContext();
+            context.Type = type;
+            context.Description = description;
+            try
+            {
+                int count = EmbeddedResourceReader.ReadInt32(6328);
+                if ((mode == EmbeddedResourceReader.ReadInt32(6332) ? 1 : 0) == EmbeddedResourceReader.ReadInt32(6336))
+                {
+                    count = System.Linq.Enumerable.Count(System.Linq.Enumerable.Select(System.Linq.Enumerable.Where(reviews, context.Matches), SelectorCache.TypeSelector ?? (SelectorCache.TypeSelector = SelectorCache.Instance.ReadType)));
+                }
+
+                if (mode == EmbeddedResourceReader.ReadInt32(6340))
+                {
+                    count = System.Linq.Enumerable.Count(System.Linq.Enumerable.Select(System.Linq.Enumerable.Where(fallbackReviews, context.MatchesFallback), SelectorCache.TypeFallbackSelector ?? (SelectorCache.TypeFallbackSelector = SelectorCache.Instance.ReadTypeFallback)));
+                }
+
+                return count;
+            }
+            catch (System.Exception)
+            {
+                return EmbeddedResourceReader.ReadInt32(6344);
+            }
+        }
+
+        private sealed partial class NameFilterContext
+        {
+            public string Name;
+
+            public string Description;
+
+            public NameFilterContext()
+            {
+            }
+        }
+
+        [System.Serializable]
+        internal sealed class SelectorCache
+        {
+            public static System.Func<ReviewModels.ReviewItem, string> NameSelector;
+
+            public static System.Func<ReviewModels.ReviewItem, string> NameFallbackSelector;
+
+            public static System.Func<ReviewModels.ReviewItem, string> CodeSelector;
+
+            public static System.Func<ReviewModels.ReviewItem, string> CodeFallbackSelector;
+
+            public static System.Func<ReviewModels.ReviewItem, string> TypeSelector;
+
+            public static System.Func<ReviewModels.ReviewItem, string> TypeFallbackSelector;
+
+            public static readonly SelectorCache Instance = Holder112.Invoke();
+
+            public SelectorCache()
+            {
+            }
+
+            internal string ReadName(ReviewModels.ReviewItem item) => InstanceHolder120.Call(item);
+
+            internal string ReadNameFallback(ReviewModels.ReviewItem item) => InstanceHolder141.Call(item);
+
+            internal string ReadCode(ReviewModels.ReviewItem item) => InstanceHolder120.Call(item);
+
+            internal string ReadCodeFallback(ReviewModels.ReviewItem item) => InstanceHolder141.Call(item);
+
+            internal string ReadType(ReviewModels.ReviewItem item) => InstanceHolder120.Call(item);
+
+            internal string ReadTypeFallback(ReviewModels.ReviewItem item) => InstanceHolder141.Call(item);
+        }
+
+        private sealed partial class CodeFilterContext
+        {
+            public string Code;
+
+            public string Description;
+
+            public CodeFilterContext()
+            {
+            }
+        }
+
+        private sealed partial class TypeFilterContext
+        {
+            public string Type;
+
+            public string Description;
+
+            public TypeFilterContext()
+            {
+            }
+        }
+    }
+
+    public sealed class UserSettings : NotifyPropertyChangedBase
+    {
+        public string GuidValue;
+
+        private bool loginIdSaveFlag;
+
+        private bool autoStart;
+
+        private bool auto3DayAlarm;
+
+        private bool autoOrgnExpandAll;
+
+        private bool autoLogin;
+
+        private string readAlarmDate;
+
+        private string loginId;
+
+        private string loginPassword;
+
+        public UserSettings()
+        {
+            autoStart = EmbeddedResourceReader.ReadInt32(6348) != 0;
+            auto3DayAlarm = EmbeddedResourceReader.ReadInt32(6352) != 0;
+            autoLogin = EmbeddedResourceReader.ReadInt32(6356) != 0;
+            loginId = "";
+            loginPassword = "";
+        }
+
+        public string Guid
+        {
+            get
+            {
+                return GuidValue;
+            }
+            set
+            {
+                GuidValue = value;
+                bool saved = RegistryHelper.WriteUserValue(AppState.dataDirectory, ResourceStrings.ReadString(20974), Holder148.Invoke(this));
+            }
+        }
+
+        public bool LoginIDSaveFlag
+        {
+            get
+            {
+                return loginIdSaveFlag;
+            }
+            set
+            {
+                loginIdSaveFlag = value;
+                bool saved = RegistryHelper.WriteUserValue(AppState.dataDirectory, ResourceStrings.ReadString(458), StaticHolder039.Invoke(this));
+                RaisePropertyChanged(ResourceStrings.ReadString(458));
+            }
+        }
+
+        public bool AutoStart
+        {
+            get
+            {
+                return autoStart;
+            }
+            set
+            {
+                autoStart = value;
+                bool saved = RegistryHelper.WriteUserValue(AppState.dataDirectory, ResourceStrings.ReadString(20983), InstanceHolder67.Invoke(this));
+            }
+        }
+
+        public bool Auto3DayAlarm
+        {
+            get
+            {
+                return auto3DayAlarm;
+            }
+            set
+            {
+                auto3DayAlarm = value;
+                bool saved = RegistryHelper.WriteUserValue(AppState.dataDirectory, ResourceStrings.ReadString(508), InstanceHolder127.Invoke(this));
+            }
+        }
+
+        public bool AutoOrgnExpandAll
+        {
+            get
+            {
+                return autoOrgnExpandAll;
+            }
+            set
+            {
+                autoOrgnExpandAll = value;
+                bool saved = RegistryHelper.WriteUserValue(AppState.dataDirectory, ResourceStrings.ReadString(21002), CharlieHolder.Invoke(this));
+            }
+        }
+
+        public bool AutoLogin
+        {
+            get
+            {
+                return autoLogin;
+            }
+            set
+            {
+                autoLogin = value;
+                bool saved = RegistryHelper.WriteUserValue(AppState.dataDirectory, ResourceStrings.ReadString(489), InstanceHolder048.Invoke(this));
+            }
+        }
+
+        public string ReadAlarmDate
+        {
+            get
+            {
+                return readAlarmDate;
+            }
+            set
+            {
+                readAlarmDate = value;
+                bool saved = RegistryHelper.WriteUserValue(AppState.dataDirectory, ResourceStrings.ReadString(544), SingletonHolder125.Invoke(this));
+            }
+        }
+
+        public string FileReceivePath { get; set; }
+
+        public string LoginID
+        {
+            get
+            {
+                return loginId;
+            }
+            set
+            {
+                loginId = value;
+                bool saved = RegistryHelper.WriteUserValue(AppState.dataDirectory, ResourceStrings.ReadString(610), Holder098.Invoke(this));
+            }
+        }
+
+        public string LoginPassword
+        {
+            get
+            {
+                return loginPassword;
+            }
+            set
+            {
+                loginPassword = value;
+                bool saved = RegistryHelper.WriteUserValue(AppState.dataDirectory, ResourceStrings.ReadString(625), AppState.DecryptText(UniformSlot.Invoke(this)));
+            }
+        }
+    }
+
+    internal static class RegistryHelper
+    {
+        public static void RegisterFileHandler()
+        {
+            try
+            {
+                Microsoft.Win32.RegistryKey rootKey = StaticHolder101.Call(Microsoft.Win32.Registry.ClassesRoot, ResourceStrings.ReadString(21037));
+                SingletonHolder119.Call(rootKey, ResourceStrings.ReadString(21054), "");
+                Microsoft.Win32.RegistryKey secondKey = StaticHolder101.Call(Microsoft.Win32.Registry.ClassesRoot, ResourceStrings.ReadString(21079));
+                Microsoft.Win32.RegistryKey thirdKey = StaticHolder101.Call(Microsoft.Win32.Registry.ClassesRoot, ResourceStrings.ReadString(21108));
+                Microsoft.Win32.RegistryKey commandKey = StaticHolder101.Call(Microsoft.Win32.Registry.ClassesRoot, ResourceStrings.ReadString(21147));
+                string executablePath = Holder128.Call(IndiaAnchor.Invoke());
+                SingletonHolder119.Call(commandKey, "", StaticHolder140.Invoke(ResourceStrings.ReadString(9219), executablePath, ResourceStrings.ReadString(21202)));
+                Holder031.Call(Microsoft.Win32.Registry.ClassesRoot);
+            }
+            catch (System.Exception)
+            {
+            }
+        }
+
+        public static object ReadUserValue(string subKey, string valueName, object defaultValue)
+        {
+            object storedValue = Defaults2.NoValue;
+            try
+            {
+                storedValue = Holder129.Call(StaticHolder101.Call(Microsoft.Win32.Registry.CurrentUser, subKey), valueName);
+                if (storedValue == Defaults2.NoValue)
+                {
+                    SingletonHolder119.Call(StaticHolder101.Call(Microsoft.Win32.Registry.CurrentUser, subKey), valueName, defaultValue);
+                    storedValue = defaultValue;
+                }
+
+                Holder031.Call(Microsoft.Win32.Registry.CurrentUser);
+            }
+            catch (System.Exception ex)
+            {
+                System.Windows.MessageBoxResult result = StaticHolder091.Invoke(SingletonHolder133.Call(ex));
+                return defaultValue;
+            }
+
+            return storedValue;
+        }
+
+        public static bool WriteUserValue(string subKey, string valueName, object value)
+        {
+            bool result;
+            try
+            {
+                SingletonHolder119.Call(StaticHolder101.Call(Microsoft.Win32.Registry.CurrentUser, subKey), valueName, value);
+                Holder031.Call(Microsoft.Win32.Registry.CurrentUser);
+                result = EmbeddedResourceReader.ReadInt32(6360) != 0;
+            }
+            catch
+            {
+                result = EmbeddedResourceReader.ReadInt32(6364) != 0;
+            }
+
+            return result;
+        }
+
+        public static bool DeleteUserKey(string subKey, string valueName)
+        {
+            bool result;
+            try
+            {
+                InstanceHolder009.Call(Holder045.Call(Microsoft.Win32.Registry.CurrentUser, subKey, EmbeddedResourceReader.ReadInt32(6368) != 0), valueName);
+                Holder031.Call(Microsoft.Win32.Registry.CurrentUser);
+                result = EmbeddedResourceReader.ReadInt32(6372) != 0;
+            }
+            catch
+            {
+                result = EmbeddedResourceReader.ReadInt32(6376) != 0;
+            }
+
+            return result;
+        }
+    }
+}
