@@ -73,4 +73,28 @@ namespace App
             this.InitializeComponent();
         }
     }
+
+    public sealed partial class SearchView : UserControl
+    {
+        public SearchView()
+        {
+            this.InitializeComponent();
+        }
+    }
+
+    public sealed partial class AnalysisView : UserControl
+    {
+        public AnalysisView()
+        {
+            this.InitializeComponent();
+        }
+    }
+
+    public sealed partial class SignUpView : UserControl
+    {
+        public SignUpView()
+        {
+            this.InitializeComponent();
+        }
+    }
 }

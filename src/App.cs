@@ -97,6 +97,16 @@ namespace App
             public NameFilterContext()
             {
             }
+
+            internal bool Matches(ReviewModels.ReviewItem item)
+            {
+                return item.OptionName == Description && item.reviewDateMonth == Name;
+            }
+
+            internal bool MatchesFallback(ReviewModels.ReviewItem item)
+            {
+                return item.ProductName == Description && item.reviewDateMonth == Name;
+            }
         }
 
         [System.Serializable]
@@ -142,6 +152,16 @@ namespace App
             public CodeFilterContext()
             {
             }
+
+            internal bool Matches(ReviewModels.ReviewItem item)
+            {
+                return item.OptionName == Description && item.reviewDateYear == Code;
+            }
+
+            internal bool MatchesFallback(ReviewModels.ReviewItem item)
+            {
+                return item.ProductName == Description && item.reviewDateYear == Code;
+            }
         }
 
         private sealed partial class TypeFilterContext
@@ -152,6 +172,16 @@ namespace App
 
             public TypeFilterContext()
             {
+            }
+
+            internal bool Matches(ReviewModels.ReviewItem item)
+            {
+                return item.OptionName == Description && item.reviewDate == Type;
+            }
+
+            internal bool MatchesFallback(ReviewModels.ReviewItem item)
+            {
+                return item.ProductName == Description && item.reviewDate == Type;
             }
         }
     }
@@ -278,6 +308,30 @@ namespace App
         }
 
         public string FileReceivePath { get; set; }
+
+        public string SavePath
+        {
+            get
+            {
+                return FileReceivePath ?? (FileReceivePath = System.IO.Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.MyDocuments), "Reviews"));
+            }
+            set
+            {
+                FileReceivePath = value;
+            }
+        }
+
+        public bool CheckVersion { get; set; }
+
+        public bool IsNew { get; set; }
+
+        public string Temp { get; set; }
+
+        public string CreatedYear { get; set; }
+
+        public string UserId { get; set; }
+
+        public string UserPassword { get; set; }
 
         public string LoginID
         {

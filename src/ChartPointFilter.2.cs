@@ -73,7 +73,7 @@ namespace App
         {
             // Returns before any thread is created when this check passes, so
             // AppState.refreshThread then keeps whatever thread it already held.
-            if (AppState.cf90cd78f97233452441f8458e19356cc(EmbeddedResourceReader.ReadInt32(1316)))
+            if (AppState.IsBusy(EmbeddedResourceReader.ReadInt32(1316)))
                 return;
             // ScheduleReportWrite runs off the UI thread. Any WPF objects it touches must be
             // reached through the dispatcher.
@@ -92,7 +92,7 @@ namespace App
         public void StartAllExports()
         {
             // Same early exit as StartExport, driven by a different stored value.
-            if (AppState.cf90cd78f97233452441f8458e19356cc(EmbeddedResourceReader.ReadInt32(1328)))
+            if (AppState.IsBusy(EmbeddedResourceReader.ReadInt32(1328)))
                 return;
             Thread thread = new Thread(ScheduleCleanup);
             thread.IsBackground = EmbeddedResourceReader.ReadInt32(1332) != 0;
@@ -202,7 +202,7 @@ namespace App
         }
 
         /// <summary>
-        /// This setter raises its change through c337cd7b940a21b6ffaa4cc47e213fe02 rather than
+        /// This setter raises its change through RaisePropertyChanged rather than
         /// OnPropertyChanged. The three GridView properties do the same.
         /// </summary>
         public ObservableCollection<ReviewModels.CountOption> TempList
@@ -216,7 +216,7 @@ namespace App
                 products = value;
                 // The whole collection is swapped here. Code that only adds items to the existing
                 // TempList does not reach this setter.
-                c337cd7b940a21b6ffaa4cc47e213fe02(ResourceStrings.ReadString(7614));
+                RaisePropertyChanged(ResourceStrings.ReadString(7614));
             }
         }
 
@@ -554,7 +554,7 @@ namespace App
             set
             {
                 gridView3 = value;
-                c337cd7b940a21b6ffaa4cc47e213fe02(ResourceStrings.ReadString(8112));
+                RaisePropertyChanged(ResourceStrings.ReadString(8112));
             }
         }
 
@@ -567,7 +567,7 @@ namespace App
             set
             {
                 ExportGridView = value;
-                c337cd7b940a21b6ffaa4cc47e213fe02(ResourceStrings.ReadString(8129));
+                RaisePropertyChanged(ResourceStrings.ReadString(8129));
             }
         }
 
@@ -580,7 +580,7 @@ namespace App
             set
             {
                 SummaryGridView = value;
-                c337cd7b940a21b6ffaa4cc47e213fe02(ResourceStrings.ReadString(8148));
+                RaisePropertyChanged(ResourceStrings.ReadString(8148));
             }
         }
         /// <summary>
@@ -590,55 +590,55 @@ namespace App
         /// </summary>
         public void LoadData()
         {
-            InstanceHolder33.c16c14c365eac53fb23fa8e0bcaa21e25(this, StaticHolder073.c16c14c365eac53fb23fa8e0bcaa21e25());
+            InstanceHolder33.Invoke(this, StaticHolder073.Invoke());
             // Only keys that pass the storeMap check are passed on to URLS.
-            foreach (string key in InstanceHolder038.c16c14c365eac53fb23fa8e0bcaa21e25())
+            foreach (string key in InstanceHolder038.Invoke())
             {
-                if (Holder033.cd122de337871a853228edad85149d7e6(AppState.storeMap, key))
+                if (Holder033.Call(AppState.storeMap, key))
                 {
-                    Holder130.cd122de337871a853228edad85149d7e6(URLS, key);
+                    Holder130.Call(URLS, key);
                 }
             }
             // The bool result is turned into 1 or 0 so it can be compared with a stored integer.
-            if ((Holder033.cd122de337871a853228edad85149d7e6(AppState.storeMap, SingletonHolder059.c16c14c365eac53fb23fa8e0bcaa21e25(this)) ? 1 : 0) == EmbeddedResourceReader.ReadInt32(1344))
+            if ((Holder033.Call(AppState.storeMap, SingletonHolder059.Invoke(this)) ? 1 : 0) == EmbeddedResourceReader.ReadInt32(1344))
             {
                 ResetLayout(EmbeddedResourceReader.ReadInt32(1348));
                 // Clears filterKey and passes that same empty string on, so the field and the
                 // receiver agree after the reset.
-                SingletonHolder101.c16c14c365eac53fb23fa8e0bcaa21e25(this, filterKey = string.Empty);
+                SingletonHolder101.Invoke(this, filterKey = string.Empty);
             }
             // A new ResultBuilder and GridViewBuilder are created on every call. Any state held by
             // the earlier builders is dropped.
-            SelfHolder12.c16c14c365eac53fb23fa8e0bcaa21e25(this, new ResultBuilder());
-            Holder021.c16c14c365eac53fb23fa8e0bcaa21e25(this, new GridViewBuilder());
-            SingletonHolder056.c16c14c365eac53fb23fa8e0bcaa21e25(this, InstanceHolder067.cd122de337871a853228edad85149d7e6(InstanceHolder062.cd122de337871a853228edad85149d7e6(mainViewModel)));
-            if (Holder035.c16c14c365eac53fb23fa8e0bcaa21e25(this))
+            SelfHolder12.Invoke(this, new ResultBuilder());
+            Holder021.Invoke(this, new GridViewBuilder());
+            SingletonHolder056.Invoke(this, InstanceHolder067.Call(InstanceHolder062.Call(mainViewModel)));
+            if (Holder035.Invoke(this))
             {
-                Holder084.cd122de337871a853228edad85149d7e6(TempList);
+                Holder084.Call(TempList);
                 // Produces one CountOption per URL, in URLS order, including URLs that fail the
                 // storeMap check below.
                 foreach (string key1 in URLS)
                 {
                     var item = new ReviewModels.CountOption();
-                    OscarToken.cd122de337871a853228edad85149d7e6(item, EmbeddedResourceReader.ReadInt32(1352) != 0);
-                    Holder109.cd122de337871a853228edad85149d7e6(item, key1);
+                    OscarToken.Call(item, EmbeddedResourceReader.ReadInt32(1352) != 0);
+                    Holder109.Call(item, key1);
                     // A count is set only for keys that pass this check. Other items keep whatever
                     // value CountOption starts with.
-                    if (Holder033.cd122de337871a853228edad85149d7e6(AppState.storeMap, key1))
+                    if (Holder033.Call(AppState.storeMap, key1))
                     {
                         var tmp = item;
                         // The count is the number of elements stored under this key. For example,
                         // a key holding 12 entries passes 12 on.
-                        int count = Holder050.cd122de337871a853228edad85149d7e6(AppState.storeMap, key1).Count();
+                        int count = Holder050.Call(AppState.storeMap, key1).Count();
 
                         // count is passed by ref, so the callee may change the local value.
-                        InstanceHolder047.cd122de337871a853228edad85149d7e6(tmp, StaticHolder066.c16c14c365eac53fb23fa8e0bcaa21e25(ref count));
+                        InstanceHolder047.Call(tmp, StaticHolder066.Invoke(ref count));
                     }
-                    PapaHolder.cd122de337871a853228edad85149d7e6(TempList, item);
+                    PapaHolder.Call(TempList, item);
                 }
                 // Built after TempList is filled, so the checkbox grid reflects the items added in
                 // the loop above.
-                InstanceHolder97.c16c14c365eac53fb23fa8e0bcaa21e25(this, Holder037.c16c14c365eac53fb23fa8e0bcaa21e25(this).BuildCheckBoxGridView());
+                InstanceHolder97.Invoke(this, Holder037.Invoke(this).BuildCheckBoxGridView());
             }
         }
     }

@@ -10,28 +10,28 @@ namespace App {
         private void Layout( int direction ) {
             int value;
             if( direction == EmbeddedResourceReader.ReadInt32( 1564 ) ) {
-                if( ( ReadPart( HeightText , 1568 ) < EmbeddedResourceReader.ReadInt32( 1584 ) ? 1 : 0 ) == EmbeddedResourceReader.ReadInt32( 1588 ) ) {
+                if( ( ReadPart( Height , 1568 ) < EmbeddedResourceReader.ReadInt32( 1584 ) ? 1 : 0 ) == EmbeddedResourceReader.ReadInt32( 1588 ) ) {
                     return;
                 }
-                value = ReadPart( HeightText , 1592 ) + EmbeddedResourceReader.ReadInt32( 1608 );
-                HeightText = value.ToString();
-                value = ReadPart( MinimumText , 1612 ) + EmbeddedResourceReader.ReadInt32( 1628 );
-                MinimumText = value.ToString();
+                value = ReadPart( Height , 1592 ) + EmbeddedResourceReader.ReadInt32( 1608 );
+                Height = value.ToString();
+                value = ReadPart( Width , 1612 ) + EmbeddedResourceReader.ReadInt32( 1628 );
+                Width = value.ToString();
             }
             else {
-                if( ( ReadPart( HeightText , 1632 ) > EmbeddedResourceReader.ReadInt32( 1648 ) ? 1 : 0 ) == EmbeddedResourceReader.ReadInt32( 1652 ) ) {
+                if( ( ReadPart( Height , 1632 ) > EmbeddedResourceReader.ReadInt32( 1648 ) ? 1 : 0 ) == EmbeddedResourceReader.ReadInt32( 1652 ) ) {
                     return;
                 }
-                value = ReadPart( HeightText , 1656 ) - EmbeddedResourceReader.ReadInt32( 1672 );
-                HeightText = value.ToString();
-                value = ReadPart( MinimumText , 1676 ) - EmbeddedResourceReader.ReadInt32( 1692 );
-                MinimumText = value.ToString();
+                value = ReadPart( Height , 1656 ) - EmbeddedResourceReader.ReadInt32( 1672 );
+                Height = value.ToString();
+                value = ReadPart( Width , 1676 ) - EmbeddedResourceReader.ReadInt32( 1692 );
+                Width = value.ToString();
             }
 
             // Reached only after a step was applied. The fields are re-derived from the updated
             // texts, not adjusted separately.
-            height = ReadPart( HeightText , 1696 ) / ScaleSettings.Current.HeightUnit;
-            minimum = ReadPart( MinimumText , 1712 ) / ScaleSettings.Current.MinimumUnit;
+            height = ReadPart( Height , 1696 ) / InstanceHolder011.Invoke().ActualHeight;
+            minimum = ReadPart( Width , 1712 ) / InstanceHolder011.Invoke().ActualWidth;
         }
 
         /// <summary>
@@ -47,20 +47,20 @@ namespace App {
         }
 
         private void Rebuild() {
-            IsOptionsVisible = IsFilterEnabled;
-            IsOptionsHidden = ( IsFilterEnabled ? 1 : 0 ) == EmbeddedResourceReader.ReadInt32( 1728 );
+            IsProduct = IncludeErrors;
+            IsOption = ( IncludeErrors ? 1 : 0 ) == EmbeddedResourceReader.ReadInt32( 1728 );
 
-            if( IsFilterEnabled ) {
+            if( IncludeErrors ) {
                 // Cleared first so that rebuilding never duplicates options. When the filter is
                 // off, the old options stay.
-                Options.Clear();
+                TempList.Clear();
 
-                FromText = ResourceStrings.ReadString( 8199 );
-                ToText = ResourceStrings.ReadString( 8229 );
-                PeriodText = ResourceStrings.ReadString( 8199 );
-                StatusText = ResourceStrings.ReadString( 8199 );
+                BackColor = ResourceStrings.ReadString( 8199 );
+                BorderColor = ResourceStrings.ReadString( 8229 );
+                BackColor1 = ResourceStrings.ReadString( 8199 );
+                BorderColor1 = ResourceStrings.ReadString( 8199 );
 
-                foreach( string name in StoreNames ) {
+                foreach( string name in URLS ) {
                     ReviewModels.CountOption option = new ReviewModels.CountOption();
                     option.IsChecked = EmbeddedResourceReader.ReadInt32( 1732 ) != 0;
                     option.Name = name;
@@ -71,15 +71,15 @@ namespace App {
                         option.Count = count.ToString();
                     }
 
-                    Options.Add( option );
+                    TempList.Add( option );
                 }
 
-                Summary = SummarySource.Build();
+                gridView2 = MakeCustomListView.BuildCheckBoxGridView();
             }
         }
 
         private void FilterChildren() {
-            List<ReviewModels.CountOption> categories = Options.Where( IsPageEnabled ).ToList();
+            List<ReviewModels.CountOption> categories = TempList.Where( IsPageEnabled ).ToList();
 
             // If filterKey is not in storeMap, it returns before the clear, so the previous
             // children stay shown.
@@ -89,7 +89,7 @@ namespace App {
 
             children.Clear();
 
-            if( FilterBySelectedStore ) {
+            if( IsOption ) {
                 List<ReviewModels.ReviewItem> filtered = AppState.storeMap[ filterKey ]
                     .Where( review => IsInCategories( review , categories ) )
                     .ToList();

@@ -24,17 +24,17 @@ namespace App
                 SeriesCollection seriesCollection = new SeriesCollection();
                 List<ReviewModels.ReviewItem> reviews = AppState.storeMap[owner.filterKey];
                 List<string> productNames;
-                // Both dates use the same resource format string, and StartDate and EndDate must
+                // Both dates use the same resource format string, and SDate and EDate must
                 // both hold values.
-                string fromDate = owner.StartDate.Value.ToString(ResourceStrings.ReadString(8501));
-                string toDate = owner.EndDate.Value.ToString(ResourceStrings.ReadString(8501));
+                string fromDate = InstanceHolder041.Invoke(owner.SDate).ToString(ResourceStrings.ReadString(8501));
+                string toDate = InstanceHolder041.Invoke(owner.EDate).ToString(ResourceStrings.ReadString(8501));
 
                 // For one item index the names come from the stored reviews. For every other index
                 // they come from owner.children.
                 if (Line.ItemIndex == EmbeddedResourceReader.ReadInt32(7544))
-                    productNames = owner.ReviewAnalyzer.GetProductNames(Line.ItemIndex, fromDate, toDate, reviews, owner.filterKey);
+                    productNames = owner.graphMethod.SelectNames(Line.ItemIndex, fromDate, toDate, reviews, owner.filterKey);
                 else
-                    productNames = owner.ReviewAnalyzer.GetProductNames(Line.ItemIndex, fromDate, toDate, owner.children, owner.filterKey);
+                    productNames = owner.graphMethod.SelectNames(Line.ItemIndex, fromDate, toDate, owner.children, owner.filterKey);
 
                 if (productNames.Count() == EmbeddedResourceReader.ReadInt32(7548))
                 {
@@ -43,18 +43,18 @@ namespace App
                     AppState.ShowMessage("", ResourceStrings.ReadString(23569), null, null, EmbeddedResourceReader.ReadInt32(7552));
                 }
 
-                owner.groupColumnKeys = owner.ReviewAnalyzer.GetGroupColumnKeys(Line.ItemIndex, fromDate, toDate, reviews, owner.filterKey, productNames);
-                owner.errorLines = owner.ReviewAnalyzer.GetErrorLines(Line.ItemIndex, fromDate, toDate, reviews, owner.filterKey, productNames);
-                owner.filterColumnKeys = owner.ReviewAnalyzer.GetFilterColumnKeys(Line.ItemIndex, fromDate, toDate, reviews, owner.filterKey, productNames);
+                owner.groupColumnKeys = owner.graphMethod.GetOrderedNames(Line.ItemIndex, fromDate, toDate, reviews, owner.filterKey, productNames);
+                owner.errorLines = owner.graphMethod.GetReversedNames(Line.ItemIndex, fromDate, toDate, reviews, owner.filterKey, productNames);
+                owner.filterColumnKeys = owner.graphMethod.GetTrailingNames(Line.ItemIndex, fromDate, toDate, reviews, owner.filterKey, productNames);
                 // The title is read from one position in reviews, so the list must hold an element
                 // there or the indexer throws.
                 if ((Line.ItemIndex == EmbeddedResourceReader.ReadInt32(7556) ? 1 : 0) == EmbeddedResourceReader.ReadInt32(7560))
-                    owner.ProductTitle = reviews[EmbeddedResourceReader.ReadInt32(7564)].ProductName;
+                    owner.VProductName = reviews[EmbeddedResourceReader.ReadInt32(7564)].ProductName;
 
                 int nameCount = owner.errorLines.Count();
                 int codeCount = owner.groupColumnKeys.Count();
                 int typeCount = owner.filterColumnKeys.Count();
-                owner.NameColumns = owner.errorLines.ToArray();
+                owner.Labels = owner.errorLines.ToArray();
                 int slot;
                 int[] nameTotals = new int[nameCount + EmbeddedResourceReader.ReadInt32(7576)];
                 int[] typeTotals = new int[typeCount + EmbeddedResourceReader.ReadInt32(7580)];
@@ -67,20 +67,20 @@ namespace App
 
                 foreach (string productName in productNames)
                 {
-                    LabelFormatter formatter = new LabelFormatter();
-                    formatter.Prefix = productName;
+                    PointLabelFormatter formatter = new PointLabelFormatter();
+                    formatter.Format = productName;
                     ReviewModels.CalendarHeader row = new ReviewModels.CalendarHeader();
                     slot = EmbeddedResourceReader.ReadInt32(7588);
                     // Only adjacent duplicates are skipped, because the name is compared with the
                     // previous one alone. A skipped name gets no row and no series, and GroupIndex
                     // does not advance for it.
-                    if (string.Equals(formatter.Prefix, lastName))
+                    if (string.Equals(formatter.Format, lastName))
                         continue;
 
-                    lastName = formatter.Prefix;
-                    row.NameCounts = new List<string>();
-                    row.TypeCounts = new List<string>();
-                    row.CodeCounts = new List<string>();
+                    lastName = formatter.Format;
+                    row.Mon = new List<string>();
+                    row.Day = new List<string>();
+                    row.Year = new List<string>();
 
                     ChartValues<double> nameValues = new ChartValues<double>();
                     ChartValues<double> countValues;
@@ -88,23 +88,23 @@ namespace App
                     {
                         int count;
                         if ((Line.ItemIndex == EmbeddedResourceReader.ReadInt32(7596) ? 1 : 0) == EmbeddedResourceReader.ReadInt32(7600))
-                            count = FilterCounter.CountByName(reviews, Line.ItemIndex, key, formatter.Prefix, ReviewEntryListHolder.ReviewEntries);
+                            count = FilterCounter.CountByName(reviews, Line.ItemIndex, key, formatter.Format, ReviewEntryListHolder.ReviewEntries);
                         else
-                            count = FilterCounter.CountByName(reviews, Line.ItemIndex, key, formatter.Prefix, owner.children);
+                            count = FilterCounter.CountByName(reviews, Line.ItemIndex, key, formatter.Format, owner.children);
                         // The slot resets for each product and advances once per key. So each key
                         // adds into the same totals slot for every product, in the order of
                         // errorLines.
                         nameTotals[slot] += count;
                         slot += EmbeddedResourceReader.ReadInt32(7604);
                         nameValues.Add(count);
-                        row.NameCounts.Add(count.ToString());
+                        row.Mon.Add(count.ToString());
                     }
-                    row.Title = formatter.Prefix;
+                    row.Name = formatter.Format;
                     double sum = nameValues.Sum();
                     // Each count list ends with the row's own sum. For example, counts 2, 3 and 0
                     // give "2", "3", "0", "5". The sum is a double, so a whole number prints
                     // without decimals.
-                    row.NameCounts.Add(sum.ToString());
+                    row.Mon.Add(sum.ToString());
 
                     slot = EmbeddedResourceReader.ReadInt32(7608);
                     countValues = new ChartValues<double>();
@@ -112,16 +112,16 @@ namespace App
                     {
                         int count;
                         if ((Line.ItemIndex == EmbeddedResourceReader.ReadInt32(7616) ? 1 : 0) == EmbeddedResourceReader.ReadInt32(7620))
-                            count = FilterCounter.CountByType(reviews, Line.ItemIndex, key, formatter.Prefix, ReviewEntryListHolder.ReviewEntries);
+                            count = FilterCounter.CountByType(reviews, Line.ItemIndex, key, formatter.Format, ReviewEntryListHolder.ReviewEntries);
                         else
-                            count = FilterCounter.CountByType(reviews, Line.ItemIndex, key, formatter.Prefix, owner.children);
+                            count = FilterCounter.CountByType(reviews, Line.ItemIndex, key, formatter.Format, owner.children);
                         typeTotals[slot] += count;
                         slot += EmbeddedResourceReader.ReadInt32(7624);
                         countValues.Add(count);
-                        row.TypeCounts.Add(count.ToString());
+                        row.Day.Add(count.ToString());
                     }
                     sum = countValues.Sum();
-                    row.TypeCounts.Add(sum.ToString());
+                    row.Day.Add(sum.ToString());
 
                     slot = EmbeddedResourceReader.ReadInt32(7628);
                     countValues = new ChartValues<double>();
@@ -129,16 +129,16 @@ namespace App
                     {
                         int count;
                         if ((Line.ItemIndex == EmbeddedResourceReader.ReadInt32(7636) ? 1 : 0) == EmbeddedResourceReader.ReadInt32(7640))
-                            count = FilterCounter.CountByCode(reviews, Line.ItemIndex, key, formatter.Prefix, ReviewEntryListHolder.ReviewEntries);
+                            count = FilterCounter.CountByCode(reviews, Line.ItemIndex, key, formatter.Format, ReviewEntryListHolder.ReviewEntries);
                         else
-                            count = FilterCounter.CountByCode(reviews, Line.ItemIndex, key, formatter.Prefix, owner.children);
+                            count = FilterCounter.CountByCode(reviews, Line.ItemIndex, key, formatter.Format, owner.children);
                         codeTotals[slot] += count;
                         slot += EmbeddedResourceReader.ReadInt32(7644);
                         countValues.Add(count);
-                        row.CodeCounts.Add(count.ToString());
+                        row.Year.Add(count.ToString());
                     }
                     sum = countValues.Sum();
-                    row.CodeCounts.Add(sum.ToString());
+                    row.Year.Add(sum.ToString());
 
                     // Both branches chart only the name counts. Type and code counts appear only
                     // in the table rows. The branches differ in the label formatter they use.
@@ -146,9 +146,9 @@ namespace App
                     {
                         seriesCollection.Add(new RowSeries
                         {
-                            Title = formatter.Prefix,
+                            Title = formatter.Format,
                             Values = nameValues,
-                            LabelPoint = formatter.FormatValueLabel,
+                            LabelPoint = formatter.FormatPointLabel,
                             DataLabels = EmbeddedResourceReader.ReadInt32(7656) != 0,
                             MaxRowHeigth = EmbeddedResourceReader.ReadDouble(7660),
                             Foreground = new SolidColorBrush((Color)ColorConverter.ConvertFromString(ResourceStrings.ReadString(23610))),
@@ -162,10 +162,10 @@ namespace App
                     {
                         seriesCollection.Add(new RowSeries
                         {
-                            Title = formatter.Prefix,
+                            Title = formatter.Format,
                             Values = nameValues,
                             FontWeight = FontWeights.Bold,
-                            LabelPoint = formatter.FormatShareLabel,
+                            LabelPoint = formatter.FormatPointValueLabel,
                             Fill = new SolidColorBrush((Color)ColorConverter.ConvertFromString(Line.Lines[GroupIndex])),
                             DataLabels = EmbeddedResourceReader.ReadInt32(7676) != 0,
                             FontFamily = new FontFamily(ResourceStrings.ReadString(23625)),
@@ -178,15 +178,15 @@ namespace App
                     // The index advances once per added series, so each product takes the next
                     // fill color from Line.Lines in order.
                     GroupIndex += EmbeddedResourceReader.ReadInt32(7696);
-                    row.TextAlignment = (TextAlignment)EmbeddedResourceReader.ReadInt32(7700);
-                    owner.ProductRows.Add(row);
+                    row.Align = (TextAlignment)EmbeddedResourceReader.ReadInt32(7700);
+                    owner.DataList.Add(row);
                 }
 
                 ReviewModels.CalendarHeader totalRow = new ReviewModels.CalendarHeader();
-                totalRow.Title = ResourceStrings.ReadString(9064);
-                totalRow.NameCounts = new List<string>();
-                totalRow.TypeCounts = new List<string>();
-                totalRow.CodeCounts = new List<string>();
+                totalRow.Name = ResourceStrings.ReadString(9064);
+                totalRow.Mon = new List<string>();
+                totalRow.Day = new List<string>();
+                totalRow.Year = new List<string>();
 
                 int total = EmbeddedResourceReader.ReadInt32(7704);
                 // The bound stops short of the array end by a resource-read offset. The arrays
@@ -195,45 +195,45 @@ namespace App
                 for (int i = EmbeddedResourceReader.ReadInt32(7708); i < nameTotals.Count() - EmbeddedResourceReader.ReadInt32(7716); i += EmbeddedResourceReader.ReadInt32(7712))
                 {
                     total += nameTotals[i];
-                    totalRow.NameCounts.Add(nameTotals[i].ToString());
+                    totalRow.Mon.Add(nameTotals[i].ToString());
                 }
                 // As with product rows, the last cell is the sum of the cells before it.
-                totalRow.NameCounts.Add(total.ToString());
+                totalRow.Mon.Add(total.ToString());
 
                 total = EmbeddedResourceReader.ReadInt32(7720);
                 for (int i = EmbeddedResourceReader.ReadInt32(7724); i < typeTotals.Count() - EmbeddedResourceReader.ReadInt32(7732); i += EmbeddedResourceReader.ReadInt32(7728))
                 {
-                    totalRow.TypeCounts.Add(typeTotals[i].ToString());
+                    totalRow.Day.Add(typeTotals[i].ToString());
                     total += typeTotals[i];
                 }
-                totalRow.TypeCounts.Add(total.ToString());
+                totalRow.Day.Add(total.ToString());
 
                 total = EmbeddedResourceReader.ReadInt32(7736);
                 for (int i = EmbeddedResourceReader.ReadInt32(7740); i < codeTotals.Count() - EmbeddedResourceReader.ReadInt32(7748); i += EmbeddedResourceReader.ReadInt32(7744))
                 {
-                    totalRow.CodeCounts.Add(codeTotals[i].ToString());
+                    totalRow.Year.Add(codeTotals[i].ToString());
                     total += codeTotals[i];
                 }
-                totalRow.CodeCounts.Add(total.ToString());
+                totalRow.Year.Add(total.ToString());
 
-                totalRow.Background = new SolidColorBrush((Color)ColorConverter.ConvertFromString(ResourceStrings.ReadString(8229)));
-                totalRow.Foreground = new SolidColorBrush((Color)ColorConverter.ConvertFromString(ResourceStrings.ReadString(23642)));
-                totalRow.TextAlignment = (TextAlignment)EmbeddedResourceReader.ReadInt32(7752);
-                totalRow.FontWeight = FontWeights.Bold;
+                totalRow.Color = new SolidColorBrush((Color)ColorConverter.ConvertFromString(ResourceStrings.ReadString(8229)));
+                totalRow.Color1 = new SolidColorBrush((Color)ColorConverter.ConvertFromString(ResourceStrings.ReadString(23642)));
+                totalRow.Align = (TextAlignment)EmbeddedResourceReader.ReadInt32(7752);
+                totalRow.fontWeight = FontWeights.Bold;
                 // The same total row instance goes into both collections, so a change to it shows
                 // in both tables.
-                owner.ProductRows.Add(totalRow);
-                owner.TotalRows.Add(totalRow);
+                owner.DataList.Add(totalRow);
+                owner.TotalList.Add(totalRow);
 
-                // The grids are built only after the total row is added, so ProductRows already
+                // The grids are built only after the total row is added, so DataList already
                 // holds every product row and the total row.
-                List<GridView> gridViews = owner.GridBuilder.BuildGridViews(owner.columnIndex, owner.errorLines, ResourceStrings.ReadString(8192), owner.ProductRows);
-                owner.ProductGridView = gridViews[EmbeddedResourceReader.ReadInt32(7756)];
-                owner.TotalGridView = gridViews[EmbeddedResourceReader.ReadInt32(7760)];
+                List<GridView> gridViews = owner.MakeCustomListView.BuildGridViews(owner.columnIndex, owner.errorLines, ResourceStrings.ReadString(8192), owner.DataList);
+                owner.gridView = gridViews[EmbeddedResourceReader.ReadInt32(7756)];
+                owner.gridView1 = gridViews[EmbeddedResourceReader.ReadInt32(7760)];
                 owner.ApplyColumnLayout(ResourceStrings.ReadString(8192), EmbeddedResourceReader.ReadInt32(7764) != 0, EmbeddedResourceReader.ReadInt32(7768));
                 // The chart receives the finished collection in a single assignment, after every
                 // series has been added.
-                owner.RowChartSeries = seriesCollection;
+                owner.SeriesCollection = seriesCollection;
             }
         }
     }

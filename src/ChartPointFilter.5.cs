@@ -23,9 +23,9 @@ namespace App
                 // Categories.Any runs first and the || short-circuits, so the GroupKey comparison
                 // is evaluated only when at least one category matches. An empty Categories always
                 // takes the early return.
-                if (!Categories.Any(predicate.MatchesPrimaryLabel) || Holder077.c16c14c365eac53fb23fa8e0bcaa21e25(InstanceHolder41.c16c14c365eac53fb23fa8e0bcaa21e25(GroupKey), InstanceHolder41.c16c14c365eac53fb23fa8e0bcaa21e25(SingletonHolder087.cd122de337871a853228edad85149d7e6(predicate.Point))) > EmbeddedResourceReader.ReadInt32(8260))
+                if (!Categories.Any(predicate.MatchesPrimaryLabel) || Holder077.Invoke(InstanceHolder41.Invoke(GroupKey), InstanceHolder41.Invoke(SingletonHolder087.Call(predicate.Point))) > EmbeddedResourceReader.ReadInt32(8260))
                     return EmbeddedResourceReader.ReadInt32(8272) != 0;
-                bool beforeUpper = Holder077.c16c14c365eac53fb23fa8e0bcaa21e25(InstanceHolder41.c16c14c365eac53fb23fa8e0bcaa21e25(UpperBound), InstanceHolder41.c16c14c365eac53fb23fa8e0bcaa21e25(SingletonHolder087.cd122de337871a853228edad85149d7e6(predicate.Point))) < EmbeddedResourceReader.ReadInt32(8264);
+                bool beforeUpper = Holder077.Invoke(InstanceHolder41.Invoke(UpperBound), InstanceHolder41.Invoke(SingletonHolder087.Call(predicate.Point))) < EmbeddedResourceReader.ReadInt32(8264);
                 // The flag is compared as 0 or 1 against a stored integer. The result is true only
                 // when the stored value is exactly 0 or 1 and agrees with the flag, and any other
                 // stored value makes this path always return false.
@@ -37,45 +37,45 @@ namespace App
                 predicate.Point = d;
                 // The order is the same as in HasPrimaryMatch, so the GroupKey comparison runs
                 // only after a category match.
-                if (!Categories.Any(predicate.MatchesSecondaryLabel) || Holder077.c16c14c365eac53fb23fa8e0bcaa21e25(InstanceHolder41.c16c14c365eac53fb23fa8e0bcaa21e25(GroupKey), InstanceHolder41.c16c14c365eac53fb23fa8e0bcaa21e25(SingletonHolder087.cd122de337871a853228edad85149d7e6(predicate.Point))) > EmbeddedResourceReader.ReadInt32(8276))
+                if (!Categories.Any(predicate.MatchesSecondaryLabel) || Holder077.Invoke(InstanceHolder41.Invoke(GroupKey), InstanceHolder41.Invoke(SingletonHolder087.Call(predicate.Point))) > EmbeddedResourceReader.ReadInt32(8276))
                     return EmbeddedResourceReader.ReadInt32(8288) != 0;
-                bool beforeUpper = Holder077.c16c14c365eac53fb23fa8e0bcaa21e25(InstanceHolder41.c16c14c365eac53fb23fa8e0bcaa21e25(UpperBound), InstanceHolder41.c16c14c365eac53fb23fa8e0bcaa21e25(SingletonHolder087.cd122de337871a853228edad85149d7e6(predicate.Point))) < EmbeddedResourceReader.ReadInt32(8280);
+                bool beforeUpper = Holder077.Invoke(InstanceHolder41.Invoke(UpperBound), InstanceHolder41.Invoke(SingletonHolder087.Call(predicate.Point))) < EmbeddedResourceReader.ReadInt32(8280);
                 return (beforeUpper ? 1 : 0) == EmbeddedResourceReader.ReadInt32(8284);
             }
             internal bool HasTertiaryMatch(ReviewModels.ReviewItem d)
             {
                 TertiaryLabelPredicate predicate = new TertiaryLabelPredicate();
                 predicate.Point = d;
-                if (!Categories.Any(predicate.MatchesTertiaryLabel) || Holder077.c16c14c365eac53fb23fa8e0bcaa21e25(InstanceHolder41.c16c14c365eac53fb23fa8e0bcaa21e25(GroupKey), InstanceHolder41.c16c14c365eac53fb23fa8e0bcaa21e25(SingletonHolder087.cd122de337871a853228edad85149d7e6(predicate.Point))) > EmbeddedResourceReader.ReadInt32(8292))
+                if (!Categories.Any(predicate.MatchesTertiaryLabel) || Holder077.Invoke(InstanceHolder41.Invoke(GroupKey), InstanceHolder41.Invoke(SingletonHolder087.Call(predicate.Point))) > EmbeddedResourceReader.ReadInt32(8292))
                     return EmbeddedResourceReader.ReadInt32(8304) != 0;
-                bool beforeUpper = Holder077.c16c14c365eac53fb23fa8e0bcaa21e25(InstanceHolder41.c16c14c365eac53fb23fa8e0bcaa21e25(UpperBound), InstanceHolder41.c16c14c365eac53fb23fa8e0bcaa21e25(SingletonHolder087.cd122de337871a853228edad85149d7e6(predicate.Point))) < EmbeddedResourceReader.ReadInt32(8296);
+                bool beforeUpper = Holder077.Invoke(InstanceHolder41.Invoke(UpperBound), InstanceHolder41.Invoke(SingletonHolder087.Call(predicate.Point))) < EmbeddedResourceReader.ReadInt32(8296);
                 return (beforeUpper ? 1 : 0) == EmbeddedResourceReader.ReadInt32(8300);
             }
             internal bool HasQuaternaryMatch(ReviewModels.ReviewItem d)
             {
                 QuaternaryLabelPredicate predicate = new QuaternaryLabelPredicate();
                 predicate.Point = d;
-                if (!Categories.Any(predicate.MatchesQuaternaryLabel) || Holder077.c16c14c365eac53fb23fa8e0bcaa21e25(InstanceHolder41.c16c14c365eac53fb23fa8e0bcaa21e25(GroupKey), InstanceHolder41.c16c14c365eac53fb23fa8e0bcaa21e25(SingletonHolder087.cd122de337871a853228edad85149d7e6(predicate.Point))) > EmbeddedResourceReader.ReadInt32(8308))
+                if (!Categories.Any(predicate.MatchesQuaternaryLabel) || Holder077.Invoke(InstanceHolder41.Invoke(GroupKey), InstanceHolder41.Invoke(SingletonHolder087.Call(predicate.Point))) > EmbeddedResourceReader.ReadInt32(8308))
                     return EmbeddedResourceReader.ReadInt32(8320) != 0;
-                bool beforeUpper = Holder077.c16c14c365eac53fb23fa8e0bcaa21e25(InstanceHolder41.c16c14c365eac53fb23fa8e0bcaa21e25(UpperBound), InstanceHolder41.c16c14c365eac53fb23fa8e0bcaa21e25(SingletonHolder087.cd122de337871a853228edad85149d7e6(predicate.Point))) < EmbeddedResourceReader.ReadInt32(8312);
+                bool beforeUpper = Holder077.Invoke(InstanceHolder41.Invoke(UpperBound), InstanceHolder41.Invoke(SingletonHolder087.Call(predicate.Point))) < EmbeddedResourceReader.ReadInt32(8312);
                 return (beforeUpper ? 1 : 0) == EmbeddedResourceReader.ReadInt32(8316);
             }
             internal bool HasQuinaryMatch(ReviewModels.ReviewItem d)
             {
                 QuinaryLabelPredicate predicate = new QuinaryLabelPredicate();
                 predicate.Point = d;
-                if (!Categories.Any(predicate.MatchesQuinaryLabel) || Holder077.c16c14c365eac53fb23fa8e0bcaa21e25(InstanceHolder41.c16c14c365eac53fb23fa8e0bcaa21e25(GroupKey), InstanceHolder41.c16c14c365eac53fb23fa8e0bcaa21e25(SingletonHolder087.cd122de337871a853228edad85149d7e6(predicate.Point))) > EmbeddedResourceReader.ReadInt32(8324))
+                if (!Categories.Any(predicate.MatchesQuinaryLabel) || Holder077.Invoke(InstanceHolder41.Invoke(GroupKey), InstanceHolder41.Invoke(SingletonHolder087.Call(predicate.Point))) > EmbeddedResourceReader.ReadInt32(8324))
                     return EmbeddedResourceReader.ReadInt32(8336) != 0;
-                bool beforeUpper = Holder077.c16c14c365eac53fb23fa8e0bcaa21e25(InstanceHolder41.c16c14c365eac53fb23fa8e0bcaa21e25(UpperBound), InstanceHolder41.c16c14c365eac53fb23fa8e0bcaa21e25(SingletonHolder087.cd122de337871a853228edad85149d7e6(predicate.Point))) < EmbeddedResourceReader.ReadInt32(8328);
+                bool beforeUpper = Holder077.Invoke(InstanceHolder41.Invoke(UpperBound), InstanceHolder41.Invoke(SingletonHolder087.Call(predicate.Point))) < EmbeddedResourceReader.ReadInt32(8328);
                 return (beforeUpper ? 1 : 0) == EmbeddedResourceReader.ReadInt32(8332);
             }
             internal bool HasSenaryMatch(ReviewModels.ReviewItem d)
             {
                 SenaryLabelPredicate predicate = new SenaryLabelPredicate();
                 predicate.Point = d;
-                if (!Categories.Any(predicate.MatchesSenaryLabel) || Holder077.c16c14c365eac53fb23fa8e0bcaa21e25(InstanceHolder41.c16c14c365eac53fb23fa8e0bcaa21e25(GroupKey), InstanceHolder41.c16c14c365eac53fb23fa8e0bcaa21e25(SingletonHolder087.cd122de337871a853228edad85149d7e6(predicate.Point))) > EmbeddedResourceReader.ReadInt32(8340))
+                if (!Categories.Any(predicate.MatchesSenaryLabel) || Holder077.Invoke(InstanceHolder41.Invoke(GroupKey), InstanceHolder41.Invoke(SingletonHolder087.Call(predicate.Point))) > EmbeddedResourceReader.ReadInt32(8340))
                     return EmbeddedResourceReader.ReadInt32(8352) != 0;
-                bool beforeUpper = Holder077.c16c14c365eac53fb23fa8e0bcaa21e25(InstanceHolder41.c16c14c365eac53fb23fa8e0bcaa21e25(UpperBound), InstanceHolder41.c16c14c365eac53fb23fa8e0bcaa21e25(SingletonHolder087.cd122de337871a853228edad85149d7e6(predicate.Point))) < EmbeddedResourceReader.ReadInt32(8344);
+                bool beforeUpper = Holder077.Invoke(InstanceHolder41.Invoke(UpperBound), InstanceHolder41.Invoke(SingletonHolder087.Call(predicate.Point))) < EmbeddedResourceReader.ReadInt32(8344);
                 return (beforeUpper ? 1 : 0) == EmbeddedResourceReader.ReadInt32(8348);
             }
         }
@@ -92,7 +92,7 @@ namespace App
             /// </summary>
             internal bool MatchesPrimaryLabel(string d)
             {
-                return InstanceHolder48.c16c14c365eac53fb23fa8e0bcaa21e25(d, InstanceHolder120.cd122de337871a853228edad85149d7e6(Point));
+                return InstanceHolder48.Invoke(d, InstanceHolder120.Call(Point));
             }
         }
         private sealed class PrimaryLabelCapture
@@ -118,7 +118,7 @@ namespace App
             public ReviewModels.ReviewItem Point;
             internal bool MatchesSecondaryLabel(string d)
             {
-                return InstanceHolder48.c16c14c365eac53fb23fa8e0bcaa21e25(d, InstanceHolder120.cd122de337871a853228edad85149d7e6(Point));
+                return InstanceHolder48.Invoke(d, InstanceHolder120.Call(Point));
             }
         }
         private sealed class TertiaryLabelCapture
@@ -144,7 +144,7 @@ namespace App
             public ReviewModels.ReviewItem Point;
             internal bool MatchesTertiaryLabel(string d)
             {
-                return InstanceHolder48.c16c14c365eac53fb23fa8e0bcaa21e25(d, InstanceHolder120.cd122de337871a853228edad85149d7e6(Point));
+                return InstanceHolder48.Invoke(d, InstanceHolder120.Call(Point));
             }
         }
         private sealed class QuinaryLabelCapture
@@ -174,7 +174,7 @@ namespace App
                 // InstanceHolder141, while the Primary, Secondary and Tertiary ones use
                 // InstanceHolder120. The two groups therefore test different values taken from the
                 // same review.
-                return InstanceHolder48.c16c14c365eac53fb23fa8e0bcaa21e25(d, InstanceHolder141.cd122de337871a853228edad85149d7e6(Point));
+                return InstanceHolder48.Invoke(d, InstanceHolder141.Call(Point));
             }
         }
         private sealed class SeptenaryLabelCapture
@@ -200,7 +200,7 @@ namespace App
             public ReviewModels.ReviewItem Point;
             internal bool MatchesQuinaryLabel(string d)
             {
-                return InstanceHolder48.c16c14c365eac53fb23fa8e0bcaa21e25(d, InstanceHolder141.cd122de337871a853228edad85149d7e6(Point));
+                return InstanceHolder48.Invoke(d, InstanceHolder141.Call(Point));
             }
         }
         private sealed class NonaryLabelCapture
@@ -226,7 +226,7 @@ namespace App
             public ReviewModels.ReviewItem Point;
             internal bool MatchesSenaryLabel(string d)
             {
-                return InstanceHolder48.c16c14c365eac53fb23fa8e0bcaa21e25(d, InstanceHolder141.cd122de337871a853228edad85149d7e6(Point));
+                return InstanceHolder48.Invoke(d, InstanceHolder141.Call(Point));
             }
         }
         private sealed class UndecimaryLabelCapture
@@ -259,13 +259,13 @@ namespace App
                 // The label is empty when the point's value equals the stored double exactly. The
                 // != is an exact floating-point comparison, so a value that differs only by
                 // rounding still gets a label.
-                return YankeeSlot.cd122de337871a853228edad85149d7e6(d) != EmbeddedResourceReader.ReadDouble(8404) ? StaticHolder047.c16c14c365eac53fb23fa8e0bcaa21e25(TangoAnchor.c16c14c365eac53fb23fa8e0bcaa21e25(Format, ResourceStrings.ReadString(23657)), YankeeSlot.cd122de337871a853228edad85149d7e6(d), DeltaToken.cd122de337871a853228edad85149d7e6(d)) : "";
+                return YankeeSlot.Call(d) != EmbeddedResourceReader.ReadDouble(8404) ? StaticHolder047.Invoke(TangoAnchor.Invoke(Format, ResourceStrings.ReadString(23657)), YankeeSlot.Call(d), DeltaToken.Call(d)) : "";
             }
             internal string FormatPointValueLabel(LiveCharts.ChartPoint d)
             {
                 // This follows the same rule as FormatPointLabel, but the skip value comes from a
                 // different offset, so the two methods may hide labels for different values.
-                return YankeeSlot.cd122de337871a853228edad85149d7e6(d) != EmbeddedResourceReader.ReadDouble(8412) ? StaticHolder047.c16c14c365eac53fb23fa8e0bcaa21e25(TangoAnchor.c16c14c365eac53fb23fa8e0bcaa21e25(Format, ResourceStrings.ReadString(23657)), YankeeSlot.cd122de337871a853228edad85149d7e6(d), DeltaToken.cd122de337871a853228edad85149d7e6(d)) : "";
+                return YankeeSlot.Call(d) != EmbeddedResourceReader.ReadDouble(8412) ? StaticHolder047.Invoke(TangoAnchor.Invoke(Format, ResourceStrings.ReadString(23657)), YankeeSlot.Call(d), DeltaToken.Call(d)) : "";
             }
         }
         private sealed class LabelFormatScope
@@ -283,7 +283,7 @@ namespace App
             /// </summary>
             internal void Refresh()
             {
-                OscarAnchor.c16c14c365eac53fb23fa8e0bcaa21e25(Owner, Series);
+                OscarAnchor.Invoke(Owner, Series);
             }
         }
         private sealed partial class SeriesUpdateScope

@@ -54,6 +54,37 @@ namespace App
         private RatingSummary _signOKViewModel;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private ReviewSorter _paymentViewModel;
+        /// <summary>
+        /// Pages are added in the order of the VisibleIDX branches; the program starts on the
+        /// login page the way LogOut leads there.
+        /// </summary>
+        public MainWindowViewModel()
+        {
+            onlineMainViewModel = new SearchViewModel(this);
+            OnlineDataAnaViewModel = new ChartPointFilter(this);
+            OnlineDefaultViewModel = new CrawlState(this);
+            OnlineLoginViewModel = new ProductInfo(this);
+            Register1ViewModel = new ScrapeTarget(this);
+            PwdSearchViewModel = new PasswordSearchViewModel(this);
+            NoticeViewModel = new NoticePageViewModel(this);
+            LoadingViewModel = new NamedItem();
+            RegisterViewModel = new SignUpViewModel(this);
+            SignOKViewModel = new RatingSummary(this);
+            PaymentViewModel = new ReviewSorter(this);
+            PageViewModels.Add(onlineMainViewModel);
+            PageViewModels.Add(OnlineDataAnaViewModel);
+            PageViewModels.Add(OnlineDefaultViewModel);
+            PageViewModels.Add(OnlineLoginViewModel);
+            PageViewModels.Add(Register1ViewModel);
+            PageViewModels.Add(PwdSearchViewModel);
+            PageViewModels.Add(NoticeViewModel);
+            PageViewModels.Add(LoadingViewModel);
+            PageViewModels.Add(RegisterViewModel);
+            PageViewModels.Add(SignOKViewModel);
+            PageViewModels.Add(PaymentViewModel);
+            ExecuteLogOut(null);
+        }
+
         public TaskbarIcon notifyIcon
         {
             get
@@ -876,7 +907,7 @@ namespace App
                 _visibleIdx = value;
                 if (_visibleIdx == EmbeddedResourceReader.ReadInt32(1056))
                 {
-                    if (AppState.IsBlocked(EmbeddedResourceReader.ReadInt32(1060)))
+                    if (AppState.IsBusy(EmbeddedResourceReader.ReadInt32(1060)))
                         return;
                     AlphaBeacon.Invoke(this, ResourceStrings.ReadString(6521));
                     StaticHolder099.Invoke(this, ResourceStrings.ReadString(6534));
@@ -900,7 +931,7 @@ namespace App
                 }
                 else if (_visibleIdx == EmbeddedResourceReader.ReadInt32(1068))
                 {
-                    if (AppState.IsBlocked(EmbeddedResourceReader.ReadInt32(1072)))
+                    if (AppState.IsBusy(EmbeddedResourceReader.ReadInt32(1072)))
                         return;
                     AlphaBeacon.Invoke(this, ResourceStrings.ReadString(6771));
                     StaticHolder099.Invoke(this, ResourceStrings.ReadString(6534));
@@ -923,7 +954,7 @@ namespace App
                 }
                 else if (_visibleIdx == EmbeddedResourceReader.ReadInt32(1080))
                 {
-                    if (AppState.IsBlocked(EmbeddedResourceReader.ReadInt32(1084)))
+                    if (AppState.IsBusy(EmbeddedResourceReader.ReadInt32(1084)))
                         return;
                     Holder014.Invoke(this, ResourceStrings.ReadString(6906));
                     StaticHolder099.Invoke(this, ResourceStrings.ReadString(6570));
@@ -947,7 +978,7 @@ namespace App
                 }
                 else if (_visibleIdx == EmbeddedResourceReader.ReadInt32(1096))
                 {
-                    if (AppState.IsBlocked(EmbeddedResourceReader.ReadInt32(1100)))
+                    if (AppState.IsBusy(EmbeddedResourceReader.ReadInt32(1100)))
                         return;
                     if (AppState.isAutoStart)
                     {
@@ -984,7 +1015,7 @@ namespace App
                 }
                 else if (_visibleIdx == EmbeddedResourceReader.ReadInt32(1120))
                 {
-                    if (AppState.IsBlocked(EmbeddedResourceReader.ReadInt32(1124)))
+                    if (AppState.IsBusy(EmbeddedResourceReader.ReadInt32(1124)))
                         return;
                     StaticHolder099.Invoke(this, ResourceStrings.ReadString(6534));
                     MikeBeacon.Invoke(this, ResourceStrings.ReadString(6570));
@@ -1006,7 +1037,7 @@ namespace App
                 }
                 else if (_visibleIdx == EmbeddedResourceReader.ReadInt32(1132))
                 {
-                    if (AppState.IsBlocked(EmbeddedResourceReader.ReadInt32(1136)))
+                    if (AppState.IsBusy(EmbeddedResourceReader.ReadInt32(1136)))
                         return;
                     StaticHolder099.Invoke(this, ResourceStrings.ReadString(6534));
                     MikeBeacon.Invoke(this, ResourceStrings.ReadString(6534));
@@ -1026,7 +1057,7 @@ namespace App
                 }
                 else if (_visibleIdx == EmbeddedResourceReader.ReadInt32(1144))
                 {
-                    if (AppState.IsBlocked(EmbeddedResourceReader.ReadInt32(1148)))
+                    if (AppState.IsBusy(EmbeddedResourceReader.ReadInt32(1148)))
                         return;
                     StaticHolder099.Invoke(this, ResourceStrings.ReadString(6534));
                     MikeBeacon.Invoke(this, ResourceStrings.ReadString(6534));
@@ -1069,6 +1100,11 @@ namespace App
 
         #endregion
         #region // Command Functions
+
+        private bool CanChangePage(object d)
+        {
+            return d is INamed;
+        }
 
         private void ExecuteChangePage(object d)
         {

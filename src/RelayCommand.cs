@@ -32,6 +32,11 @@ namespace App
             remove { StaticHolder025.Invoke(value); }
         }
 
+        public bool CanExecute(object parameters)
+        {
+            return _canExecute == null || _canExecute(parameters);
+        }
+
         public void Execute(object parameters)
         {
             SingletonHolder141.Invoke(_execute, parameters);

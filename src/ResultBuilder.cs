@@ -21,32 +21,32 @@ namespace App
 			criteria.Name = name;
 			criteria.Kind = kind;
 			criteria.Suffix = suffix;
-			List<string> names = StaticHolder073.c16c14c365eac53fb23fa8e0bcaa21e25();
-			List<ReviewItem> anchors = SierraAnchor.c16c14c365eac53fb23fa8e0bcaa21e25();
+			List<string> names = StaticHolder073.Invoke();
+			List<ReviewItem> anchors = SierraAnchor.Invoke();
 			if (mode == EmbeddedResourceReader.ReadInt32(7120))
 			{
 				// Sorts by text length before Distinct, so each text keeps its shortest-first
 				// position. For example, "abc", "ab", "abc" becomes "ab", "abc".
-				var ordered = items.Where(criteria.IsWithinLengthRange).OrderBy((ReviewItem item) => InstanceHolder120.cd122de337871a853228edad85149d7e6(item).Count()).Select((ReviewItem item) => InstanceHolder120.cd122de337871a853228edad85149d7e6(item));
+				var ordered = items.Where(criteria.IsWithinLengthRange).OrderBy((ReviewItem item) => InstanceHolder120.Call(item).Count()).Select((ReviewItem item) => InstanceHolder120.Call(item));
 				names = ordered.ToList();
 				// Distinct runs after ToList here, so the count check on the next line sees only
 				// unique texts.
 				names = names.Distinct().ToList();
 				// The list passed on is a fresh copy made by ToList, so the call cannot change the
 				// list built above.
-				if ((EchoHolder.cd122de337871a853228edad85149d7e6(names) < EmbeddedResourceReader.ReadInt32(7124) ? 1 : 0) == EmbeddedResourceReader.ReadInt32(7128))
-					names = PapaSlot.cd122de337871a853228edad85149d7e6(names.ToList(),
+				if ((EchoHolder.Call(names) < EmbeddedResourceReader.ReadInt32(7124) ? 1 : 0) == EmbeddedResourceReader.ReadInt32(7128))
+					names = PapaSlot.Call(names.ToList(),
 						EmbeddedResourceReader.ReadInt32(7132),
 						EmbeddedResourceReader.ReadInt32(7136)).ToList();
 			}
 			if (mode == EmbeddedResourceReader.ReadInt32(7140))
 			{
-				var matched = items.Where(criteria.HasSuffixMatch).OrderBy((ReviewItem item) => InstanceHolder120.cd122de337871a853228edad85149d7e6(item).Count()).Select((ReviewItem item) => InstanceHolder120.cd122de337871a853228edad85149d7e6(item));
+				var matched = items.Where(criteria.HasSuffixMatch).OrderBy((ReviewItem item) => InstanceHolder120.Call(item).Count()).Select((ReviewItem item) => InstanceHolder120.Call(item));
 				names = matched.Distinct().ToList();
 			}
 			if (mode == EmbeddedResourceReader.ReadInt32(7144))
 			{
-				var outside = anchors.Where(criteria.IsOutsideLengthRange).OrderBy((ReviewItem item) => InstanceHolder141.cd122de337871a853228edad85149d7e6(item).Count()).Select((ReviewItem item) => InstanceHolder141.cd122de337871a853228edad85149d7e6(item));
+				var outside = anchors.Where(criteria.IsOutsideLengthRange).OrderBy((ReviewItem item) => InstanceHolder141.Call(item).Count()).Select((ReviewItem item) => InstanceHolder141.Call(item));
 				names = outside.Distinct().ToList();
 			}
 			return names;
@@ -65,16 +65,16 @@ namespace App
 			// This stays the result when mode matches neither value. Distinct is still applied to
 			// it.
 			IEnumerable<string> names = StringEnumerableHolder.Lines;
-			List<ReviewItem> anchors = SierraAnchor.c16c14c365eac53fb23fa8e0bcaa21e25();
+			List<ReviewItem> anchors = SierraAnchor.Invoke();
 			if ((mode == EmbeddedResourceReader.ReadInt32(7148) ? 1 : 0) == EmbeddedResourceReader.ReadInt32(7152))
 			{
 				// The sort key and the projected value come from the same call, so equal texts sit
 				// together and Distinct keeps one of each in descending order.
-				names = items.Where((ReviewItem item) => criteria.MatchesPrefix(item)).OrderByDescending((ReviewItem item) => Holder018.cd122de337871a853228edad85149d7e6(item)).Select((ReviewItem item) => Holder018.cd122de337871a853228edad85149d7e6(item));
+				names = items.Where((ReviewItem item) => criteria.MatchesPrefix(item)).OrderByDescending((ReviewItem item) => Holder018.Call(item)).Select((ReviewItem item) => Holder018.Call(item));
 			}
 			if (mode == EmbeddedResourceReader.ReadInt32(7156))
 			{
-				names = anchors.Where((ReviewItem item) => criteria.MatchesSuffixName(item)).OrderByDescending((ReviewItem item) => Holder018.cd122de337871a853228edad85149d7e6(item)).Select((ReviewItem item) => Holder018.cd122de337871a853228edad85149d7e6(item));
+				names = anchors.Where((ReviewItem item) => criteria.MatchesSuffixName(item)).OrderByDescending((ReviewItem item) => Holder018.Call(item)).Select((ReviewItem item) => Holder018.Call(item));
 			}
 			names = names.Distinct();
 			return names;
@@ -90,14 +90,14 @@ namespace App
 			criteria.Name = name;
 			criteria.Kind = kind;
 			IEnumerable<string> names = StringEnumerableHolder.Lines;
-			List<ReviewItem> anchors = SierraAnchor.c16c14c365eac53fb23fa8e0bcaa21e25();
+			List<ReviewItem> anchors = SierraAnchor.Invoke();
 			if ((mode == EmbeddedResourceReader.ReadInt32(7160) ? 1 : 0) == EmbeddedResourceReader.ReadInt32(7164))
 			{
-				names = items.Where((ReviewItem item) => criteria.MatchesInfix(item)).OrderByDescending((ReviewItem item) => SelfHolder01.cd122de337871a853228edad85149d7e6(item)).Select((ReviewItem item) => SelfHolder01.cd122de337871a853228edad85149d7e6(item));
+				names = items.Where((ReviewItem item) => criteria.MatchesInfix(item)).OrderByDescending((ReviewItem item) => SelfHolder01.Call(item)).Select((ReviewItem item) => SelfHolder01.Call(item));
 			}
 			if (mode == EmbeddedResourceReader.ReadInt32(7168))
 			{
-				names = anchors.Where((ReviewItem item) => criteria.MatchesInfixName(item)).OrderByDescending((ReviewItem item) => SelfHolder01.cd122de337871a853228edad85149d7e6(item)).Select((ReviewItem item) => SelfHolder01.cd122de337871a853228edad85149d7e6(item));
+				names = anchors.Where((ReviewItem item) => criteria.MatchesInfixName(item)).OrderByDescending((ReviewItem item) => SelfHolder01.Call(item)).Select((ReviewItem item) => SelfHolder01.Call(item));
 			}
 			names = names.Distinct();
 			return names;
@@ -113,14 +113,14 @@ namespace App
 			criteria.Name = name;
 			criteria.Kind = kind;
 			IEnumerable<string> names = StringEnumerableHolder.Lines;
-			List<ReviewItem> anchors = SierraAnchor.c16c14c365eac53fb23fa8e0bcaa21e25();
+			List<ReviewItem> anchors = SierraAnchor.Invoke();
 			if ((mode == EmbeddedResourceReader.ReadInt32(7172) ? 1 : 0) == EmbeddedResourceReader.ReadInt32(7176))
 			{
-				names = items.Where((ReviewItem item) => criteria.MatchesExact(item)).OrderByDescending((ReviewItem item) => SingletonHolder087.cd122de337871a853228edad85149d7e6(item)).Select((ReviewItem item) => SingletonHolder087.cd122de337871a853228edad85149d7e6(item));
+				names = items.Where((ReviewItem item) => criteria.MatchesExact(item)).OrderByDescending((ReviewItem item) => SingletonHolder087.Call(item)).Select((ReviewItem item) => SingletonHolder087.Call(item));
 			}
 			if (mode == EmbeddedResourceReader.ReadInt32(7180))
 			{
-				names = anchors.Where((ReviewItem item) => criteria.MatchesExactName(item)).OrderByDescending((ReviewItem item) => SingletonHolder087.cd122de337871a853228edad85149d7e6(item)).Select((ReviewItem item) => SingletonHolder087.cd122de337871a853228edad85149d7e6(item));
+				names = anchors.Where((ReviewItem item) => criteria.MatchesExactName(item)).OrderByDescending((ReviewItem item) => SingletonHolder087.Call(item)).Select((ReviewItem item) => SingletonHolder087.Call(item));
 			}
 			names = names.Distinct();
 			return names;
@@ -132,77 +132,77 @@ namespace App
 		/// </summary>
 		public GridView BuildGridView(ObservableCollection<CalendarHeader> headers, string kind, IEnumerable<string> keywords)
 		{
-			Dictionary<string, int> counts = SingletonHolder134.c16c14c365eac53fb23fa8e0bcaa21e25();
+			Dictionary<string, int> counts = SingletonHolder134.Invoke();
 			int index = EmbeddedResourceReader.ReadInt32(7184);
 			List<KeyValuePair<string, int>> ordered;
 			GridViewBuilder builder;
 			GridView gridView;
 			// The enumerator is disposed in the finally block, so it is released even if a
 			// counting call throws.
-			IEnumerator<string> enumerator = StaticHolder040.cd122de337871a853228edad85149d7e6(keywords);
+			IEnumerator<string> enumerator = StaticHolder040.Call(keywords);
 			try
 			{
-				while (InstanceHolder082.cd122de337871a853228edad85149d7e6(enumerator))
+				while (InstanceHolder082.Call(enumerator))
 				{
-					string keyword = Holder006.cd122de337871a853228edad85149d7e6(enumerator);
+					string keyword = Holder006.Call(enumerator);
 					// A keyword equal to this resource string ends the loop. Later keywords get no
 					// count, but the builder still receives the full keywords sequence.
-					if (InstanceHolder48.c16c14c365eac53fb23fa8e0bcaa21e25(keyword, ResourceStrings.ReadString(9064)))
+					if (InstanceHolder48.Invoke(keyword, ResourceStrings.ReadString(9064)))
 					{
 						break;
 					}
 
 					// The kind checks are independent ifs. Each one that matches advances index
 					// once for this keyword.
-					if (InstanceHolder48.c16c14c365eac53fb23fa8e0bcaa21e25(kind, ResourceStrings.ReadString(8251)))
+					if (InstanceHolder48.Invoke(kind, ResourceStrings.ReadString(8251)))
 					{
-						List<string> values = InstanceHolder1192.cd122de337871a853228edad85149d7e6(
-							InstanceHolder61.cd122de337871a853228edad85149d7e6(headers,
+						List<string> values = InstanceHolder1192.Call(
+							InstanceHolder61.Call(headers,
 								headers.Count() - EmbeddedResourceReader.ReadInt32(7188)));
 						// Each keyword reads the value at the current index, then the index moves
 						// on. Counts therefore depend on the order of keywords.
 						int position = index;
 						index = position + EmbeddedResourceReader.ReadInt32(7192);
-						WhiskeySlot.cd122de337871a853228edad85149d7e6(counts, keyword,
-							InstanceHolder087.c16c14c365eac53fb23fa8e0bcaa21e25(
-								InstanceHolder89.cd122de337871a853228edad85149d7e6(values, position)));
+						WhiskeySlot.Call(counts, keyword,
+							InstanceHolder087.Invoke(
+								InstanceHolder89.Call(values, position)));
 					}
 
-					if (InstanceHolder48.c16c14c365eac53fb23fa8e0bcaa21e25(kind, ResourceStrings.ReadString(8192)))
+					if (InstanceHolder48.Invoke(kind, ResourceStrings.ReadString(8192)))
 					{
-						List<string> values = SelfHolder28.cd122de337871a853228edad85149d7e6(
-							InstanceHolder61.cd122de337871a853228edad85149d7e6(headers,
+						List<string> values = SelfHolder28.Call(
+							InstanceHolder61.Call(headers,
 								headers.Count() - EmbeddedResourceReader.ReadInt32(7196)));
 						int position = index;
 						index = position + EmbeddedResourceReader.ReadInt32(7200);
-						WhiskeySlot.cd122de337871a853228edad85149d7e6(counts, keyword,
-							InstanceHolder087.c16c14c365eac53fb23fa8e0bcaa21e25(
-								InstanceHolder89.cd122de337871a853228edad85149d7e6(values, position)));
+						WhiskeySlot.Call(counts, keyword,
+							InstanceHolder087.Invoke(
+								InstanceHolder89.Call(values, position)));
 					}
 
-					if (InstanceHolder48.c16c14c365eac53fb23fa8e0bcaa21e25(kind, ResourceStrings.ReadString(8244)))
+					if (InstanceHolder48.Invoke(kind, ResourceStrings.ReadString(8244)))
 					{
-						List<string> values = Holder017.cd122de337871a853228edad85149d7e6(
-							InstanceHolder61.cd122de337871a853228edad85149d7e6(headers,
+						List<string> values = Holder017.Call(
+							InstanceHolder61.Call(headers,
 								headers.Count() - EmbeddedResourceReader.ReadInt32(7204)));
 						int position = index;
 						index = position + EmbeddedResourceReader.ReadInt32(7208);
-						WhiskeySlot.cd122de337871a853228edad85149d7e6(counts, keyword,
-							InstanceHolder087.c16c14c365eac53fb23fa8e0bcaa21e25(
-								InstanceHolder89.cd122de337871a853228edad85149d7e6(values, position)));
+						WhiskeySlot.Call(counts, keyword,
+							InstanceHolder087.Invoke(
+								InstanceHolder89.Call(values, position)));
 					}
 				}
 			}
 			finally
 			{
 				if (enumerator != null)
-					Holder111.cd122de337871a853228edad85149d7e6(enumerator);
+					Holder111.Call(enumerator);
 			}
 
 			// Reverse after OrderBy gives descending order. Pairs with equal keys come out
 			// opposite to the order the dictionary enumerated them, unlike OrderByDescending,
 			// which would keep them in that order.
-			ordered = counts.OrderBy((KeyValuePair<string, int> pair) => SelfHolder27.c16c14c365eac53fb23fa8e0bcaa21e25(ref pair)).Reverse().ToList();
+			ordered = counts.OrderBy((KeyValuePair<string, int> pair) => SelfHolder27.Invoke(ref pair)).Reverse().ToList();
 			builder = new GridViewBuilder();
 			// The keywords sequence is enumerated again here. A lazy source such as the filter
 			// results is re-evaluated.
@@ -224,9 +224,9 @@ namespace App
 			{
 				// When the Name comparison exceeds its bound, the stored value alone decides the
 				// result and the Kind comparison is skipped.
-				return (Holder077.c16c14c365eac53fb23fa8e0bcaa21e25(InstanceHolder41.c16c14c365eac53fb23fa8e0bcaa21e25(Name), InstanceHolder41.c16c14c365eac53fb23fa8e0bcaa21e25(SingletonHolder087.cd122de337871a853228edad85149d7e6(item))) > EmbeddedResourceReader.ReadInt32(8692)
+				return (Holder077.Invoke(InstanceHolder41.Invoke(Name), InstanceHolder41.Invoke(SingletonHolder087.Call(item))) > EmbeddedResourceReader.ReadInt32(8692)
 					? EmbeddedResourceReader.ReadInt32(8704)
-					: (Holder077.c16c14c365eac53fb23fa8e0bcaa21e25(InstanceHolder41.c16c14c365eac53fb23fa8e0bcaa21e25(Kind), InstanceHolder41.c16c14c365eac53fb23fa8e0bcaa21e25(SingletonHolder087.cd122de337871a853228edad85149d7e6(item))) < EmbeddedResourceReader.ReadInt32(8696) ? 1 : 0) == EmbeddedResourceReader.ReadInt32(8700) ? 1 : 0) != 0;
+					: (Holder077.Invoke(InstanceHolder41.Invoke(Kind), InstanceHolder41.Invoke(SingletonHolder087.Call(item))) < EmbeddedResourceReader.ReadInt32(8696) ? 1 : 0) == EmbeddedResourceReader.ReadInt32(8700) ? 1 : 0) != 0;
 			}
 
 			internal bool HasSuffixMatch(ReviewItem item)
@@ -234,9 +234,9 @@ namespace App
 				int result;
 				// The && stops at the first failed test. A non-matching suffix skips both
 				// comparisons, and the stored value on the else branch decides the result.
-				if (InstanceHolder48.c16c14c365eac53fb23fa8e0bcaa21e25(Holder134.cd122de337871a853228edad85149d7e6(item), Suffix)
-					&& Holder077.c16c14c365eac53fb23fa8e0bcaa21e25(InstanceHolder41.c16c14c365eac53fb23fa8e0bcaa21e25(Name), InstanceHolder41.c16c14c365eac53fb23fa8e0bcaa21e25(SingletonHolder087.cd122de337871a853228edad85149d7e6(item))) <= EmbeddedResourceReader.ReadInt32(8708))
-					result = (Holder077.c16c14c365eac53fb23fa8e0bcaa21e25(InstanceHolder41.c16c14c365eac53fb23fa8e0bcaa21e25(Kind), InstanceHolder41.c16c14c365eac53fb23fa8e0bcaa21e25(SingletonHolder087.cd122de337871a853228edad85149d7e6(item))) < EmbeddedResourceReader.ReadInt32(8712) ? 1 : 0) == EmbeddedResourceReader.ReadInt32(8716) ? 1 : 0;
+				if (InstanceHolder48.Invoke(Holder134.Call(item), Suffix)
+					&& Holder077.Invoke(InstanceHolder41.Invoke(Name), InstanceHolder41.Invoke(SingletonHolder087.Call(item))) <= EmbeddedResourceReader.ReadInt32(8708))
+					result = (Holder077.Invoke(InstanceHolder41.Invoke(Kind), InstanceHolder41.Invoke(SingletonHolder087.Call(item))) < EmbeddedResourceReader.ReadInt32(8712) ? 1 : 0) == EmbeddedResourceReader.ReadInt32(8716) ? 1 : 0;
 				else
 					result = EmbeddedResourceReader.ReadInt32(8720);
 				return result != 0;
@@ -244,9 +244,9 @@ namespace App
 
 			internal bool IsOutsideLengthRange(ReviewItem item)
 			{
-				return (Holder077.c16c14c365eac53fb23fa8e0bcaa21e25(InstanceHolder41.c16c14c365eac53fb23fa8e0bcaa21e25(Name), InstanceHolder41.c16c14c365eac53fb23fa8e0bcaa21e25(SingletonHolder087.cd122de337871a853228edad85149d7e6(item))) > EmbeddedResourceReader.ReadInt32(8724)
+				return (Holder077.Invoke(InstanceHolder41.Invoke(Name), InstanceHolder41.Invoke(SingletonHolder087.Call(item))) > EmbeddedResourceReader.ReadInt32(8724)
 					? EmbeddedResourceReader.ReadInt32(8736)
-					: (Holder077.c16c14c365eac53fb23fa8e0bcaa21e25(InstanceHolder41.c16c14c365eac53fb23fa8e0bcaa21e25(Kind), InstanceHolder41.c16c14c365eac53fb23fa8e0bcaa21e25(SingletonHolder087.cd122de337871a853228edad85149d7e6(item))) < EmbeddedResourceReader.ReadInt32(8728) ? 1 : 0) == EmbeddedResourceReader.ReadInt32(8732) ? 1 : 0) != 0;
+					: (Holder077.Invoke(InstanceHolder41.Invoke(Kind), InstanceHolder41.Invoke(SingletonHolder087.Call(item))) < EmbeddedResourceReader.ReadInt32(8728) ? 1 : 0) == EmbeddedResourceReader.ReadInt32(8732) ? 1 : 0) != 0;
 			}
 		}
 
@@ -264,9 +264,9 @@ namespace App
 				int result;
 				// With an empty Prefixes list, Any is false, so every item gets the fixed value
 				// from the else branch.
-				if (Prefixes.Any((string prefix) => InstanceHolder48.c16c14c365eac53fb23fa8e0bcaa21e25(prefix, InstanceHolder120.cd122de337871a853228edad85149d7e6(item)))
-					&& Holder077.c16c14c365eac53fb23fa8e0bcaa21e25(InstanceHolder41.c16c14c365eac53fb23fa8e0bcaa21e25(Name), InstanceHolder41.c16c14c365eac53fb23fa8e0bcaa21e25(SingletonHolder087.cd122de337871a853228edad85149d7e6(item))) <= EmbeddedResourceReader.ReadInt32(8740))
-					result = (Holder077.c16c14c365eac53fb23fa8e0bcaa21e25(InstanceHolder41.c16c14c365eac53fb23fa8e0bcaa21e25(Kind), InstanceHolder41.c16c14c365eac53fb23fa8e0bcaa21e25(SingletonHolder087.cd122de337871a853228edad85149d7e6(item))) < EmbeddedResourceReader.ReadInt32(8744) ? 1 : 0) == EmbeddedResourceReader.ReadInt32(8748) ? 1 : 0;
+				if (Prefixes.Any((string prefix) => InstanceHolder48.Invoke(prefix, InstanceHolder120.Call(item)))
+					&& Holder077.Invoke(InstanceHolder41.Invoke(Name), InstanceHolder41.Invoke(SingletonHolder087.Call(item))) <= EmbeddedResourceReader.ReadInt32(8740))
+					result = (Holder077.Invoke(InstanceHolder41.Invoke(Kind), InstanceHolder41.Invoke(SingletonHolder087.Call(item))) < EmbeddedResourceReader.ReadInt32(8744) ? 1 : 0) == EmbeddedResourceReader.ReadInt32(8748) ? 1 : 0;
 				else
 					result = EmbeddedResourceReader.ReadInt32(8752);
 				return result != 0;
@@ -277,9 +277,9 @@ namespace App
 				int result;
 				// Tests prefixes against the value from the other accessor, the same one the
 				// second branch of GetOrderedNames projects.
-				if (Prefixes.Any((string prefix) => InstanceHolder48.c16c14c365eac53fb23fa8e0bcaa21e25(prefix, InstanceHolder141.cd122de337871a853228edad85149d7e6(item)))
-					&& Holder077.c16c14c365eac53fb23fa8e0bcaa21e25(InstanceHolder41.c16c14c365eac53fb23fa8e0bcaa21e25(Name), InstanceHolder41.c16c14c365eac53fb23fa8e0bcaa21e25(SingletonHolder087.cd122de337871a853228edad85149d7e6(item))) <= EmbeddedResourceReader.ReadInt32(8756))
-					result = (Holder077.c16c14c365eac53fb23fa8e0bcaa21e25(InstanceHolder41.c16c14c365eac53fb23fa8e0bcaa21e25(Kind), InstanceHolder41.c16c14c365eac53fb23fa8e0bcaa21e25(SingletonHolder087.cd122de337871a853228edad85149d7e6(item))) < EmbeddedResourceReader.ReadInt32(8760) ? 1 : 0) == EmbeddedResourceReader.ReadInt32(8764) ? 1 : 0;
+				if (Prefixes.Any((string prefix) => InstanceHolder48.Invoke(prefix, InstanceHolder141.Call(item)))
+					&& Holder077.Invoke(InstanceHolder41.Invoke(Name), InstanceHolder41.Invoke(SingletonHolder087.Call(item))) <= EmbeddedResourceReader.ReadInt32(8756))
+					result = (Holder077.Invoke(InstanceHolder41.Invoke(Kind), InstanceHolder41.Invoke(SingletonHolder087.Call(item))) < EmbeddedResourceReader.ReadInt32(8760) ? 1 : 0) == EmbeddedResourceReader.ReadInt32(8764) ? 1 : 0;
 				else
 					result = EmbeddedResourceReader.ReadInt32(8768);
 				return result != 0;
@@ -296,9 +296,9 @@ namespace App
 			{
 				int result;
 				// An empty Infixes list always sends the item to the else branch's fixed value.
-				if (Infixes.Any((string infix) => InstanceHolder48.c16c14c365eac53fb23fa8e0bcaa21e25(infix, InstanceHolder120.cd122de337871a853228edad85149d7e6(item)))
-					&& Holder077.c16c14c365eac53fb23fa8e0bcaa21e25(InstanceHolder41.c16c14c365eac53fb23fa8e0bcaa21e25(Name), InstanceHolder41.c16c14c365eac53fb23fa8e0bcaa21e25(SingletonHolder087.cd122de337871a853228edad85149d7e6(item))) <= EmbeddedResourceReader.ReadInt32(8772))
-					result = (Holder077.c16c14c365eac53fb23fa8e0bcaa21e25(InstanceHolder41.c16c14c365eac53fb23fa8e0bcaa21e25(Kind), InstanceHolder41.c16c14c365eac53fb23fa8e0bcaa21e25(SingletonHolder087.cd122de337871a853228edad85149d7e6(item))) < EmbeddedResourceReader.ReadInt32(8776) ? 1 : 0) == EmbeddedResourceReader.ReadInt32(8780) ? 1 : 0;
+				if (Infixes.Any((string infix) => InstanceHolder48.Invoke(infix, InstanceHolder120.Call(item)))
+					&& Holder077.Invoke(InstanceHolder41.Invoke(Name), InstanceHolder41.Invoke(SingletonHolder087.Call(item))) <= EmbeddedResourceReader.ReadInt32(8772))
+					result = (Holder077.Invoke(InstanceHolder41.Invoke(Kind), InstanceHolder41.Invoke(SingletonHolder087.Call(item))) < EmbeddedResourceReader.ReadInt32(8776) ? 1 : 0) == EmbeddedResourceReader.ReadInt32(8780) ? 1 : 0;
 				else
 					result = EmbeddedResourceReader.ReadInt32(8784);
 				return result != 0;
@@ -307,9 +307,9 @@ namespace App
 			internal bool MatchesInfixName(ReviewItem item)
 			{
 				int result;
-				if (Infixes.Any((string infix) => InstanceHolder48.c16c14c365eac53fb23fa8e0bcaa21e25(infix, InstanceHolder141.cd122de337871a853228edad85149d7e6(item)))
-					&& Holder077.c16c14c365eac53fb23fa8e0bcaa21e25(InstanceHolder41.c16c14c365eac53fb23fa8e0bcaa21e25(Name), InstanceHolder41.c16c14c365eac53fb23fa8e0bcaa21e25(SingletonHolder087.cd122de337871a853228edad85149d7e6(item))) <= EmbeddedResourceReader.ReadInt32(8788))
-					result = (Holder077.c16c14c365eac53fb23fa8e0bcaa21e25(InstanceHolder41.c16c14c365eac53fb23fa8e0bcaa21e25(Kind), InstanceHolder41.c16c14c365eac53fb23fa8e0bcaa21e25(SingletonHolder087.cd122de337871a853228edad85149d7e6(item))) < EmbeddedResourceReader.ReadInt32(8792) ? 1 : 0) == EmbeddedResourceReader.ReadInt32(8796) ? 1 : 0;
+				if (Infixes.Any((string infix) => InstanceHolder48.Invoke(infix, InstanceHolder141.Call(item)))
+					&& Holder077.Invoke(InstanceHolder41.Invoke(Name), InstanceHolder41.Invoke(SingletonHolder087.Call(item))) <= EmbeddedResourceReader.ReadInt32(8788))
+					result = (Holder077.Invoke(InstanceHolder41.Invoke(Kind), InstanceHolder41.Invoke(SingletonHolder087.Call(item))) < EmbeddedResourceReader.ReadInt32(8792) ? 1 : 0) == EmbeddedResourceReader.ReadInt32(8796) ? 1 : 0;
 				else
 					result = EmbeddedResourceReader.ReadInt32(8800);
 				return result != 0;
@@ -326,9 +326,9 @@ namespace App
 			{
 				int result;
 				// An empty Exacts list always sends the item to the else branch's fixed value.
-				if (Exacts.Any((string exact) => InstanceHolder48.c16c14c365eac53fb23fa8e0bcaa21e25(exact, InstanceHolder120.cd122de337871a853228edad85149d7e6(item)))
-					&& Holder077.c16c14c365eac53fb23fa8e0bcaa21e25(InstanceHolder41.c16c14c365eac53fb23fa8e0bcaa21e25(Name), InstanceHolder41.c16c14c365eac53fb23fa8e0bcaa21e25(SingletonHolder087.cd122de337871a853228edad85149d7e6(item))) <= EmbeddedResourceReader.ReadInt32(8804))
-					result = (Holder077.c16c14c365eac53fb23fa8e0bcaa21e25(InstanceHolder41.c16c14c365eac53fb23fa8e0bcaa21e25(Kind), InstanceHolder41.c16c14c365eac53fb23fa8e0bcaa21e25(SingletonHolder087.cd122de337871a853228edad85149d7e6(item))) < EmbeddedResourceReader.ReadInt32(8808) ? 1 : 0) == EmbeddedResourceReader.ReadInt32(8812) ? 1 : 0;
+				if (Exacts.Any((string exact) => InstanceHolder48.Invoke(exact, InstanceHolder120.Call(item)))
+					&& Holder077.Invoke(InstanceHolder41.Invoke(Name), InstanceHolder41.Invoke(SingletonHolder087.Call(item))) <= EmbeddedResourceReader.ReadInt32(8804))
+					result = (Holder077.Invoke(InstanceHolder41.Invoke(Kind), InstanceHolder41.Invoke(SingletonHolder087.Call(item))) < EmbeddedResourceReader.ReadInt32(8808) ? 1 : 0) == EmbeddedResourceReader.ReadInt32(8812) ? 1 : 0;
 				else
 					result = EmbeddedResourceReader.ReadInt32(8816);
 				return result != 0;
@@ -337,9 +337,9 @@ namespace App
 			internal bool MatchesExactName(ReviewItem item)
 			{
 				int result;
-				if (Exacts.Any((string exact) => InstanceHolder48.c16c14c365eac53fb23fa8e0bcaa21e25(exact, InstanceHolder141.cd122de337871a853228edad85149d7e6(item)))
-					&& Holder077.c16c14c365eac53fb23fa8e0bcaa21e25(InstanceHolder41.c16c14c365eac53fb23fa8e0bcaa21e25(Name), InstanceHolder41.c16c14c365eac53fb23fa8e0bcaa21e25(SingletonHolder087.cd122de337871a853228edad85149d7e6(item))) <= EmbeddedResourceReader.ReadInt32(8820))
-					result = (Holder077.c16c14c365eac53fb23fa8e0bcaa21e25(InstanceHolder41.c16c14c365eac53fb23fa8e0bcaa21e25(Kind), InstanceHolder41.c16c14c365eac53fb23fa8e0bcaa21e25(SingletonHolder087.cd122de337871a853228edad85149d7e6(item))) < EmbeddedResourceReader.ReadInt32(8824) ? 1 : 0) == EmbeddedResourceReader.ReadInt32(8828) ? 1 : 0;
+				if (Exacts.Any((string exact) => InstanceHolder48.Invoke(exact, InstanceHolder141.Call(item)))
+					&& Holder077.Invoke(InstanceHolder41.Invoke(Name), InstanceHolder41.Invoke(SingletonHolder087.Call(item))) <= EmbeddedResourceReader.ReadInt32(8820))
+					result = (Holder077.Invoke(InstanceHolder41.Invoke(Kind), InstanceHolder41.Invoke(SingletonHolder087.Call(item))) < EmbeddedResourceReader.ReadInt32(8824) ? 1 : 0) == EmbeddedResourceReader.ReadInt32(8828) ? 1 : 0;
 				else
 					result = EmbeddedResourceReader.ReadInt32(8832);
 				return result != 0;

@@ -279,14 +279,14 @@ namespace App
             static ReviewItem()
             {
                 List<string> list = StaticHolder073.Invoke();
-                Holder130.Add(list, ResourceStrings.ReadString(23907));
-                Holder130.Add(list, ResourceStrings.ReadString(23922));
-                Holder130.Add(list, ResourceStrings.ReadString(23937));
-                Holder130.Add(list, ResourceStrings.ReadString(23952));
-                Holder130.Add(list, ResourceStrings.ReadString(23967));
-                Holder130.Add(list, ResourceStrings.ReadString(23982));
-                Holder130.Add(list, ResourceStrings.ReadString(23997));
-                Holder130.Add(list, ResourceStrings.ReadString(24014));
+                Holder130.Call(list, ResourceStrings.ReadString(23907));
+                Holder130.Call(list, ResourceStrings.ReadString(23922));
+                Holder130.Call(list, ResourceStrings.ReadString(23937));
+                Holder130.Call(list, ResourceStrings.ReadString(23952));
+                Holder130.Call(list, ResourceStrings.ReadString(23967));
+                Holder130.Call(list, ResourceStrings.ReadString(23982));
+                Holder130.Call(list, ResourceStrings.ReadString(23997));
+                Holder130.Call(list, ResourceStrings.ReadString(24014));
                 // The list is published only after all eight entries are added, so this field
                 // never holds a partly filled list.
                 keywords = list;

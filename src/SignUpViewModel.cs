@@ -287,7 +287,7 @@ namespace App
                 return;
             }
             ReviewPage response = ApiConstants.CheckIdDuplicate(userId);
-            if (SingletonHolder133.Invoke(OscarBeacon.Invoke(response)) == ResourceStrings.ReadString(15726))
+            if (SingletonHolder133.Call(OscarBeacon.Invoke(response)) == ResourceStrings.ReadString(15726))
             {
                 checkedUserId = userId;
                 isIdChecked = (EmbeddedResourceReader.ReadInt32(3876) != 0);
@@ -308,7 +308,7 @@ namespace App
                 return;
             }
             ReviewPage response = ApiConstants.CheckEmailDuplicate(userEmail);
-            if (SingletonHolder133.Invoke(OscarBeacon.Invoke(response)) == ResourceStrings.ReadString(15726))
+            if (SingletonHolder133.Call(OscarBeacon.Invoke(response)) == ResourceStrings.ReadString(15726))
             {
                 checkedUserEmail = userEmail;
                 return;

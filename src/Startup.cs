@@ -1,0 +1,50 @@
+using System;
+using System.Configuration;
+using System.Windows;
+using System.Windows.Controls;
+using Hardcodet.Wpf.TaskbarNotification;
+
+namespace App
+{
+    public sealed partial class MainWindow : Window
+    {
+        public MainWindow()
+        {
+            this.InitializeComponent();
+            SizeChanged += (sender, e) => ((MainWindowViewModel)DataContext).ChangeSizeCommand.Execute(null);
+        }
+    }
+
+    internal static class Startup
+    {
+        [STAThread]
+        public static void Main()
+        {
+            if (AppState.IsAlreadyRunning())
+                return;
+            // Despite its name, SaveSettings reads the stored settings.
+            AppState.SaveSettings();
+            AppState.HomePageUrl = ConfigurationManager.AppSettings["HomePageUrl"] ?? string.Empty;
+
+            // WindowCloseCommand only hides the main window: the tray icon brings it back, and
+            // its menu ends the program.
+            Application application = new Application { ShutdownMode = ShutdownMode.OnExplicitShutdown };
+            MainWindow window = new MainWindow();
+            MainWindowViewModel viewModel = new MainWindowViewModel();
+            window.DataContext = viewModel;
+            AppState._MainWindow = window;
+
+            MenuItem exit = new MenuItem { Header = "\uc885\ub8cc" };
+            exit.Click += (sender, e) => application.Shutdown();
+            viewModel.notifyIcon = new TaskbarIcon { ToolTipText = window.Title, ContextMenu = new ContextMenu() };
+            viewModel.notifyIcon.ContextMenu.Items.Add(exit);
+            viewModel.notifyIcon.TrayMouseDoubleClick += (sender, e) =>
+            {
+                window.Show();
+                window.Activate();
+            };
+            application.Exit += (sender, e) => viewModel.notifyIcon.Dispose();
+            application.Run(window);
+        }
+    }
+}
