@@ -3,6 +3,7 @@
 // views use; it draws nothing.
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Windows;
 using System.Windows.Controls;
@@ -63,5 +64,59 @@ namespace LiveCharts.Wpf
         public double MaxRowHeigth { get; set; }
 
         public Brush Fill { get; set; }
+    }
+
+    /// <summary>The chart control of the views: it keeps its series, legend place and axes.</summary>
+    public class CartesianChart : Control
+    {
+        public static readonly DependencyProperty SeriesProperty = DependencyProperty.Register("Series", typeof(SeriesCollection), typeof(CartesianChart));
+
+        public static readonly DependencyProperty LegendLocationProperty = DependencyProperty.Register("LegendLocation", typeof(LegendLocation), typeof(CartesianChart));
+
+        public static readonly DependencyProperty AxisYProperty = DependencyProperty.Register("AxisY", typeof(AxesCollection), typeof(CartesianChart));
+
+        public CartesianChart()
+        {
+            AxisY = new AxesCollection();
+        }
+
+        public SeriesCollection Series
+        {
+            get { return (SeriesCollection)GetValue(SeriesProperty); }
+            set { SetValue(SeriesProperty, value); }
+        }
+
+        public LegendLocation LegendLocation
+        {
+            get { return (LegendLocation)GetValue(LegendLocationProperty); }
+            set { SetValue(LegendLocationProperty, value); }
+        }
+
+        public AxesCollection AxisY
+        {
+            get { return (AxesCollection)GetValue(AxisYProperty); }
+            set { SetValue(AxisYProperty, value); }
+        }
+    }
+
+    /// <summary>A freezable collection, so its axes take the chart's DataContext for their bindings.</summary>
+    public class AxesCollection : FreezableCollection<Axis>
+    {
+    }
+
+    public class Axis : Freezable
+    {
+        public static readonly DependencyProperty LabelsProperty = DependencyProperty.Register("Labels", typeof(IList<string>), typeof(Axis));
+
+        public IList<string> Labels
+        {
+            get { return (IList<string>)GetValue(LabelsProperty); }
+            set { SetValue(LabelsProperty, value); }
+        }
+
+        protected override Freezable CreateInstanceCore()
+        {
+            return new Axis();
+        }
     }
 }
