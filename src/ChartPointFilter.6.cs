@@ -37,7 +37,7 @@ namespace App
             public string UpperBound;
         }
 
-        /// <summary>The fill colours of the row series, taken in turn by ChartBuilder.GroupIndex.</summary>
+        /// <summary>The fill colours of the row series, taken in turn through ChartBuilder.GroupIndex.</summary>
         private static readonly string[] SeriesColors = { "#FF4E79A7", "#FFF28E2B", "#FFE15759", "#FF76B7B2", "#FF59A14F", "#FFEDC948", "#FFB07AA1", "#FFFF9DA7", "#FF9C755F", "#FFBAB0AC" };
 
         /// <summary>The tables' kind names in the order of ApplyColumnLayout's index: day, month, year.</summary>
@@ -96,7 +96,10 @@ namespace App
             builder.Line = new ChartLine();
             builder.Line.ItemIndex = itemIndex;
             builder.Line.Owner = this;
-            builder.Line.Lines = SeriesColors;
+            // BuildRowChart takes one colour per distinct name, so the palette repeats for as many
+            // names as there are reviews to name them.
+            int nameCount = AppState.storeMap.Values.Sum(reviews => reviews.Count) + SearchViewModel.TempStore.Count;
+            builder.Line.Lines = Enumerable.Range(0, nameCount + 1).Select(i => SeriesColors[i % SeriesColors.Length]).ToArray();
             builder.GroupIndex = 0;
             LimaBeacon.Call(InstanceHolder31.Call(InstanceHolder011.Invoke()), new Action(builder.BuildRowChart));
         }
