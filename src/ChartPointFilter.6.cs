@@ -96,9 +96,9 @@ namespace App
             builder.Line = new ChartLine();
             builder.Line.ItemIndex = itemIndex;
             builder.Line.Owner = this;
-            // BuildRowChart takes one colour per distinct name, so the palette repeats for as many
-            // names as there are reviews to name them.
-            int nameCount = AppState.storeMap.Values.Sum(reviews => reviews.Count) + SearchViewModel.TempStore.Count;
+            // BuildRowChart takes one colour per distinct name, and every name comes from a stored
+            // review, so the palette repeats for as many names as there are stored reviews.
+            int nameCount = AppState.storeMap.Values.Sum(reviews => reviews.Count);
             builder.Line.Lines = Enumerable.Range(0, nameCount + 1).Select(i => SeriesColors[i % SeriesColors.Length]).ToArray();
             builder.GroupIndex = 0;
             LimaBeacon.Call(InstanceHolder31.Call(InstanceHolder011.Invoke()), new Action(builder.BuildRowChart));
