@@ -96,5 +96,16 @@ namespace App
         {
             this.InitializeComponent();
         }
+
+        // A PasswordBox's Password can't be bound, so each change is handed to the view model here.
+        private void UserPwd_PasswordChanged(object sender, System.Windows.RoutedEventArgs e)
+        {
+            ((SignUpViewModel)DataContext).userPwd = ((PasswordBox)sender).Password;
+        }
+
+        private void UserPwdConfirm_PasswordChanged(object sender, System.Windows.RoutedEventArgs e)
+        {
+            ((SignUpViewModel)DataContext).userPwdConfirm = ((PasswordBox)sender).Password;
+        }
     }
 }
