@@ -61,7 +61,7 @@ namespace App
         /// <summary>
         /// The maker's chat channel that GotoKakaoCommand opens; a setting of App.config.
         /// </summary>
-        public string KakaoUrl = System.Configuration.ConfigurationManager.AppSettings["KakaoUrl"];
+        public string KakaoUrl;
     }
 
     public sealed class AppLogger

@@ -58,9 +58,6 @@ namespace App
 
         static AppState()
         {
-            _MainWindow = null;
-            _SubWindow = null;
-            _ExtendWindow = null;
             StartupPath = Directory.GetCurrentDirectory();
             TempPath = "/TempFile";
             CryptoKey = Encoding.Default.GetBytes("YOUR_KEY");
