@@ -1,10 +1,154 @@
 using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Text;
+using System.Text.RegularExpressions;
+using System.Threading;
+using HtmlAgilityPack;
 
 namespace App
 {
     public sealed partial class SearchViewModel : NotifyPropertyChangedBase, INamed
     {
-        private void CrawlStores() { throw new NotImplementedException(); }
+        /// <summary>
+        /// Body of the crawl thread that SearchStores starts. For each checked URL it reads the shop's
+        /// public review listing page by page, newest first, until a review older than SDate or an
+        /// empty page, and hands each new review to the UI thread. An abort from StopCrawl leaves the
+        /// refresh to RefreshAfterStop. The thread is also kept in the page's own crawlThread, which
+        /// ChangePage reads (AppState can't be loaded without WPF).
+        /// </summary>
+        private void CrawlStores()
+        {
+            crawlThread = Thread.CurrentThread;
+            StoreUpdateClosure scope = new StoreUpdateClosure();
+            scope.owner = this;
+            DateTime startDate = InstanceHolder041.Invoke(SDate);
+            bool started = false;
+            List<ReviewModels.FilterOption> rows = URLList.Where(Selectors.PageUrlMatcher ?? (Selectors.PageUrlMatcher = new Func<ReviewModels.FilterOption, bool>(Selectors.Instance.IsUrlChecked))).ToList();
+            foreach (ReviewModels.FilterOption row in rows)
+            {
+                string url = SingletonHolder097.Call(row);
+                SingletonHolder039.Call(row, ResourceStrings.ReadString(6438));
+                InstanceHolder063.Call(row, ResourceStrings.ReadString(6423));
+                InstanceHolder1002.Call(row, "수집 중");
+                AppendLog("수집 시작: " + url);
+                try
+                {
+                    Uri uri = new Uri(url);
+                    Match id = Regex.Match(uri.AbsolutePath, "/products/(\\d+)");
+                    if (!id.Success)
+                    {
+                        throw new FormatException("상품 번호를 찾을 수 없습니다.");
+                    }
+                    bool older = false;
+                    for (int page = 1; !older; page++)
+                    {
+                        string address = uri.Scheme + "://" + uri.Host + "/vp/product/reviews?productId=" + id.Groups[1].Value + "&page=" + page + "&size=10&sortBy=DATE_DESC";
+                        HtmlDocument document = new HtmlDocument();
+                        document.LoadHtml(ReadReviewPage(address, url));
+                        HtmlNodeCollection articles = document.DocumentNode.SelectNodes("//article[contains(@class, 'sdp-review__article__list')]");
+                        if (articles == null)
+                        {
+                            break;
+                        }
+                        foreach (HtmlNode article in articles)
+                        {
+                            ReviewModels.ReviewItem store = ReadReview(article, url);
+                            if (InstanceHolder041.Invoke(SingletonHolder087.Call(store)) < startDate)
+                            {
+                                older = true;
+                                break;
+                            }
+                            ProgressState state = new ProgressState();
+                            state.Scope = scope;
+                            StoreProcessClosure closure = new StoreProcessClosure();
+                            closure.State = state;
+                            closure.Store = store;
+                            closure.Name2 = string.Join("|", url, Holder027.Call(store), SingletonHolder087.Call(store), InstanceHolder141.Call(store), StaticHolder054.Call(store));
+                            if (reviewCounts.Keys.Any(new Func<string, bool>(closure.MatchesName)))
+                            {
+                                continue;
+                            }
+                            reviewCounts.Add(closure.Name2, scope.Index);
+                            if (!started)
+                            {
+                                started = true;
+                                LimaBeacon.Call(InstanceHolder31.Call(InstanceHolder011.Invoke()), new System.Action(scope.EnsureSelectedStore));
+                            }
+                            LimaBeacon.Call(InstanceHolder31.Call(InstanceHolder011.Invoke()), new System.Action(closure.ProcessStore));
+                        }
+                        AppendLog(url + " " + page + "페이지 읽음, 누적 " + scope.Index + "건");
+                    }
+                }
+                catch (Exception ex) when (!(ex is ThreadAbortException))
+                {
+                    AppendLog("수집 실패: " + url + " (" + ex.Message + ")");
+                }
+            }
+            RunStopRefresh();
+            foreach (ReviewModels.FilterOption row in rows)
+            {
+                UrlFilter filter = new UrlFilter();
+                filter.TargetUrl = SingletonHolder097.Call(row);
+                foreach (ReviewModels.FilterOption option in URLList.Where(new Func<ReviewModels.FilterOption, bool>(filter.MatchesUrl)).ToList())
+                {
+                    InstanceHolder1002.Call(option, "완료");
+                }
+            }
+            AppendLog("수집 완료: " + scope.Index + "건");
+            (Selectors.OnRefresh ?? (Selectors.OnRefresh = new System.Action(Selectors.Instance.ShowMissingSelection)))();
+            AppState.crawlThread = null;
+        }
+
+        private static string ReadReviewPage(string address, string referer)
+        {
+            HttpWebRequest request = (HttpWebRequest)WebRequest.Create(address);
+            request.UserAgent = "Mozilla/5.0 (Windows NT 10.0; Win64; x64)";
+            request.Accept = "text/html";
+            request.Referer = referer;
+            request.AutomaticDecompression = DecompressionMethods.GZip | DecompressionMethods.Deflate;
+            using (WebResponse response = request.GetResponse())
+            using (StreamReader reader = new StreamReader(response.GetResponseStream(), Encoding.UTF8))
+            {
+                return reader.ReadToEnd();
+            }
+        }
+
+        /// <summary>
+        /// One article of the listing as a ReviewItem. The product-info name is "product, option";
+        /// without a comma both get the whole text. The date reads as yyyy.MM.dd.
+        /// </summary>
+        private static ReviewModels.ReviewItem ReadReview(HtmlNode article, string url)
+        {
+            ReviewModels.ReviewItem store = new ReviewModels.ReviewItem();
+            store.BuyerID = ReadText(article, "__info__user__name");
+            HtmlNode star = article.SelectSingleNode(".//*[contains(@class, '__star-orange')]");
+            store.StarScore = star == null ? "" : star.GetAttributeValue("data-rating", "");
+            DateTime date = DateTime.ParseExact(ReadText(article, "__reg-date"), "yyyy.MM.dd", CultureInfo.InvariantCulture);
+            store.reviewDate = date.ToString("yyyy-MM-dd");
+            store.reviewDateMonth = date.ToString("yyyy-MM");
+            store.reviewDateYear = date.ToString("yyyy");
+            string name = ReadText(article, "__product-info__name");
+            int comma = name.IndexOf(',');
+            store.ProductName = comma < 0 ? name : name.Substring(0, comma).Trim();
+            store.OptionName = comma < 0 ? name : name.Substring(comma + 1).Trim();
+            store.reviewContent = ReadText(article, "__review__content");
+            HtmlNode photo = article.SelectSingleNode(".//*[contains(@class, '__attachment__img')]");
+            store.PhotoLink = photo == null ? "" : photo.GetAttributeValue("src", "");
+            store.RankingScore = Regex.Match(ReadText(article, "__help"), "\\d+").Value;
+            store.URL = url;
+            return store;
+        }
+
+        private static string ReadText(HtmlNode article, string part)
+        {
+            HtmlNode node = article.SelectSingleNode(".//*[contains(@class, '" + part + "')]");
+            return node == null ? "" : HtmlEntity.DeEntitize(node.InnerText).Trim();
+        }
 
         public void AddUrlsFromFile() { throw new NotImplementedException(); }
 
