@@ -150,7 +150,25 @@ namespace App
             return node == null ? "" : HtmlEntity.DeEntitize(node.InnerText).Trim();
         }
 
-        public void AddUrlsFromFile() { throw new NotImplementedException(); }
+        public void AddUrlsFromFile()
+        {
+            Microsoft.Win32.OpenFileDialog dialog = new Microsoft.Win32.OpenFileDialog();
+            dialog.Filter = "텍스트 파일 (*.txt)|*.txt";
+            if (dialog.ShowDialog() != true)
+            {
+                return;
+            }
+            string typed = SearchURL;
+            foreach (string line in File.ReadAllLines(dialog.FileName))
+            {
+                if (!string.IsNullOrWhiteSpace(line))
+                {
+                    SearchURL = line.Trim();
+                    AddUrl();
+                }
+            }
+            SearchURL = typed;
+        }
 
         public void ChangePage(object d) { throw new NotImplementedException(); }
 
