@@ -170,7 +170,85 @@ namespace App
             SearchURL = typed;
         }
 
-        public void ChangePage(object d) { throw new NotImplementedException(); }
+        /// <summary>
+        /// d is the name of a page button: a page number, or one of the first, previous, next and
+        /// last buttons that SearchStores puts at both ends of PageList. The numbered buttons between
+        /// them slide so that the page shown has its button.
+        /// </summary>
+        public void ChangePage(object d)
+        {
+            if (crawlThread != null && crawlThread.IsAlive)
+            {
+                return;
+            }
+            string name = d as string;
+            int count = RomeoBeacon.Call(PageList);
+            if (name == null || storeGroups.Count == 0 || count < 4)
+            {
+                return;
+            }
+            int current = Math.Max(storeGroups.IndexOf(stores), 0) + 1;
+            int page;
+            if (!int.TryParse(name, out page))
+            {
+                if (InstanceHolder048.Invoke(name, StaticHolder115.Call(InstanceHolder071.Call(PageList, 0))))
+                {
+                    page = 1;
+                }
+                else if (InstanceHolder048.Invoke(name, StaticHolder115.Call(InstanceHolder071.Call(PageList, 1))))
+                {
+                    page = current - 1;
+                }
+                else if (InstanceHolder048.Invoke(name, StaticHolder115.Call(InstanceHolder071.Call(PageList, count - 2))))
+                {
+                    page = current + 1;
+                }
+                else if (InstanceHolder048.Invoke(name, StaticHolder115.Call(InstanceHolder071.Call(PageList, count - 1))))
+                {
+                    page = storeGroups.Count;
+                }
+                else
+                {
+                    return;
+                }
+            }
+            page = Math.Min(Math.Max(page, 1), storeGroups.Count);
+            stores = storeGroups[page - 1];
+            int slots = count - 4;
+            int start;
+            if (slots == 0 || !int.TryParse(StaticHolder115.Call(InstanceHolder071.Call(PageList, 2)), out start))
+            {
+                start = 1;
+            }
+            if (page < start)
+            {
+                start = page;
+            }
+            else if (page >= start + slots)
+            {
+                start = page - slots + 1;
+            }
+            for (int i = 0; i < slots; i++)
+            {
+                string number = (start + i).ToString();
+                ReviewModels.CellStyle style = InstanceHolder071.Call(PageList, 2 + i);
+                if (!InstanceHolder048.Invoke(StaticHolder115.Call(style), number))
+                {
+                    style = new ReviewModels.CellStyle();
+                    StaticHolder046.Call(style, number);
+                    StaticHolder056.Call(PageList, 2 + i);
+                    KiloBeacon.Call(PageList, 2 + i, style);
+                }
+                if (start + i == page)
+                {
+                    Holder144.Call(style, ResourceStrings.ReadString(8229));
+                }
+                else
+                {
+                    Holder144.Call(style, ResourceStrings.ReadString(23799));
+                }
+            }
+        }
 
         public void ClearData() { throw new NotImplementedException(); }
     }
