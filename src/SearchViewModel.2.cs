@@ -250,6 +250,25 @@ namespace App
             }
         }
 
-        public void ClearData() { throw new NotImplementedException(); }
+        /// <summary>
+        /// At logout: stops a running crawl and empties the URL list, the results, the page buttons
+        /// and the log.
+        /// </summary>
+        public void ClearData()
+        {
+            if (AppState.crawlThread != null && AppState.crawlThread.IsAlive)
+            {
+                SingletonHolder113.Call(AppState.crawlThread);
+            }
+            AppState.crawlThread = null;
+            URLList.Clear();
+            StaticHolder048.Call(InstanceHolder038.Invoke());
+            InstanceHolder105.Call(GolfAnchor.Invoke());
+            EchoToken.Call(AppState.storeMap);
+            storeGroups = InstanceHolder101.Invoke();
+            stores = InstanceHolder083.Invoke();
+            CharlieToken.Invoke(this, Holder080.Invoke());
+            LogText = "";
+        }
     }
 }
