@@ -444,7 +444,8 @@ namespace App
     {
         public static Window Invoke()
         {
-            return Application.Current.MainWindow;
+            // MainWindow may only be read on the UI thread; the crawl, refresh and save threads ask it there.
+            return Application.Current.Dispatcher.Invoke(() => Application.Current.MainWindow);
         }
     }
 

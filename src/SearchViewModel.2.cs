@@ -18,12 +18,10 @@ namespace App
         /// Body of the crawl thread that SearchStores starts. For each checked URL it reads the shop's
         /// public review listing page by page, newest first, until a review older than SDate or an
         /// empty page, and hands each new review to the UI thread. An abort from StopCrawl leaves the
-        /// refresh to RefreshAfterStop. The thread is also kept in the page's own crawlThread, which
-        /// ChangePage reads (AppState can't be loaded without WPF).
+        /// refresh to RefreshAfterStop.
         /// </summary>
         private void CrawlStores()
         {
-            crawlThread = Thread.CurrentThread;
             StoreUpdateClosure scope = new StoreUpdateClosure();
             scope.owner = this;
             DateTime startDate = InstanceHolder041.Invoke(SDate);
@@ -177,7 +175,7 @@ namespace App
         /// </summary>
         public void ChangePage(object d)
         {
-            if (crawlThread != null && crawlThread.IsAlive)
+            if (AppState.crawlThread != null && AppState.crawlThread.IsAlive)
             {
                 return;
             }

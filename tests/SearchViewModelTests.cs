@@ -50,7 +50,7 @@ namespace App.Tests
             ManualResetEvent release = new ManualResetEvent(false);
             Thread crawl = new Thread(() => release.WaitOne());
             crawl.Start();
-            viewModel.crawlThread = crawl;
+            AppState.crawlThread = crawl;
             try
             {
                 viewModel.ChangeCommand.Execute("1");
@@ -58,7 +58,7 @@ namespace App.Tests
             }
             finally
             {
-                viewModel.crawlThread = null;
+                AppState.crawlThread = null;
                 release.Set();
             }
         }
