@@ -1,7 +1,24 @@
+using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Input;
 
 namespace App
 {
+    public sealed partial class MainWindow : Window
+    {
+        public MainWindow()
+        {
+            this.InitializeComponent();
+            SizeChanged += (sender, e) => ((MainWindowViewModel)DataContext).ChangeSizeCommand.Execute(null);
+        }
+
+        // The window has no frame, so its header moves it.
+        private void Header_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
+        {
+            DragMove();
+        }
+    }
+
     public sealed partial class SplashView : UserControl
     {
         public SplashView()

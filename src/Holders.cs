@@ -444,8 +444,7 @@ namespace App
     {
         public static Window Invoke()
         {
-            // MainWindow may only be read on the UI thread; the crawl, refresh and save threads ask it there.
-            return Application.Current.Dispatcher.Invoke(() => Application.Current.MainWindow);
+            return AppState._MainWindow;
         }
     }
 

@@ -1,20 +1,12 @@
 using System;
 using System.Configuration;
+using System.Reflection;
 using System.Windows;
 using System.Windows.Controls;
 using Hardcodet.Wpf.TaskbarNotification;
 
 namespace App
 {
-    public sealed partial class MainWindow : Window
-    {
-        public MainWindow()
-        {
-            this.InitializeComponent();
-            SizeChanged += (sender, e) => ((MainWindowViewModel)DataContext).ChangeSizeCommand.Execute(null);
-        }
-    }
-
     internal static class Startup
     {
         [STAThread]
@@ -29,7 +21,7 @@ namespace App
 
             // WindowCloseCommand only hides the main window: the tray icon brings it back, and
             // its menu ends the program.
-            Application application = new Application { ShutdownMode = ShutdownMode.OnExplicitShutdown };
+            Application application = new Application();
             MainWindow window = new MainWindow();
             MainWindowViewModel viewModel = new MainWindowViewModel();
             window.DataContext = viewModel;
@@ -37,7 +29,12 @@ namespace App
 
             MenuItem exit = new MenuItem { Header = "\uc885\ub8cc" };
             exit.Click += (sender, e) => application.Shutdown();
-            viewModel.notifyIcon = new TaskbarIcon { ToolTipText = window.Title, ContextMenu = new ContextMenu() };
+            viewModel.notifyIcon = new TaskbarIcon
+            {
+                ToolTipText = window.Title,
+                Icon = System.Drawing.Icon.ExtractAssociatedIcon(Assembly.GetEntryAssembly().Location),
+                ContextMenu = new ContextMenu()
+            };
             viewModel.notifyIcon.ContextMenu.Items.Add(exit);
             viewModel.notifyIcon.TrayMouseDoubleClick += (sender, e) =>
             {

@@ -9,6 +9,8 @@ namespace Hardcodet.Wpf.TaskbarNotification
     {
         public string ToolTipText { get; set; }
 
+        public System.Drawing.Icon Icon { get; set; }
+
         /// <summary>Raised when the user double-clicks the icon in the tray.</summary>
         public event RoutedEventHandler TrayMouseDoubleClick;
 
