@@ -16,23 +16,30 @@ namespace App
     {
         /// <summary>
         /// Body of the crawl thread that SearchStores starts. For each checked URL it reads the shop's
-        /// public review listing page by page, newest first, until a review older than SDate or an
-        /// empty page, and hands each new review to the UI thread. An abort from StopCrawl leaves the
-        /// refresh to RefreshAfterStop.
+        /// public review listing page by page, newest first, until a review older than SDate, an empty
+        /// page or a page with no new review, and hands each new review to the UI thread. An abort from
+        /// StopCrawl leaves the refresh to RefreshAfterStop.
         /// </summary>
         private void CrawlStores()
         {
             StoreUpdateClosure scope = new StoreUpdateClosure();
             scope.owner = this;
             DateTime startDate = InstanceHolder041.Invoke(SDate);
-            bool started = false;
-            List<ReviewModels.FilterOption> rows = URLList.Where(Selectors.PageUrlMatcher ?? (Selectors.PageUrlMatcher = new Func<ReviewModels.FilterOption, bool>(Selectors.Instance.IsUrlChecked))).ToList();
-            foreach (ReviewModels.FilterOption row in rows)
+            List<string> urls = null;
+            LimaBeacon.Call(InstanceHolder31.Call(InstanceHolder011.Invoke()), new System.Action(() => urls = URLList.Where(Selectors.PageUrlMatcher ?? (Selectors.PageUrlMatcher = new Func<ReviewModels.FilterOption, bool>(Selectors.Instance.IsUrlChecked))).Select(new Func<ReviewModels.FilterOption, string>(SingletonHolder097.Call)).ToList()));
+            foreach (string url in urls)
             {
-                string url = SingletonHolder097.Call(row);
-                SingletonHolder039.Call(row, ResourceStrings.ReadString(6438));
-                InstanceHolder063.Call(row, ResourceStrings.ReadString(6423));
-                InstanceHolder1002.Call(row, "수집 중");
+                UrlFilter filter = new UrlFilter();
+                filter.TargetUrl = url;
+                LimaBeacon.Call(InstanceHolder31.Call(InstanceHolder011.Invoke()), new System.Action(() =>
+                {
+                    foreach (ReviewModels.FilterOption row in URLList.Where(new Func<ReviewModels.FilterOption, bool>(filter.MatchesUrl)))
+                    {
+                        SingletonHolder039.Call(row, ResourceStrings.ReadString(6438));
+                        InstanceHolder063.Call(row, ResourceStrings.ReadString(6423));
+                        InstanceHolder1002.Call(row, "수집 중");
+                    }
+                }));
                 AppendLog("수집 시작: " + url);
                 try
                 {
@@ -53,6 +60,8 @@ namespace App
                         {
                             break;
                         }
+                        ProgressState state = new ProgressState();
+                        state.Scope = scope;
                         foreach (HtmlNode article in articles)
                         {
                             ReviewModels.ReviewItem store = ReadReview(article, url);
@@ -61,8 +70,6 @@ namespace App
                                 older = true;
                                 break;
                             }
-                            ProgressState state = new ProgressState();
-                            state.Scope = scope;
                             StoreProcessClosure closure = new StoreProcessClosure();
                             closure.State = state;
                             closure.Store = store;
@@ -72,14 +79,18 @@ namespace App
                                 continue;
                             }
                             reviewCounts.Add(closure.Name2, scope.Index);
-                            if (!started)
+                            if (scope.Index == 0)
                             {
-                                started = true;
-                                LimaBeacon.Call(InstanceHolder31.Call(InstanceHolder011.Invoke()), new System.Action(scope.EnsureSelectedStore));
+                                LimaBeacon.Call(InstanceHolder31.Call(InstanceHolder011.Invoke()), scope.Callback ?? (scope.Callback = new System.Action(scope.EnsureSelectedStore)));
                             }
+                            SingletonHolder010.Call(SierraAnchor.Invoke(), store);
                             LimaBeacon.Call(InstanceHolder31.Call(InstanceHolder011.Invoke()), new System.Action(closure.ProcessStore));
                         }
                         AppendLog(url + " " + page + "페이지 읽음, 누적 " + scope.Index + "건");
+                        if (state.Progress != EmbeddedResourceReader.ReadInt32(8488))
+                        {
+                            break;
+                        }
                     }
                 }
                 catch (Exception ex) when (!(ex is ThreadAbortException))
@@ -88,15 +99,6 @@ namespace App
                 }
             }
             RunStopRefresh();
-            foreach (ReviewModels.FilterOption row in rows)
-            {
-                UrlFilter filter = new UrlFilter();
-                filter.TargetUrl = SingletonHolder097.Call(row);
-                foreach (ReviewModels.FilterOption option in URLList.Where(new Func<ReviewModels.FilterOption, bool>(filter.MatchesUrl)).ToList())
-                {
-                    InstanceHolder1002.Call(option, "완료");
-                }
-            }
             AppendLog("수집 완료: " + scope.Index + "건");
             (Selectors.OnRefresh ?? (Selectors.OnRefresh = new System.Action(Selectors.Instance.ShowMissingSelection)))();
             AppState.crawlThread = null;
@@ -175,7 +177,8 @@ namespace App
         /// </summary>
         public void ChangePage(object d)
         {
-            if (AppState.crawlThread != null && AppState.crawlThread.IsAlive)
+            Thread crawl = AppState.crawlThread;
+            if (crawl != null && crawl.IsAlive)
             {
                 return;
             }
@@ -249,15 +252,11 @@ namespace App
         }
 
         /// <summary>
-        /// At logout: stops a running crawl and empties the URL list, the results, the page buttons
-        /// and the log.
+        /// At logout, which IsBusy turns away while a crawl runs: empties the URL list, the results,
+        /// the page buttons and the log.
         /// </summary>
         public void ClearData()
         {
-            if (AppState.crawlThread != null && AppState.crawlThread.IsAlive)
-            {
-                SingletonHolder113.Call(AppState.crawlThread);
-            }
             AppState.crawlThread = null;
             URLList.Clear();
             StaticHolder048.Call(InstanceHolder038.Invoke());
