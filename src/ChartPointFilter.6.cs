@@ -40,7 +40,7 @@ namespace App
         /// <summary>The fill colours of the row series, taken in turn through ChartBuilder.GroupIndex.</summary>
         private static readonly string[] SeriesColors = { "#FF4E79A7", "#FFF28E2B", "#FFE15759", "#FF76B7B2", "#FF59A14F", "#FFEDC948", "#FFB07AA1", "#FFFF9DA7", "#FF9C755F", "#FFBAB0AC" };
 
-        /// <summary>The tables' kind names in the order of ApplyColumnLayout's index: day, month, year.</summary>
+        /// <summary>The tables' kind names in the order of KindIndex: day, month, year.</summary>
         private static readonly string[] ColumnKindNames = { "\uc77c\ubcc4", "\uc6d4\ubcc4", "\uc5f0\ub3c4\ubcc4" };
 
         string columnKind;
@@ -64,20 +64,21 @@ namespace App
 
         /// <summary>
         /// Analyses the checked entries of TempList: the checked options of the chosen URL, or the
-        /// checked URLs in product mode.
+        /// checked URLs in product mode (the kinds ResultBuilder.SelectNames reads from items and
+        /// from the SierraAnchor list).
         /// </summary>
         private void SetLayoutCompact(object d)
         {
             ValidateUrls();
             FilterChildren();
-            BuildChart(IsOption ? 1 : 2);
+            BuildChart(IsOption ? EmbeddedResourceReader.ReadInt32(7140) : EmbeddedResourceReader.ReadInt32(7144));
         }
 
-        /// <summary>Analyses the chosen URL's product with all its options.</summary>
+        /// <summary>Analyses the chosen URL's product with all its options (BuildRowChart's stored reviews).</summary>
         private void SetLayoutWide(object d)
         {
             ValidateUrls();
-            BuildChart(0);
+            BuildChart(EmbeddedResourceReader.ReadInt32(7544));
         }
 
         /// <summary>
@@ -87,10 +88,7 @@ namespace App
         private void BuildChart(int itemIndex)
         {
             if (!AppState.storeMap.ContainsKey(filterKey))
-            {
-                AppState.ShowMessage("", "\ubd84\uc11d\ud560 URL\uc744 \uc120\ud0dd\ud574 \uc8fc\uc138\uc694.", null, null, 1);
                 return;
-            }
             ResetLayout(itemIndex);
             ChartBuilder builder = new ChartBuilder();
             builder.Line = new ChartLine();
@@ -156,14 +154,15 @@ namespace App
             }
         }
 
+        /// <summary>Layout grows on ReadInt32(1564) alone, so any other value shrinks.</summary>
         private void SetRetentionLong(object d)
         {
-            Layout(-1);
+            Layout(EmbeddedResourceReader.ReadInt32(1564) - 1);
         }
 
         private void SetRetentionForever(object d)
         {
-            Layout(1);
+            Layout(EmbeddedResourceReader.ReadInt32(1564));
         }
 
         /// <summary>The legend goes where the chosen Locations entry says, by its index.</summary>
@@ -180,17 +179,17 @@ namespace App
 
         private void ApplyErrorFilter(object d)
         {
-            ApplyColumnLayout(ResourceStrings.ReadString(8244), orderByTotal, 0);
+            ApplyColumnLayout(ResourceStrings.ReadString(8244), orderByTotal, columnOrder);
         }
 
         private void ApplyNoteFilter(object d)
         {
-            ApplyColumnLayout(ResourceStrings.ReadString(8192), orderByTotal, 1);
+            ApplyColumnLayout(ResourceStrings.ReadString(8192), orderByTotal, columnOrder);
         }
 
         private void ApplyWarningFilter(object d)
         {
-            ApplyColumnLayout(ResourceStrings.ReadString(8251), orderByTotal, 2);
+            ApplyColumnLayout(ResourceStrings.ReadString(8251), orderByTotal, columnOrder);
         }
 
         private void ShowAbout(object d)
@@ -204,12 +203,18 @@ namespace App
         }
 
         /// <summary>
-        /// Clears the charts, the tables and the product title; kind is the mode the next tables are
-        /// built for.
+        /// Clears the charts, the tables, their keys, kind and order (as the constructor leaves them)
+        /// and the product title; kind is the mode the next tables are built for.
         /// </summary>
         private void ResetLayout(int kind)
         {
             columnIndex = kind;
+            errorLines = StringEnumerableHolder.Lines;
+            filterColumnKeys = StringEnumerableHolder.Lines;
+            groupColumnKeys = StringEnumerableHolder.Lines;
+            columnKind = null;
+            orderByTotal = false;
+            columnOrder = 0;
             VProductName = string.Empty;
             DataList.Clear();
             TotalList.Clear();
@@ -241,15 +246,17 @@ namespace App
         }
 
         /// <summary>
-        /// Shows the tables of one kind (index 0 day, 1 month, 2 year; kind names the rows' list), with
-        /// the key columns in the keys' order or by total, and charts that kind's totals.
+        /// Shows the tables of one kind (day, month or year, see KindIndex), with the key columns in
+        /// the keys' order or by total, and charts that kind's totals, one series per key. index is
+        /// kept as given and handed on by the other commands; it picks nothing.
         /// </summary>
         private void ApplyColumnLayout(string kind, bool ordered, int index)
         {
             columnKind = kind;
             orderByTotal = ordered;
             columnOrder = index;
-            IEnumerable<string> keys = ColumnKeys(index);
+            int position = KindIndex(kind);
+            IEnumerable<string> keys = ColumnKeys(position);
 
             if (ordered)
             {
@@ -263,26 +270,44 @@ namespace App
                 gridView1 = gridViews[1];
             }
 
-            int keyCount = keys.Count();
-            SeriesCollection series = new SeriesCollection();
-            foreach (ReviewModels.CalendarHeader total in TotalList)
-            {
-                ChartValues<double> values = new ChartValues<double>();
-                foreach (string cell in ColumnCells(total, index).Take(keyCount))
-                {
-                    values.Add(double.Parse(cell));
-                }
-                RowSeries row = new RowSeries();
-                row.Title = total.Name;
-                row.Values = values;
-                row.DataLabels = true;
-                series.Add(row);
-            }
-            Labels1 = keys.ToArray();
             SeriesUpdater updater = new SeriesUpdater();
             updater.Owner = this;
-            updater.Series = series;
+            updater.Series = new SeriesCollection();
+            updater.Index = 0;
+            foreach (ReviewModels.CalendarHeader total in TotalList)
+            {
+                // The key cells only: Zip stops before the row's sum, which follows them.
+                foreach (KeyValuePair<string, int> pair in keys.Zip(ColumnCells(total, position), (key, cell) => new KeyValuePair<string, int>(key, int.Parse(cell))))
+                {
+                    SeriesUpdateScope scope = new SeriesUpdateScope();
+                    scope.Pair = pair;
+                    scope.Updater = updater;
+                    LabelFormatScope label = new LabelFormatScope();
+                    label.Label = scope.Pair.Key;
+                    label.Formatter3 = new PointLabelFormatter();
+                    label.Formatter3.Format = label.Label;
+                    scope.PointLabel = label.Formatter3.FormatPointValueLabel;
+                    RowSeries row = new RowSeries();
+                    row.Title = scope.Pair.Key;
+                    row.Values = new ChartValues<double> { scope.Pair.Value };
+                    row.LabelPoint = scope.PointLabel;
+                    // Shown as BuildRowChart shows the labels of its FormatPointValueLabel series.
+                    row.DataLabels = EmbeddedResourceReader.ReadInt32(7676) != 0;
+                    scope.Updater.Series.Add(row);
+                    scope.Updater.Index++;
+                }
+            }
+            Labels1 = TotalList.Select(total => total.Name).ToArray();
             updater.Refresh();
+        }
+
+        /// <summary>
+        /// 0 day, 1 month, 2 year: kind compared with the reads ResultBuilder.BuildGridView compares
+        /// it with (ReadString(8251) and any other kind give the year).
+        /// </summary>
+        private static int KindIndex(string kind)
+        {
+            return kind == ResourceStrings.ReadString(8244) ? 0 : kind == ResourceStrings.ReadString(8192) ? 1 : 2;
         }
 
         private IEnumerable<string> ColumnKeys(int index)
@@ -307,7 +332,7 @@ namespace App
 
         private void SaveCurrentTable()
         {
-            SaveTables(columnOrder);
+            SaveTables(KindIndex(columnKind));
         }
 
         private void SaveAllTables()
@@ -321,11 +346,6 @@ namespace App
         /// </summary>
         private void SaveTables(params int[] indexes)
         {
-            if (DataList.Count == 0)
-            {
-                AppState.ShowMessage("", "\uc800\uc7a5\ud560 \ubd84\uc11d \uacb0\uacfc\uac00 \uc5c6\uc2b5\ub2c8\ub2e4.", null, null, 1);
-                return;
-            }
             string fileName = "\ub9ac\ubdf0\ubd84\uc11d_" + DateTime.Now.ToString("yyyyMMdd_HHmmss") + ".csv";
             string path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Desktop), fileName);
             using (StreamWriter writer = new StreamWriter(path, false, Encoding.UTF8))
@@ -335,7 +355,7 @@ namespace App
                     List<string> header = new List<string>();
                     header.Add(ColumnKindNames[index]);
                     header.AddRange(ColumnKeys(index));
-                    header.Add("\ud569\uacc4");
+                    header.Add(ResourceStrings.ReadString(9064));
                     writer.WriteLine(string.Join(",", header.Select(cell => cell.Replace(',', ' '))));
                     foreach (ReviewModels.CalendarHeader row in DataList)
                     {
@@ -355,10 +375,14 @@ namespace App
             return option.IsChecked;
         }
 
-        /// <summary>Option mode: the review is of one of the checked options.</summary>
+        /// <summary>Option mode: the review is of one of the checked options and dated from SDate to EDate.</summary>
         private bool IsInCategories(ReviewModels.ReviewItem review, List<ReviewModels.CountOption> categories)
         {
-            return categories.Any(option => option.Name == review.OptionName);
+            FilterContext context = new FilterContext();
+            context.Categories = categories.Select(option => option.Name);
+            context.GroupKey = SDate;
+            context.UpperBound = EDate;
+            return context.HasPrimaryMatch(review);
         }
 
         /// <summary>Product mode: the store is one of the checked URLs.</summary>
