@@ -305,7 +305,7 @@ namespace App
         /// 0 day, 1 month, 2 year: kind compared with the reads ResultBuilder.BuildGridView compares
         /// it with (ReadString(8251) and any other kind give the year).
         /// </summary>
-        private static int KindIndex(string kind)
+        internal static int KindIndex(string kind)
         {
             return kind == ResourceStrings.ReadString(8244) ? 0 : kind == ResourceStrings.ReadString(8192) ? 1 : 2;
         }

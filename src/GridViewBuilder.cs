@@ -46,7 +46,7 @@ namespace App
         /// <summary>
         /// Two GridViews with the same columns, one for the product rows and one for the total row
         /// (a GridView serves one ListView only): the name, one column per key bound to the i-th cell
-        /// of the list kind names (see ListName), and the row's sum, which BuildRowChart puts after
+        /// of the list that kind picks (see ListNames), and the row's sum, which BuildRowChart puts after
         /// the keys' cells.
         /// </summary>
         public List<GridView> BuildGridViews(int columnIndex, IEnumerable<string> keys, string kind, ObservableCollection<ReviewModels.CalendarHeader> rows)
@@ -72,7 +72,7 @@ namespace App
         /// <summary>columns holds each key column's header and its position in the kind's list.</summary>
         private static GridView BuildCountGridView(string kind, List<KeyValuePair<string, int>> columns, int totalIndex)
         {
-            string list = ListName(kind);
+            string list = ListNames[ChartPointFilter.KindIndex(kind)];
             GridView gridView = new GridView();
             gridView.Columns.Add(BuildColumn("\uad6c\ubd84", "Name"));
             foreach (KeyValuePair<string, int> column in columns)
@@ -83,14 +83,8 @@ namespace App
             return gridView;
         }
 
-        /// <summary>
-        /// The CalendarHeader list of kind's cells, kind compared with the reads
-        /// ResultBuilder.BuildGridView compares it with: Day, Mon, else (ReadString(8251)) Year.
-        /// </summary>
-        private static string ListName(string kind)
-        {
-            return kind == ResourceStrings.ReadString(8244) ? "Day" : kind == ResourceStrings.ReadString(8192) ? "Mon" : "Year";
-        }
+        /// <summary>The CalendarHeader lists of the day, month and year cells, in the order of ChartPointFilter.KindIndex.</summary>
+        private static readonly string[] ListNames = { "Day", "Mon", "Year" };
 
         /// <summary>A text cell styled by the row's Color, Color1, Align and fontWeight.</summary>
         private static GridViewColumn BuildColumn(string header, string path)
