@@ -114,6 +114,7 @@ namespace App
         {
             IncludeErrors = false;
             Rebuild();
+            ShowHelp(d);
         }
 
         private void SetRetentionShort(object d)

@@ -101,7 +101,6 @@ namespace App
             RunStopRefresh();
             AppendLog("수집 완료: " + scope.Index + "건");
             (Selectors.OnRefresh ?? (Selectors.OnRefresh = new System.Action(Selectors.Instance.ShowMissingSelection)))();
-            AppState.crawlThread = null;
         }
 
         private static string ReadReviewPage(string address, string referer)
