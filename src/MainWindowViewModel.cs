@@ -82,6 +82,8 @@ namespace App
             PageViewModels.Add(RegisterViewModel);
             PageViewModels.Add(SignOKViewModel);
             PageViewModels.Add(PaymentViewModel);
+            // The side panel starts shown, as ToggleSidebar's show branch leaves it.
+            Holder121.Invoke(this, ResourceStrings.ReadString(6423));
             ExecuteLogOut(null);
         }
 

@@ -1,3 +1,6 @@
+using System;
+using System.Windows.Input;
+
 namespace App
 {
     /// <summary>My page: the signed-in user and what the program holds for them.</summary>
@@ -47,6 +50,44 @@ namespace App
 
         public string LoginId { get; private set; }
 
+        private ICommand _RegisterCommand;
+        private ICommand _PwdSearchCommand;
+
+        /// <summary>To the terms page that leads to the sign-up form.</summary>
+        public ICommand RegisterCommand
+        {
+            get
+            {
+                if (_RegisterCommand == null)
+                {
+                    _RegisterCommand = new RelayCommand(new Action<object>(OnRegister));
+                }
+                return _RegisterCommand;
+            }
+        }
+
+        public ICommand PwdSearchCommand
+        {
+            get
+            {
+                if (_PwdSearchCommand == null)
+                {
+                    _PwdSearchCommand = new RelayCommand(new Action<object>(OnPwdSearch));
+                }
+                return _PwdSearchCommand;
+            }
+        }
+
+        private void OnRegister(object d)
+        {
+            InstanceHolder140.Invoke(mainViewModel, EmbeddedResourceReader.ReadInt32(1120));
+        }
+
+        private void OnPwdSearch(object d)
+        {
+            InstanceHolder140.Invoke(mainViewModel, EmbeddedResourceReader.ReadInt32(1132));
+        }
+
         /// <summary>Shows the saved login ID again, when the user chose to keep it.</summary>
         public void Refresh()
         {
@@ -66,6 +107,26 @@ namespace App
         }
 
         public string Name { get => "\uc57d\uad00\ub3d9\uc758"; }
+
+        private ICommand _AgreeCommand;
+
+        /// <summary>To the sign-up form.</summary>
+        public ICommand AgreeCommand
+        {
+            get
+            {
+                if (_AgreeCommand == null)
+                {
+                    _AgreeCommand = new RelayCommand(new Action<object>(OnAgree));
+                }
+                return _AgreeCommand;
+            }
+        }
+
+        private void OnAgree(object d)
+        {
+            InstanceHolder140.Invoke(mainViewModel, EmbeddedResourceReader.ReadInt32(1164));
+        }
 
         /// <summary>Starts the sign-up form that follows this page afresh.</summary>
         public void LoadState()
