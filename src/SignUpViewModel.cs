@@ -113,6 +113,8 @@ namespace App
             set
             {
                 _userPhoneNum = value;
+                isPhoneVerified = (EmbeddedResourceReader.ReadInt32(3804) != 0);
+                phoneAuthCode = string.Empty;
                 OnPropertyChanged(ResourceStrings.ReadString(15426));
             }
         }
