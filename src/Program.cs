@@ -176,7 +176,7 @@ namespace App
                 string logDirectory = StartupPath;
                 string logPrefix = "\\Error";
                 DateTime now = DateTime.Now;
-                File.WriteAllBytes(string.Concat(logDirectory, logPrefix, now.ToString("yyyyMMddHHmmss"), ".txt"),
+                File.WriteAllBytes(string.Concat(logDirectory, logPrefix, now.ToString("yyyyMMddHHmmssfff"), ".txt"),
                     Encoding.UTF8.GetBytes(message));
             }
             catch
@@ -187,18 +187,18 @@ namespace App
 
         public static string GetCpuId()
         {
-            var managementObject = new ManagementObject("Win32_Processor");
+            var managementObject = new ManagementObject("Win32_Processor.DeviceID='CPU0'");
             managementObject.Get();
-            return managementObject["UniqueID"].ToString();
+            return Convert.ToString(managementObject["UniqueID"]);
         }
 
         public static string GetHardwareId()
         {
             try
             {
-                var managementObject = new ManagementObject("Win32_Processor");
+                var managementObject = new ManagementObject("Win32_Processor.DeviceID='CPU0'");
                 managementObject.Get();
-                return managementObject["UniqueID"].ToString() + RunShellCommand();
+                return Convert.ToString(managementObject["UniqueID"]) + RunShellCommand();
             }
             catch (Exception ex)
             {
@@ -223,6 +223,7 @@ namespace App
                 process.Start();
                 process.WaitForExit();
                 var output = process.StandardOutput.ReadToEnd().Trim().Replace("-", "").Trim().Replace("\r\n", "").Trim();
+                process.Close();
                 return output;
             }
             catch (Exception ex)
@@ -258,8 +259,9 @@ namespace App
                 configDocument.UserPassword = EncryptText((string)RegistryHelper.ReadUserValue(dataDirectory, "Dirvers", ""));
                 Directory.CreateDirectory(configDocument.SavePath);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                WriteErrorLog(ex.ToString());
             }
         }
 
@@ -313,7 +315,7 @@ namespace App
             try
             {
                 var outputPath = targetPath;
-                var targetStream = new FileStream(outputPath, FileMode.OpenOrCreate);
+                var targetStream = new FileStream(outputPath, FileMode.Create);
                 var provider = new DESCryptoServiceProvider();
                 var cryptoStream = new CryptoStream(
                     targetStream, provider.CreateEncryptor(CryptoKey, CryptoKey),
