@@ -82,8 +82,9 @@ namespace App
 
                 return count;
             }
-            catch (System.Exception)
+            catch (System.Exception ex)
             {
+                System.Windows.MessageBoxResult result = StaticHolder091.Invoke(SingletonHolder133.Call(ex));
                 return EmbeddedResourceReader.ReadInt32(6344);
             }
         }
@@ -373,6 +374,10 @@ namespace App
                 Microsoft.Win32.RegistryKey commandKey = StaticHolder101.Call(Microsoft.Win32.Registry.ClassesRoot, ResourceStrings.ReadString(21147));
                 string executablePath = Holder128.Call(IndiaAnchor.Invoke());
                 SingletonHolder119.Call(commandKey, "", StaticHolder140.Invoke(ResourceStrings.ReadString(9219), executablePath, ResourceStrings.ReadString(21202)));
+                Holder031.Call(rootKey);
+                Holder031.Call(secondKey);
+                Holder031.Call(thirdKey);
+                Holder031.Call(commandKey);
                 Holder031.Call(Microsoft.Win32.Registry.ClassesRoot);
             }
             catch (System.Exception)
@@ -408,12 +413,16 @@ namespace App
             bool result;
             try
             {
-                SingletonHolder119.Call(StaticHolder101.Call(Microsoft.Win32.Registry.CurrentUser, subKey), valueName, value);
+                using (Microsoft.Win32.RegistryKey key = StaticHolder101.Call(Microsoft.Win32.Registry.CurrentUser, subKey))
+                {
+                    SingletonHolder119.Call(key, valueName, value);
+                }
                 Holder031.Call(Microsoft.Win32.Registry.CurrentUser);
                 result = EmbeddedResourceReader.ReadInt32(6360) != 0;
             }
-            catch
+            catch (System.Exception ex)
             {
+                System.Windows.MessageBoxResult shown = StaticHolder091.Invoke(SingletonHolder133.Call(ex));
                 result = EmbeddedResourceReader.ReadInt32(6364) != 0;
             }
 
