@@ -196,9 +196,7 @@ namespace App
         {
             try
             {
-                var managementObject = new ManagementObject("Win32_Processor.DeviceID='CPU0'");
-                managementObject.Get();
-                return Convert.ToString(managementObject["UniqueID"]) + RunShellCommand();
+                return GetCpuId() + RunShellCommand();
             }
             catch (Exception ex)
             {
