@@ -56,7 +56,7 @@ namespace App
         }
     }
 
-    public sealed class CacheStore
+    public sealed class ServiceLinks
     {
         /// <summary>
         /// The maker's chat channel that GotoKakaoCommand opens; a setting of App.config.

@@ -52,7 +52,7 @@ namespace App
 
         public static DESCryptoServiceProvider desProvider;
 
-        public static CacheStore cacheStore;
+        public static ServiceLinks serviceLinks;
 
         public static AppLogger logger;
 
@@ -85,7 +85,7 @@ namespace App
             notifyThread = null;
             isRunning = false;
             desProvider = new DESCryptoServiceProvider();
-            cacheStore = new CacheStore();
+            serviceLinks = new ServiceLinks();
             logger = new AppLogger();
         }
 

@@ -72,7 +72,7 @@ namespace App
         /// <summary>columns holds each key column's header and its position in the kind's list.</summary>
         private static GridView BuildCountGridView(string kind, List<KeyValuePair<string, int>> columns, int totalIndex)
         {
-            string list = ListNames[ChartPointFilter.KindIndex(kind)];
+            string list = ListNames[AnalysisViewModel.KindIndex(kind)];
             GridView gridView = new GridView();
             gridView.Columns.Add(BuildColumn("\uad6c\ubd84", "Name"));
             foreach (KeyValuePair<string, int> column in columns)
@@ -83,7 +83,7 @@ namespace App
             return gridView;
         }
 
-        /// <summary>The CalendarHeader lists of the day, month and year cells, in the order of ChartPointFilter.KindIndex.</summary>
+        /// <summary>The CalendarHeader lists of the day, month and year cells, in the order of AnalysisViewModel.KindIndex.</summary>
         private static readonly string[] ListNames = { "Day", "Mon", "Year" };
 
         /// <summary>A text cell styled by the row's Color, Color1, Align and fontWeight.</summary>

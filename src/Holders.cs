@@ -90,7 +90,7 @@ namespace App
 
     internal static class Holder004
     {
-        public static string Call(CacheStore store)
+        public static string Call(ServiceLinks store)
         {
             return store.KakaoUrl;
         }
@@ -146,7 +146,7 @@ namespace App
 
     internal static class Holder021
     {
-        public static void Invoke(ChartPointFilter owner, GridViewBuilder value)
+        public static void Invoke(AnalysisViewModel owner, GridViewBuilder value)
         {
             owner.MakeCustomListView = value;
         }
@@ -186,7 +186,7 @@ namespace App
 
     internal static class Holder035
     {
-        public static bool Invoke(ChartPointFilter owner)
+        public static bool Invoke(AnalysisViewModel owner)
         {
             return owner.IncludeErrors;
         }
@@ -194,7 +194,7 @@ namespace App
 
     internal static class Holder037
     {
-        public static GridViewBuilder Invoke(ChartPointFilter owner)
+        public static GridViewBuilder Invoke(AnalysisViewModel owner)
         {
             return owner.MakeCustomListView;
         }
@@ -210,7 +210,7 @@ namespace App
 
     internal static class Holder044
     {
-        public static RatingSummary Invoke(MainWindowViewModel vm)
+        public static SignUpCompleteViewModel Invoke(MainWindowViewModel vm)
         {
             return vm.SignOKViewModel;
         }
@@ -583,7 +583,7 @@ namespace App
 
     internal static class InstanceHolder07
     {
-        public static ScrapeTarget Invoke(MainWindowViewModel vm)
+        public static TermsViewModel Invoke(MainWindowViewModel vm)
         {
             return vm.Register1ViewModel;
         }
@@ -687,7 +687,7 @@ namespace App
 
     internal static class InstanceHolder1062
     {
-        public static CrawlState Invoke(MainWindowViewModel vm)
+        public static MyPageViewModel Invoke(MainWindowViewModel vm)
         {
             return vm.OnlineDefaultViewModel;
         }
@@ -831,7 +831,7 @@ namespace App
 
     internal static class InstanceHolder33
     {
-        public static void Invoke(ChartPointFilter owner, List<string> value)
+        public static void Invoke(AnalysisViewModel owner, List<string> value)
         {
             owner.URLS = value;
         }
@@ -855,7 +855,7 @@ namespace App
 
     internal static class InstanceHolder50
     {
-        public static ProductInfo Invoke(MainWindowViewModel vm)
+        public static LoginViewModel Invoke(MainWindowViewModel vm)
         {
             return vm.OnlineLoginViewModel;
         }
@@ -895,7 +895,7 @@ namespace App
 
     internal static class InstanceHolder97
     {
-        public static void Invoke(ChartPointFilter owner, GridView value)
+        public static void Invoke(AnalysisViewModel owner, GridView value)
         {
             owner.gridView2 = value;
         }
@@ -953,7 +953,7 @@ namespace App
 
     internal static class OscarAnchor
     {
-        public static void Invoke(ChartPointFilter owner, LiveCharts.SeriesCollection series)
+        public static void Invoke(AnalysisViewModel owner, LiveCharts.SeriesCollection series)
         {
             owner.SeriesCollection1 = series;
         }
@@ -961,7 +961,7 @@ namespace App
 
     internal static class OscarBeacon
     {
-        public static object Invoke(ReviewPage page)
+        public static object Invoke(CheckResponse page)
         {
             return page.Result;
         }
@@ -1051,7 +1051,7 @@ namespace App
 
     internal static class SelfHolder12
     {
-        public static void Invoke(ChartPointFilter owner, ResultBuilder value)
+        public static void Invoke(AnalysisViewModel owner, ResultBuilder value)
         {
             owner.graphMethod = value;
         }
@@ -1187,7 +1187,7 @@ namespace App
 
     internal static class SingletonHolder056
     {
-        public static void Invoke(ChartPointFilter owner, string value)
+        public static void Invoke(AnalysisViewModel owner, string value)
         {
             owner.SDate = value;
         }
@@ -1195,7 +1195,7 @@ namespace App
 
     internal static class SingletonHolder059
     {
-        public static string Invoke(ChartPointFilter owner)
+        public static string Invoke(AnalysisViewModel owner)
         {
             return owner.SURL;
         }
@@ -1243,7 +1243,7 @@ namespace App
 
     internal static class SingletonHolder101
     {
-        public static void Invoke(ChartPointFilter owner, string value)
+        public static void Invoke(AnalysisViewModel owner, string value)
         {
             owner.SURL = value;
         }

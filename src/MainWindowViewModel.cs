@@ -35,11 +35,11 @@ namespace App
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private SearchViewModel _onlineMainViewModel;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private ChartPointFilter _onlineDataAnaViewModel;
+        private AnalysisViewModel _onlineDataAnaViewModel;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private CrawlState _onlineDefaultViewModel;
+        private MyPageViewModel _onlineDefaultViewModel;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private ProductInfo _onlineLoginViewModel;
+        private LoginViewModel _onlineLoginViewModel;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private NoticePageViewModel _noticeViewModel;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -47,13 +47,13 @@ namespace App
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private SignUpViewModel _registerViewModel;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private ScrapeTarget _register1ViewModel;
+        private TermsViewModel _register1ViewModel;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private NamedItem _loadingViewModel;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private RatingSummary _signOKViewModel;
+        private SignUpCompleteViewModel _signOKViewModel;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private ReviewSorter _paymentViewModel;
+        private PaymentViewModel _paymentViewModel;
         /// <summary>
         /// Pages are added in the order of the VisibleIDX branches; the program starts on the
         /// login page the way LogOut leads there.
@@ -61,16 +61,16 @@ namespace App
         public MainWindowViewModel()
         {
             onlineMainViewModel = new SearchViewModel(this);
-            OnlineDataAnaViewModel = new ChartPointFilter(this);
-            OnlineDefaultViewModel = new CrawlState(this);
-            OnlineLoginViewModel = new ProductInfo(this);
-            Register1ViewModel = new ScrapeTarget(this);
+            OnlineDataAnaViewModel = new AnalysisViewModel(this);
+            OnlineDefaultViewModel = new MyPageViewModel(this);
+            OnlineLoginViewModel = new LoginViewModel(this);
+            Register1ViewModel = new TermsViewModel(this);
             PwdSearchViewModel = new PasswordSearchViewModel(this);
             NoticeViewModel = new NoticePageViewModel(this);
             LoadingViewModel = new NamedItem();
             RegisterViewModel = new SignUpViewModel(this);
-            SignOKViewModel = new RatingSummary(this);
-            PaymentViewModel = new ReviewSorter(this);
+            SignOKViewModel = new SignUpCompleteViewModel(this);
+            PaymentViewModel = new PaymentViewModel(this);
             PageViewModels.Add(onlineMainViewModel);
             PageViewModels.Add(OnlineDataAnaViewModel);
             PageViewModels.Add(OnlineDefaultViewModel);
@@ -112,7 +112,7 @@ namespace App
             }
         }
 
-        public ChartPointFilter OnlineDataAnaViewModel
+        public AnalysisViewModel OnlineDataAnaViewModel
         {
             get
             {
@@ -124,7 +124,7 @@ namespace App
                 _onlineDataAnaViewModel = value;
             }
         }
-        public CrawlState OnlineDefaultViewModel
+        public MyPageViewModel OnlineDefaultViewModel
         {
             get
             {
@@ -136,7 +136,7 @@ namespace App
                 _onlineDefaultViewModel = value;
             }
         }
-        public ProductInfo OnlineLoginViewModel
+        public LoginViewModel OnlineLoginViewModel
         {
             get
             {
@@ -184,7 +184,7 @@ namespace App
                 _registerViewModel = value;
             }
         }
-        public ScrapeTarget Register1ViewModel
+        public TermsViewModel Register1ViewModel
         {
             get
             {
@@ -208,7 +208,7 @@ namespace App
                 _loadingViewModel = value;
             }
         }
-        public RatingSummary SignOKViewModel
+        public SignUpCompleteViewModel SignOKViewModel
         {
             get
             {
@@ -220,7 +220,7 @@ namespace App
                 _signOKViewModel = value;
             }
         }
-        public ReviewSorter PaymentViewModel
+        public PaymentViewModel PaymentViewModel
         {
             get
             {
@@ -282,7 +282,7 @@ namespace App
                 if (_gotoKakaoCommand == null)
                 {
                     _gotoKakaoCommand = new RelayCommand(
-                       param => Process.Start(Holder004.Call(AppState.cacheStore)));
+                       param => Process.Start(Holder004.Call(AppState.serviceLinks)));
                 }
                 return _gotoKakaoCommand;
             }

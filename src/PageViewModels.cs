@@ -4,11 +4,11 @@ using System.Windows.Input;
 namespace App
 {
     /// <summary>My page: the signed-in user and what the program holds for them.</summary>
-    public sealed class CrawlState : NotifyPropertyChangedBase, INamed
+    public sealed class MyPageViewModel : NotifyPropertyChangedBase, INamed
     {
         private readonly MainWindowViewModel mainViewModel;
 
-        public CrawlState(MainWindowViewModel d)
+        public MyPageViewModel(MainWindowViewModel d)
         {
             mainViewModel = d;
         }
@@ -37,11 +37,11 @@ namespace App
     }
 
     /// <summary>The login page.</summary>
-    public sealed class ProductInfo : NotifyPropertyChangedBase, INamed
+    public sealed class LoginViewModel : NotifyPropertyChangedBase, INamed
     {
         private readonly MainWindowViewModel mainViewModel;
 
-        public ProductInfo(MainWindowViewModel d)
+        public LoginViewModel(MainWindowViewModel d)
         {
             mainViewModel = d;
         }
@@ -97,11 +97,11 @@ namespace App
     }
 
     /// <summary>The terms page that leads to the sign-up form.</summary>
-    public sealed class ScrapeTarget : NotifyPropertyChangedBase, INamed
+    public sealed class TermsViewModel : NotifyPropertyChangedBase, INamed
     {
         private readonly MainWindowViewModel mainViewModel;
 
-        public ScrapeTarget(MainWindowViewModel d)
+        public TermsViewModel(MainWindowViewModel d)
         {
             mainViewModel = d;
         }
@@ -136,11 +136,11 @@ namespace App
     }
 
     /// <summary>The page shown once an account is made.</summary>
-    public sealed class RatingSummary : NotifyPropertyChangedBase, INamed
+    public sealed class SignUpCompleteViewModel : NotifyPropertyChangedBase, INamed
     {
         private readonly MainWindowViewModel mainViewModel;
 
-        public RatingSummary(MainWindowViewModel d)
+        public SignUpCompleteViewModel(MainWindowViewModel d)
         {
             mainViewModel = d;
         }
@@ -180,11 +180,11 @@ namespace App
         public string Name { get => "\ube44\ubc00\ubc88\ud638 \ucc3e\uae30"; }
     }
 
-    public sealed class ReviewSorter : NotifyPropertyChangedBase, INamed
+    public sealed class PaymentViewModel : NotifyPropertyChangedBase, INamed
     {
         private readonly MainWindowViewModel mainViewModel;
 
-        public ReviewSorter(MainWindowViewModel d)
+        public PaymentViewModel(MainWindowViewModel d)
         {
             mainViewModel = d;
         }

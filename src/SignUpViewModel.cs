@@ -218,7 +218,7 @@ namespace App
             {
                 return;
             }
-            bool flag = ApiConstants.SignUp(userId, userPwd, userPwdConfirm, userName, userPhoneNum, userEmail);
+            bool flag = AccountClient.SignUp(userId, userPwd, userPwdConfirm, userName, userPhoneNum, userEmail);
             if (flag)
             {
                 Holder044.Invoke(window).SaveUserName(userName);
@@ -247,7 +247,7 @@ namespace App
                 AppState.ShowMessage("", ResourceStrings.ReadString(15553), null, null, EmbeddedResourceReader.ReadInt32(3844));
                 return;
             }
-            string text = ApiConstants.RequestPhoneAuth(userPhoneNum);
+            string text = AccountClient.RequestPhoneAuth(userPhoneNum);
             if ((string.IsNullOrEmpty(text) ? 1 : 0) == EmbeddedResourceReader.ReadInt32(3848))
             {
                 phoneAuthCode = text;
@@ -288,7 +288,7 @@ namespace App
                 AppState.ShowMessage("", ResourceStrings.ReadString(9458), null, null, EmbeddedResourceReader.ReadInt32(3872));
                 return;
             }
-            ReviewPage response = ApiConstants.CheckIdDuplicate(userId);
+            CheckResponse response = AccountClient.CheckIdDuplicate(userId);
             if (SingletonHolder133.Call(OscarBeacon.Invoke(response)) == ResourceStrings.ReadString(15726))
             {
                 checkedUserId = userId;
@@ -309,7 +309,7 @@ namespace App
                 AppState.ShowMessage("", ResourceStrings.ReadString(9458), null, null, EmbeddedResourceReader.ReadInt32(3884));
                 return;
             }
-            ReviewPage response = ApiConstants.CheckEmailDuplicate(userEmail);
+            CheckResponse response = AccountClient.CheckEmailDuplicate(userEmail);
             if (SingletonHolder133.Call(OscarBeacon.Invoke(response)) == ResourceStrings.ReadString(15726))
             {
                 checkedUserEmail = userEmail;

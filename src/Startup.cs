@@ -17,7 +17,7 @@ namespace App
             // Despite its name, SaveSettings reads the stored settings.
             AppState.SaveSettings();
             AppState.HomePageUrl = ConfigurationManager.AppSettings["HomePageUrl"] ?? string.Empty;
-            AppState.cacheStore.KakaoUrl = ConfigurationManager.AppSettings["KakaoUrl"];
+            AppState.serviceLinks.KakaoUrl = ConfigurationManager.AppSettings["KakaoUrl"];
 
             // WindowCloseCommand only hides the main window: the tray icon brings it back, and
             // its menu ends the program.

@@ -1,5 +1,5 @@
 // Plain stand-in for the maker's account service (a sign-in service, not rebuilt here). It answers
-// the program's four sign-up requests (see src/ApiConstants.cs) from accounts it keeps in memory:
+// the program's four sign-up requests (see src/AccountClient.cs) from accounts it keeps in memory:
 // an ID or e-mail already stored is a duplicate, a sign-up stores the account, and each phone request
 // gets a new code, which is answered instead of being sent by text message. Nothing is saved.
 // By hand: dotnet run --project stubs/AccountService [-- http://localhost:5080/]

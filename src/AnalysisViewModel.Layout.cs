@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 
 namespace App {
-    public sealed partial class ChartPointFilter : NotifyPropertyChangedBase, INamed {
+    public sealed partial class AnalysisViewModel : NotifyPropertyChangedBase, INamed {
         /// <summary>
         /// Steps the height and minimum text together. If the bound check on the height part fails,
         /// the method returns first, so neither text nor field changes.

@@ -9,7 +9,7 @@ using LiveCharts;
 
 namespace App
 {
-    public sealed partial class ChartPointFilter : NotifyPropertyChangedBase, INamed
+    public sealed partial class AnalysisViewModel : NotifyPropertyChangedBase, INamed
     {
         /// <summary>
         /// Created on first read and then reused, so every binding to this property gets the same

@@ -7,7 +7,7 @@ using Newtonsoft.Json.Linq;
 namespace App
 {
     /// <summary>The account service's answer to a duplicate check.</summary>
-    public sealed class ReviewPage
+    public sealed class CheckResponse
     {
         public object Result { get; set; }
     }
@@ -16,7 +16,7 @@ namespace App
     /// The program's client of the maker's account service, at the address of the setting HomePageUrl.
     /// Each request posts its fields as JSON and the service answers {"Result": ...}.
     /// </summary>
-    internal static class ApiConstants
+    internal static class AccountClient
     {
         public static bool SignUp(string id, string pwd, string pwdConfirm, string name, string phone, string email)
         {
@@ -30,21 +30,21 @@ namespace App
             return (string)answer?["Result"] ?? string.Empty;
         }
 
-        public static ReviewPage CheckIdDuplicate(string id)
+        public static CheckResponse CheckIdDuplicate(string id)
         {
             return Check("api/account/check-id", new { id });
         }
 
-        public static ReviewPage CheckEmailDuplicate(string email)
+        public static CheckResponse CheckEmailDuplicate(string email)
         {
             return Check("api/account/check-email", new { email });
         }
 
         // "OK" when the value is free, "DUPLICATE" when it is taken, "ERROR" when the service gave no answer.
-        private static ReviewPage Check(string path, object fields)
+        private static CheckResponse Check(string path, object fields)
         {
             JObject answer = Post(path, fields);
-            return new ReviewPage { Result = (string)answer?["Result"] ?? "ERROR" };
+            return new CheckResponse { Result = (string)answer?["Result"] ?? "ERROR" };
         }
 
         // The service's answer, or null when it can't be reached or refuses the request.

@@ -8,7 +8,7 @@ using LiveCharts.Defaults;
 
 namespace App
 {
-    public sealed partial class ChartPointFilter : NotifyPropertyChangedBase, INamed
+    public sealed partial class AnalysisViewModel : NotifyPropertyChangedBase, INamed
     {
         /// <summary>
         /// Plain public fields rather than properties, so WPF bindings cannot target them and
@@ -111,7 +111,7 @@ namespace App
         /// Every collection is created empty here, so bindings never see null unless a setter later
         /// assigns null. The argument is stored without a null check.
         /// </summary>
-        public ChartPointFilter(MainWindowViewModel d )
+        public AnalysisViewModel(MainWindowViewModel d )
         {
             onlineMainViewModel = ReviewFilterHolder.Filter;
             graphMethod = ViewDefaults.Instance;

@@ -9,7 +9,7 @@ using LiveCharts.Wpf;
 
 namespace App
 {
-    public sealed partial class ChartPointFilter : NotifyPropertyChangedBase, INamed
+    public sealed partial class AnalysisViewModel : NotifyPropertyChangedBase, INamed
     {
         private sealed partial class ChartBuilder
         {
@@ -23,7 +23,7 @@ namespace App
         {
             public int ItemIndex;
 
-            public ChartPointFilter Owner;
+            public AnalysisViewModel Owner;
 
             public string[] Lines;
         }

@@ -8,7 +8,7 @@ using LiveCharts.Wpf;
 
 namespace App
 {
-    public sealed partial class ChartPointFilter : NotifyPropertyChangedBase, INamed
+    public sealed partial class AnalysisViewModel : NotifyPropertyChangedBase, INamed
     {
         private sealed partial class ChartBuilder
         {
@@ -18,7 +18,7 @@ namespace App
             /// </summary>
             internal void BuildRowChart()
             {
-                ChartPointFilter owner = Line.Owner;
+                AnalysisViewModel owner = Line.Owner;
                 // The grid builder reads columnIndex later on, so it is set before anything else.
                 owner.columnIndex = Line.ItemIndex;
                 SeriesCollection seriesCollection = new SeriesCollection();

@@ -5,7 +5,7 @@ using LiveCharts;
 
 namespace App
 {
-    public sealed partial class ChartPointFilter : NotifyPropertyChangedBase, INamed
+    public sealed partial class AnalysisViewModel : NotifyPropertyChangedBase, INamed
     {
         private sealed partial class FilterContext
         {
@@ -102,7 +102,7 @@ namespace App
         private sealed class PrimaryLabelScope
         {
             public string Text;
-            public ChartPointFilter.PrimaryLabelCapture Capture;
+            public AnalysisViewModel.PrimaryLabelCapture Capture;
         }
         private sealed class SecondaryLabelCapture
         {
@@ -111,7 +111,7 @@ namespace App
         private sealed class SecondaryLabelScope
         {
             public string Text;
-            public ChartPointFilter.SecondaryLabelCapture Capture;
+            public AnalysisViewModel.SecondaryLabelCapture Capture;
         }
         private sealed class SecondaryLabelPredicate
         {
@@ -128,7 +128,7 @@ namespace App
         private sealed class TertiaryLabelScope
         {
             public string Text;
-            public ChartPointFilter.TertiaryLabelCapture Capture;
+            public AnalysisViewModel.TertiaryLabelCapture Capture;
         }
         private sealed class QuaternaryLabelCapture
         {
@@ -137,7 +137,7 @@ namespace App
         private sealed class QuaternaryLabelScope
         {
             public string Text;
-            public ChartPointFilter.QuaternaryLabelCapture Capture;
+            public AnalysisViewModel.QuaternaryLabelCapture Capture;
         }
         private sealed class TertiaryLabelPredicate
         {
@@ -154,7 +154,7 @@ namespace App
         private sealed class QuinaryLabelScope
         {
             public string Text;
-            public ChartPointFilter.QuinaryLabelCapture Capture;
+            public AnalysisViewModel.QuinaryLabelCapture Capture;
         }
         private sealed class SenaryLabelCapture
         {
@@ -163,7 +163,7 @@ namespace App
         private sealed class SenaryLabelScope
         {
             public string Text;
-            public ChartPointFilter.SenaryLabelCapture Capture;
+            public AnalysisViewModel.SenaryLabelCapture Capture;
         }
         private sealed class QuaternaryLabelPredicate
         {
@@ -184,7 +184,7 @@ namespace App
         private sealed class SeptenaryLabelScope
         {
             public string Text;
-            public ChartPointFilter.SeptenaryLabelCapture Capture;
+            public AnalysisViewModel.SeptenaryLabelCapture Capture;
         }
         private sealed class OctonaryLabelCapture
         {
@@ -193,7 +193,7 @@ namespace App
         private sealed class OctonaryLabelScope
         {
             public string Text;
-            public ChartPointFilter.OctonaryLabelCapture Capture;
+            public AnalysisViewModel.OctonaryLabelCapture Capture;
         }
         private sealed class QuinaryLabelPredicate
         {
@@ -210,7 +210,7 @@ namespace App
         private sealed class NonaryLabelScope
         {
             public string Text;
-            public ChartPointFilter.NonaryLabelCapture Capture;
+            public AnalysisViewModel.NonaryLabelCapture Capture;
         }
         private sealed class DecimaryLabelCapture
         {
@@ -219,7 +219,7 @@ namespace App
         private sealed class DecimaryLabelScope
         {
             public string Text;
-            public ChartPointFilter.DecimaryLabelCapture Capture;
+            public AnalysisViewModel.DecimaryLabelCapture Capture;
         }
         private sealed class SenaryLabelPredicate
         {
@@ -236,7 +236,7 @@ namespace App
         private sealed class UndecimaryLabelScope
         {
             public string Text;
-            public ChartPointFilter.UndecimaryLabelCapture Capture;
+            public AnalysisViewModel.UndecimaryLabelCapture Capture;
         }
         private sealed class DuodecimaryLabelCapture
         {
@@ -245,7 +245,7 @@ namespace App
         private sealed class DuodecimaryLabelScope
         {
             public string Text;
-            public ChartPointFilter.DuodecimaryLabelCapture Capture;
+            public AnalysisViewModel.DuodecimaryLabelCapture Capture;
         }
         /// <summary>
         /// Format must be set before either method runs, since both build their text from Format
@@ -271,13 +271,13 @@ namespace App
         private sealed class LabelFormatScope
         {
             public string Label;
-            public ChartPointFilter.PointLabelFormatter Formatter3;
+            public AnalysisViewModel.PointLabelFormatter Formatter3;
         }
         private sealed class SeriesUpdater
         {
             public LiveCharts.SeriesCollection Series;
             public int Index;
-            public ChartPointFilter Owner;
+            public AnalysisViewModel Owner;
             /// <summary>
             /// Owner and Series must both be set before this is called.
             /// </summary>
@@ -289,7 +289,7 @@ namespace App
         private sealed partial class SeriesUpdateScope
         {
             public KeyValuePair<string, int> Pair;
-            public ChartPointFilter.SeriesUpdater Updater;
+            public AnalysisViewModel.SeriesUpdater Updater;
             public Func<LiveCharts.ChartPoint, string> PointLabel;
         }
     }
