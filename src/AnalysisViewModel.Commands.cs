@@ -47,17 +47,17 @@ namespace App
         int columnOrder;
         bool orderByTotal;
 
-        private void RunQuickExport(object d)
+        private void OnChartClick(object d)
         {
             ValidateSeries();
         }
 
-        private void RunFullExport(object d)
+        private void OnChartClick1(object d)
         {
             ValidateSecondSeries();
         }
 
-        private void OpenExportFolder(object d)
+        private void OnClick(object d)
         {
             ValidateUrls();
         }
@@ -67,7 +67,7 @@ namespace App
         /// checked URLs in product mode (the kinds ResultBuilder.SelectNames reads from items and
         /// from the SierraAnchor list).
         /// </summary>
-        private void SetLayoutCompact(object d)
+        private void OnStart(object d)
         {
             ValidateUrls();
             FilterChildren();
@@ -75,7 +75,7 @@ namespace App
         }
 
         /// <summary>Analyses the chosen URL's product with all its options (BuildRowChart's stored reviews).</summary>
-        private void SetLayoutWide(object d)
+        private void OnExe(object d)
         {
             ValidateUrls();
             BuildChart(EmbeddedResourceReader.ReadInt32(7544));
@@ -103,21 +103,21 @@ namespace App
         }
 
         /// <summary>Product mode: TempList lists the collected URLs.</summary>
-        private void ResetSettings(object d)
+        private void OnProduct(object d)
         {
             IncludeErrors = true;
             Rebuild();
         }
 
         /// <summary>Option mode: TempList lists the chosen URL's options.</summary>
-        private void ClearHistory(object d)
+        private void OnOption(object d)
         {
             IncludeErrors = false;
             Rebuild();
-            ShowHelp(d);
+            OnChangeURL(d);
         }
 
-        private void SetRetentionShort(object d)
+        private void OnReset(object d)
         {
             ResetLayout(0);
         }
@@ -126,7 +126,7 @@ namespace App
         /// The chosen URL becomes filterKey; in option mode its options, with their review counts, fill
         /// TempList.
         /// </summary>
-        private void ShowHelp(object d)
+        private void OnChangeURL(object d)
         {
             if (!AppState.storeMap.ContainsKey(SURL))
                 return;
@@ -146,7 +146,7 @@ namespace App
         }
 
         /// <summary>Checks every entry of TempList, or unchecks them all when all are checked.</summary>
-        private void SetRetentionMedium(object d)
+        private void OnAllchk(object d)
         {
             bool check = TempList.Any(option => !option.IsChecked);
             foreach (ReviewModels.CountOption option in TempList)
@@ -156,49 +156,49 @@ namespace App
         }
 
         /// <summary>Layout grows on ReadInt32(1564) alone, so any other value shrinks.</summary>
-        private void SetRetentionLong(object d)
+        private void OnZoomOut(object d)
         {
             Layout(EmbeddedResourceReader.ReadInt32(1564) - 1);
         }
 
-        private void SetRetentionForever(object d)
+        private void OnZoomIn(object d)
         {
             Layout(EmbeddedResourceReader.ReadInt32(1564));
         }
 
         /// <summary>The legend goes where the chosen Locations entry says, by its index.</summary>
-        private void OpenLogFolder(object d)
+        private void OnLLocation(object d)
         {
             LLocation = ((LegendLocation)Locations.IndexOf(SLocation)).ToString();
         }
 
         /// <summary>Toggles the order of the key columns between the keys' order and their totals.</summary>
-        private void CheckForUpdates(object d)
+        private void OnUpDown(object d)
         {
             ApplyColumnLayout(columnKind, !orderByTotal, columnOrder);
         }
 
-        private void ApplyErrorFilter(object d)
+        private void OnDayView(object d)
         {
             ApplyColumnLayout(ResourceStrings.ReadString(8244), orderByTotal, columnOrder);
         }
 
-        private void ApplyNoteFilter(object d)
+        private void OnMonthView(object d)
         {
             ApplyColumnLayout(ResourceStrings.ReadString(8192), orderByTotal, columnOrder);
         }
 
-        private void ApplyWarningFilter(object d)
+        private void OnYearView(object d)
         {
             ApplyColumnLayout(ResourceStrings.ReadString(8251), orderByTotal, columnOrder);
         }
 
-        private void ShowAbout(object d)
+        private void OnSaveExcel(object d)
         {
             StartExport();
         }
 
-        private void ExitApplication(object d)
+        private void OnSaveExcel1(object d)
         {
             StartAllExports();
         }
@@ -321,12 +321,12 @@ namespace App
             return index == 0 ? row.Day : index == 1 ? row.Mon : row.Year;
         }
 
-        private void ScheduleReportWrite()
+        private void RunCurrentTableSave()
         {
             LimaBeacon.Call(InstanceHolder31.Call(InstanceHolder011.Invoke()), new Action(SaveCurrentTable));
         }
 
-        private void ScheduleCleanup()
+        private void RunAllTablesSave()
         {
             LimaBeacon.Call(InstanceHolder31.Call(InstanceHolder011.Invoke()), new Action(SaveAllTables));
         }

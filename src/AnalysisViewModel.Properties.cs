@@ -13,7 +13,7 @@ namespace App
     {
         /// <summary>
         /// Created on first read and then reused, so every binding to this property gets the same
-        /// command instance. Executing it runs ShowAbout.
+        /// command instance. Executing it runs OnSaveExcel.
         /// </summary>
         public ICommand SaveExcelCommand
         {
@@ -21,14 +21,14 @@ namespace App
             {
                 if (_SaveExcelCommand == null)
                 {
-                    _SaveExcelCommand = new RelayCommand(ShowAbout);
+                    _SaveExcelCommand = new RelayCommand(OnSaveExcel);
                 }
                 return _SaveExcelCommand;
             }
         }
 
         /// <summary>
-        /// Built lazily like SaveExcelCommand. Executing it runs ExitApplication.
+        /// Built lazily like SaveExcelCommand. Executing it runs OnSaveExcel1.
         /// </summary>
         public ICommand SaveExcel1Command
         {
@@ -36,7 +36,7 @@ namespace App
             {
                 if (_SaveExcel1Command == null)
                 {
-                    _SaveExcel1Command = new RelayCommand(ExitApplication);
+                    _SaveExcel1Command = new RelayCommand(OnSaveExcel1);
                 }
                 return _SaveExcel1Command;
             }
@@ -75,9 +75,9 @@ namespace App
             // AppState.refreshThread then keeps whatever thread it already held.
             if (AppState.IsBusy(EmbeddedResourceReader.ReadInt32(1316)))
                 return;
-            // ScheduleReportWrite runs off the UI thread. Any WPF objects it touches must be
+            // RunCurrentTableSave runs off the UI thread. Any WPF objects it touches must be
             // reached through the dispatcher.
-            Thread thread = new Thread(ScheduleReportWrite);
+            Thread thread = new Thread(RunCurrentTableSave);
             // Decides whether a still-running export keeps the process alive at exit. A background
             // thread is stopped when the last foreground thread ends.
             thread.IsBackground = EmbeddedResourceReader.ReadInt32(1320) != 0;
@@ -94,7 +94,7 @@ namespace App
             // Same early exit as StartExport, driven by a different stored value.
             if (AppState.IsBusy(EmbeddedResourceReader.ReadInt32(1328)))
                 return;
-            Thread thread = new Thread(ScheduleCleanup);
+            Thread thread = new Thread(RunAllTablesSave);
             thread.IsBackground = EmbeddedResourceReader.ReadInt32(1332) != 0;
             // Shares AppState.refreshThread with StartExport. Whichever method ran last owns the
             // reference.

@@ -314,7 +314,7 @@ namespace App
             {
                 if (_ChartClickCommand == null)
                 {
-                    _ChartClickCommand = new RelayCommand(RunQuickExport);
+                    _ChartClickCommand = new RelayCommand(OnChartClick);
                 }
                 return _ChartClickCommand;
             }
@@ -326,7 +326,7 @@ namespace App
             {
                 if (_ChartClick1Command == null)
                 {
-                    _ChartClick1Command = new RelayCommand(RunFullExport);
+                    _ChartClick1Command = new RelayCommand(OnChartClick1);
                 }
                 return _ChartClick1Command;
             }
@@ -342,7 +342,7 @@ namespace App
             {
                 if (_StartCommand == null)
                 {
-                    _StartCommand = new RelayCommand(SetLayoutCompact);
+                    _StartCommand = new RelayCommand(OnStart);
                 }
                 return _StartCommand;
             }
@@ -354,7 +354,7 @@ namespace App
             {
                 if (_ClickCommand == null)
                 {
-                    _ClickCommand = new RelayCommand(OpenExportFolder);
+                    _ClickCommand = new RelayCommand(OnClick);
                 }
                 return _ClickCommand;
             }
@@ -366,7 +366,7 @@ namespace App
             {
                 if (_ExeCommand == null)
                 {
-                    _ExeCommand = new RelayCommand(SetLayoutWide);
+                    _ExeCommand = new RelayCommand(OnExe);
                 }
                 return _ExeCommand;
             }
@@ -377,7 +377,7 @@ namespace App
             {
                 if (_ProductCommand == null)
                 {
-                    _ProductCommand = new RelayCommand(ResetSettings);
+                    _ProductCommand = new RelayCommand(OnProduct);
                 }
                 return _ProductCommand;
             }
@@ -388,7 +388,7 @@ namespace App
             {
                 if (_OptionCommand == null)
                 {
-                    _OptionCommand = new RelayCommand(ClearHistory);
+                    _OptionCommand = new RelayCommand(OnOption);
                 }
                 return _OptionCommand;
             }
@@ -400,7 +400,7 @@ namespace App
             {
                 if (_ResetCommand == null)
                 {
-                    _ResetCommand = new RelayCommand(SetRetentionShort);
+                    _ResetCommand = new RelayCommand(OnReset);
                 }
                 return _ResetCommand;
             }
@@ -412,7 +412,7 @@ namespace App
             {
                 if (_ChangeURLCommand == null)
                 {
-                    _ChangeURLCommand = new RelayCommand(ShowHelp);
+                    _ChangeURLCommand = new RelayCommand(OnChangeURL);
                 }
                 return _ChangeURLCommand;
             }
@@ -424,7 +424,7 @@ namespace App
             {
                 if (_AllchkCommand == null)
                 {
-                    _AllchkCommand = new RelayCommand(SetRetentionMedium);
+                    _AllchkCommand = new RelayCommand(OnAllchk);
                 }
                 return _AllchkCommand;
             }
@@ -436,7 +436,7 @@ namespace App
             {
                 if (_ZoomOutCommand == null)
                 {
-                    _ZoomOutCommand = new RelayCommand(SetRetentionLong);
+                    _ZoomOutCommand = new RelayCommand(OnZoomOut);
                 }
                 return _ZoomOutCommand;
             }
@@ -448,7 +448,7 @@ namespace App
             {
                 if (_ZoomInCommand == null)
                 {
-                    _ZoomInCommand = new RelayCommand(SetRetentionForever);
+                    _ZoomInCommand = new RelayCommand(OnZoomIn);
                 }
                 return _ZoomInCommand;
             }
@@ -460,7 +460,7 @@ namespace App
             {
                 if (_LLocationCommand == null)
                 {
-                    _LLocationCommand = new RelayCommand(OpenLogFolder);
+                    _LLocationCommand = new RelayCommand(OnLLocation);
                 }
                 return _LLocationCommand;
             }
@@ -471,14 +471,14 @@ namespace App
             {
                 if (_UpDownCommand == null)
                 {
-                    _UpDownCommand = new RelayCommand(CheckForUpdates);
+                    _UpDownCommand = new RelayCommand(OnUpDown);
                 }
                 return _UpDownCommand;
             }
         }
 
         /// <summary>
-        /// Bound as the day view command, but the handler it runs is ApplyErrorFilter.
+        /// Bound as the day view command; it runs OnDayView.
         /// </summary>
         public ICommand DayViewCommand
         {
@@ -486,14 +486,14 @@ namespace App
             {
                 if (_DayViewCommand == null)
                 {
-                    _DayViewCommand = new RelayCommand(ApplyErrorFilter);
+                    _DayViewCommand = new RelayCommand(OnDayView);
                 }
                 return _DayViewCommand;
             }
         }
 
         /// <summary>
-        /// Bound as the month view command, but the handler it runs is ApplyNoteFilter.
+        /// Bound as the month view command; it runs OnMonthView.
         /// </summary>
         public ICommand MonthViewCommand
         {
@@ -501,14 +501,14 @@ namespace App
             {
                 if (_MonthViewCommand == null)
                 {
-                    _MonthViewCommand = new RelayCommand(ApplyNoteFilter);
+                    _MonthViewCommand = new RelayCommand(OnMonthView);
                 }
                 return _MonthViewCommand;
             }
         }
 
         /// <summary>
-        /// Bound as the year view command, but the handler it runs is ApplyWarningFilter.
+        /// Bound as the year view command; it runs OnYearView.
         /// </summary>
         public ICommand YearViewCommand
         {
@@ -516,7 +516,7 @@ namespace App
             {
                 if (_YearViewCommand == null)
                 {
-                    _YearViewCommand = new RelayCommand(ApplyWarningFilter);
+                    _YearViewCommand = new RelayCommand(OnYearView);
                 }
                 return _YearViewCommand;
             }
