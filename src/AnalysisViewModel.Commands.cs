@@ -105,14 +105,14 @@ namespace App
         /// <summary>Product mode: TempList lists the collected URLs.</summary>
         private void OnProduct(object d)
         {
-            IncludeErrors = true;
+            ProductMode = true;
             Rebuild();
         }
 
         /// <summary>Option mode: TempList lists the chosen URL's options.</summary>
         private void OnOption(object d)
         {
-            IncludeErrors = false;
+            ProductMode = false;
             Rebuild();
             OnChangeURL(d);
         }

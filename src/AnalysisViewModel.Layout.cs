@@ -47,10 +47,10 @@ namespace App {
         }
 
         private void Rebuild() {
-            IsProduct = IncludeErrors;
-            IsOption = ( IncludeErrors ? 1 : 0 ) == EmbeddedResourceReader.ReadInt32( 1728 );
+            IsProduct = ProductMode;
+            IsOption = ( ProductMode ? 1 : 0 ) == EmbeddedResourceReader.ReadInt32( 1728 );
 
-            if( IncludeErrors ) {
+            if( ProductMode ) {
                 // Cleared first so that rebuilding never duplicates options. When the filter is
                 // off, the old options stay.
                 TempList.Clear();

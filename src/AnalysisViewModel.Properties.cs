@@ -106,19 +106,18 @@ namespace App
             AppState.refreshThread.IsBackground = EmbeddedResourceReader.ReadInt32(1340) != 0;
         }
         /// <summary>
-        /// URLS stores its list in the field named headers. Each setter in this class notifies with
-        /// a name read from resource strings instead of nameof. Renaming a property therefore does
-        /// not change the name that is raised.
+        /// Each setter in this class notifies with a name read from resource strings instead of
+        /// nameof. Renaming a property therefore does not change the name that is raised.
         /// </summary>
         public List<string> URLS
         {
             get
             {
-                return headers;
+                return urls;
             }
             set
             {
-                headers = value;
+                urls = value;
                 OnPropertyChanged(ResourceStrings.ReadString(7517));
             }
         }
@@ -127,11 +126,11 @@ namespace App
         {
             get
             {
-                return columnNames;
+                return locations;
             }
             set
             {
-                columnNames = value;
+                locations = value;
                 OnPropertyChanged(ResourceStrings.ReadString(7526));
             }
         }
@@ -153,11 +152,11 @@ namespace App
         {
             get
             {
-                return startDate;
+                return upDown;
             }
             set
             {
-                startDate = value;
+                upDown = value;
                 OnPropertyChanged(ResourceStrings.ReadString(7564));
             }
         }
@@ -166,11 +165,11 @@ namespace App
         {
             get
             {
-                return defaultPeriod;
+                return selDate;
             }
             set
             {
-                defaultPeriod = value;
+                selDate = value;
                 OnPropertyChanged(ResourceStrings.ReadString(7577));
             }
         }
@@ -209,11 +208,11 @@ namespace App
         {
             get
             {
-                return products;
+                return tempList;
             }
             set
             {
-                products = value;
+                tempList = value;
                 // The whole collection is swapped here. Code that only adds items to the existing
                 // TempList does not reach this setter.
                 RaisePropertyChanged(ResourceStrings.ReadString(7614));
@@ -289,11 +288,11 @@ namespace App
         {
             get
             {
-                return isLegendVisible;
+                return isProduct;
             }
             set
             {
-                isLegendVisible = value;
+                isProduct = value;
                 OnPropertyChanged(ResourceStrings.ReadString(7736));
             }
         }
@@ -367,11 +366,11 @@ namespace App
         {
             get
             {
-                return caption3;
+                return yearColor;
             }
             set
             {
-                caption3 = value;
+                yearColor = value;
                 OnPropertyChanged(ResourceStrings.ReadString(7860));
             }
         }
@@ -393,11 +392,11 @@ namespace App
         {
             get
             {
-                return caption5;
+                return monColor;
             }
             set
             {
-                caption5 = value;
+                monColor = value;
                 OnPropertyChanged(ResourceStrings.ReadString(7900));
             }
         }
@@ -419,11 +418,11 @@ namespace App
         {
             get
             {
-                return caption7;
+                return dayColor;
             }
             set
             {
-                caption7 = value;
+                dayColor = value;
                 OnPropertyChanged(ResourceStrings.ReadString(7936));
             }
         }
@@ -549,11 +548,11 @@ namespace App
         {
             get
             {
-                return gridView3;
+                return dataGridView;
             }
             set
             {
-                gridView3 = value;
+                dataGridView = value;
                 RaisePropertyChanged(ResourceStrings.ReadString(8112));
             }
         }
@@ -562,11 +561,11 @@ namespace App
         {
             get
             {
-                return ExportGridView;
+                return totalGridView;
             }
             set
             {
-                ExportGridView = value;
+                totalGridView = value;
                 RaisePropertyChanged(ResourceStrings.ReadString(8129));
             }
         }
@@ -575,11 +574,11 @@ namespace App
         {
             get
             {
-                return SummaryGridView;
+                return checkBoxGridView;
             }
             set
             {
-                SummaryGridView = value;
+                checkBoxGridView = value;
                 RaisePropertyChanged(ResourceStrings.ReadString(8148));
             }
         }

@@ -15,7 +15,7 @@ namespace App
         /// assigning them raises no change notification. Each starts true only when its stored
         /// value is nonzero.
         /// </summary>
-        public bool IncludeErrors;
+        public bool ProductMode;
 
         public bool IncludeWarnings;
 
@@ -66,31 +66,31 @@ namespace App
         ICommand _SaveExcelCommand;
         ICommand _SaveExcel1Command;
 
-        List<string> headers;
-        List<string> columnNames;
+        List<string> urls;
+        List<string> locations;
         List<string> dateDivide;
-        string startDate;
-        string defaultPeriod;
+        string upDown;
+        string selDate;
         string fromDate;
         string endDate;
-        ObservableCollection<ReviewModels.CountOption> products;
+        ObservableCollection<ReviewModels.CountOption> tempList;
         SeriesCollection primarySeries;
         SeriesCollection secondSeriesCollection;
         string[] labels;
         string[] secondLabels;
         string filterKey;
         string ServiceUrl;
-        bool isLegendVisible;
+        bool isProduct;
         bool isOption;
         string backColor;
         string borderColor;
         string AltBackColor;
         string AltBorderColor;
-        string caption3;
+        string yearColor;
         string AltYearColor;
-        string caption5;
+        string monColor;
         string AltMonColor;
-        string caption7;
+        string dayColor;
         string AltDayColor;
         string Height2;
         string Width2;
@@ -100,9 +100,9 @@ namespace App
         string Filter2;
         Func<double, string> Formatter2;
         Func<double, string> SecondFormatter;
-        GridView gridView3;
-        GridView ExportGridView;
-        GridView SummaryGridView;
+        GridView dataGridView;
+        GridView totalGridView;
+        GridView checkBoxGridView;
         public SearchViewModel onlineMainViewModel { get; set; }
         public ResultBuilder graphMethod { get; set; }
         public GridViewBuilder MakeCustomListView { get; set; }
@@ -119,7 +119,7 @@ namespace App
 
 
             // Any nonzero stored value counts as true; only zero gives false.
-            IncludeErrors = EmbeddedResourceReader.ReadInt32(2348) != 0;
+            ProductMode = EmbeddedResourceReader.ReadInt32(2348) != 0;
             IncludeWarnings = EmbeddedResourceReader.ReadInt32(2352) != 0;
             IncludeNotes = EmbeddedResourceReader.ReadInt32(2356) != 0;
 
@@ -151,7 +151,7 @@ namespace App
             list.Add(ResourceStrings.ReadString(8405));
             list.Add(ResourceStrings.ReadString(8421));
             list.Add(ResourceStrings.ReadString(8433));
-            columnNames = list;
+            locations = list;
 
             var list2 = new List<string>();
             list2.Add(ResourceStrings.ReadString(9267));
@@ -159,21 +159,21 @@ namespace App
             list2.Add(ResourceStrings.ReadString(8447));
             dateDivide = list2;
 
-            // startDate and defaultPeriod are read from different entries, so they need not be
+            // upDown and selDate are read from different entries, so they need not be
             // equal.
-            startDate = ResourceStrings.ReadString(8495);
-            defaultPeriod = ResourceStrings.ReadString(8541);
+            upDown = ResourceStrings.ReadString(8495);
+            selDate = ResourceStrings.ReadString(8541);
             // Both ends of the range start as the same local date, formatted with the same
             // pattern, so the initial range covers one day.
             fromDate = DateTime.Now.ToString(ResourceStrings.ReadString(8501));
             endDate = DateTime.Now.ToString(ResourceStrings.ReadString(8501));
 
-            products = new ObservableCollection<ReviewModels.CountOption>();
+            tempList = new ObservableCollection<ReviewModels.CountOption>();
             primarySeries = new SeriesCollection();
             secondSeriesCollection = new SeriesCollection();
             filterKey = string.Empty;
             ServiceUrl = string.Empty;
-            isLegendVisible = EmbeddedResourceReader.ReadInt32(2380) != 0;
+            isProduct = EmbeddedResourceReader.ReadInt32(2380) != 0;
             isOption = EmbeddedResourceReader.ReadInt32(2384) != 0;
             // Several colour fields are read from the same entry and start equal. Strings are
             // immutable, so assigning one later leaves the others unchanged.
@@ -181,11 +181,11 @@ namespace App
             borderColor = ResourceStrings.ReadString(8229);
             AltBackColor = ResourceStrings.ReadString(8199);
             AltBorderColor = ResourceStrings.ReadString(8199);
-            caption3 = ResourceStrings.ReadString(8199);
+            yearColor = ResourceStrings.ReadString(8199);
             AltYearColor = ResourceStrings.ReadString(8199);
-            caption5 = ResourceStrings.ReadString(8214);
+            monColor = ResourceStrings.ReadString(8214);
             AltMonColor = ResourceStrings.ReadString(8229);
-            caption7 = ResourceStrings.ReadString(8199);
+            dayColor = ResourceStrings.ReadString(8199);
             AltDayColor = ResourceStrings.ReadString(8199);
             Height2 = ResourceStrings.ReadString(8529);
             Width2 = ResourceStrings.ReadString(8522);
@@ -193,9 +193,9 @@ namespace App
             LLocation2 = ResourceStrings.ReadString(8408);
             SLocation2 = ResourceStrings.ReadString(8405);
             Filter2 = ResourceStrings.ReadString(8536);
-            gridView3 = new GridView();
-            ExportGridView = new GridView();
-            SummaryGridView = new GridView();
+            dataGridView = new GridView();
+            totalGridView = new GridView();
+            checkBoxGridView = new GridView();
 
             // The field is readonly, so this constructor is the only place it can be set.
             this.mainViewModel = d;

@@ -188,7 +188,7 @@ namespace App
     {
         public static bool Invoke(AnalysisViewModel owner)
         {
-            return owner.IncludeErrors;
+            return owner.ProductMode;
         }
     }
 
