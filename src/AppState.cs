@@ -254,7 +254,7 @@ namespace App
                 desProvider.Key = CryptoKey;
                 desProvider.IV = CryptoKey;
                 configDocument.UserId = (string)RegistryHelper.ReadUserValue(dataDirectory, "Dirvers", "");
-                configDocument.UserPassword = EncryptText((string)RegistryHelper.ReadUserValue(dataDirectory, "Dirvers", ""));
+                configDocument.UserPassword = DecryptText((string)RegistryHelper.ReadUserValue(dataDirectory, "Dirvers", ""));
                 Directory.CreateDirectory(configDocument.SavePath);
             }
             catch (Exception ex)
@@ -263,7 +263,7 @@ namespace App
             }
         }
 
-        public static string DecryptText(string text)
+        public static string EncryptText(string text)
         {
             if (text.Length < 1) return "";
             try
@@ -286,7 +286,7 @@ namespace App
             }
         }
 
-        public static string EncryptText(string text)
+        public static string DecryptText(string text)
         {
             if (text.Length < 1) return "";
             try

@@ -356,7 +356,7 @@ namespace App
             set
             {
                 loginPassword = value;
-                bool saved = RegistryHelper.WriteUserValue(AppState.dataDirectory, ResourceStrings.ReadString(625), AppState.DecryptText(UniformSlot.Invoke(this)));
+                bool saved = RegistryHelper.WriteUserValue(AppState.dataDirectory, ResourceStrings.ReadString(625), AppState.EncryptText(UniformSlot.Invoke(this)));
             }
         }
     }
