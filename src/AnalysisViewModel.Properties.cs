@@ -625,13 +625,12 @@ namespace App
                     // value CountOption starts with.
                     if (Holder033.Call(AppState.storeMap, key1))
                     {
-                        var tmp = item;
                         // The count is the number of elements stored under this key. For example,
                         // a key holding 12 entries passes 12 on.
                         int count = Holder050.Call(AppState.storeMap, key1).Count();
 
                         // count is passed by ref, so the callee may change the local value.
-                        InstanceHolder047.Call(tmp, StaticHolder066.Invoke(ref count));
+                        InstanceHolder047.Call(item, StaticHolder066.Invoke(ref count));
                     }
                     PapaHolder.Call(TempList, item);
                 }

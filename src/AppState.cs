@@ -128,7 +128,7 @@ namespace App
             if (window == _MainWindow)
             {
                 _MainWindow.Hide();
-                Console.WriteLine(string.Format("MainWindow WindowState = {0}", (object)_MainWindow.WindowState));
+                Console.WriteLine(string.Format("MainWindow WindowState = {0}", _MainWindow.WindowState));
             }
 
             if (window == _SubWindow) _SubWindow = null;

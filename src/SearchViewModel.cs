@@ -983,7 +983,7 @@ namespace App
                             }
                         }
                     }
-                    AppendLog(Holder124.Invoke(ResourceStrings.ReadString(11581), (object)storeGroups.Count));
+                    AppendLog(Holder124.Invoke(ResourceStrings.ReadString(11581), storeGroups.Count));
                 }
                 catch
                 {
