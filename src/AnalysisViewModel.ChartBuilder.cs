@@ -69,7 +69,7 @@ namespace App
                 {
                     PointLabelFormatter formatter = new PointLabelFormatter();
                     formatter.Format = productName;
-                    ReviewModels.CalendarHeader row = new ReviewModels.CalendarHeader();
+                    ReviewModels.CountRow row = new ReviewModels.CountRow();
                     slot = EmbeddedResourceReader.ReadInt32(7588);
                     // Only adjacent duplicates are skipped, because the name is compared with the
                     // previous one alone. A skipped name gets no row and no series, and GroupIndex
@@ -182,7 +182,7 @@ namespace App
                     owner.DataList.Add(row);
                 }
 
-                ReviewModels.CalendarHeader totalRow = new ReviewModels.CalendarHeader();
+                ReviewModels.CountRow totalRow = new ReviewModels.CountRow();
                 totalRow.Name = ResourceStrings.ReadString(9064);
                 totalRow.Mon = new List<string>();
                 totalRow.Day = new List<string>();

@@ -275,7 +275,7 @@ namespace App
             updater.Owner = this;
             updater.Series = new SeriesCollection();
             updater.Index = 0;
-            foreach (ReviewModels.CalendarHeader total in TotalList)
+            foreach (ReviewModels.CountRow total in TotalList)
             {
                 // The key cells only: Zip stops before the row's sum, which follows them.
                 foreach (KeyValuePair<string, int> pair in keys.Zip(ColumnCells(total, position), (key, cell) => new KeyValuePair<string, int>(key, int.Parse(cell))))
@@ -316,7 +316,7 @@ namespace App
             return index == 0 ? filterColumnKeys : index == 1 ? errorLines : groupColumnKeys;
         }
 
-        private static List<string> ColumnCells(ReviewModels.CalendarHeader row, int index)
+        private static List<string> ColumnCells(ReviewModels.CountRow row, int index)
         {
             return index == 0 ? row.Day : index == 1 ? row.Mon : row.Year;
         }
@@ -358,7 +358,7 @@ namespace App
                     header.AddRange(ColumnKeys(index));
                     header.Add(ResourceStrings.ReadString(9064));
                     writer.WriteLine(string.Join(",", header.Select(cell => cell.Replace(',', ' '))));
-                    foreach (ReviewModels.CalendarHeader row in DataList)
+                    foreach (ReviewModels.CountRow row in DataList)
                     {
                         List<string> cells = new List<string>();
                         cells.Add(row.Name);

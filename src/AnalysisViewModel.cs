@@ -37,10 +37,10 @@ namespace App
         int columnIndex;
         double minimum;
         double height;
-        ObservableCollection<ReviewModels.CalendarHeader> dataItems;
-        ObservableCollection<ReviewModels.CalendarHeader> totalItems;
+        ObservableCollection<ReviewModels.CountRow> dataItems;
+        ObservableCollection<ReviewModels.CountRow> totalItems;
         ChartValues<ObservableValue> chartValues;
-        ObservableCollection<ReviewModels.CalendarHeader> items;
+        ObservableCollection<ReviewModels.CountRow> items;
         string productName;
         ICommand _ChartClickCommand;
         ICommand _ChartClick1Command;
@@ -136,10 +136,10 @@ namespace App
             minimum = EmbeddedResourceReader.ReadDouble(2364);
             height = EmbeddedResourceReader.ReadDouble(2372);
 
-            dataItems = new ObservableCollection<ReviewModels.CalendarHeader>();
-            totalItems = new ObservableCollection<ReviewModels.CalendarHeader>();
+            dataItems = new ObservableCollection<ReviewModels.CountRow>();
+            totalItems = new ObservableCollection<ReviewModels.CountRow>();
             chartValues = new ChartValues<ObservableValue>();
-            items = new ObservableCollection<ReviewModels.CalendarHeader>();
+            items = new ObservableCollection<ReviewModels.CountRow>();
 
             productName = string.Empty;
 
@@ -214,7 +214,7 @@ namespace App
         /// Assigning a new collection raises the change event. Adding or removing items in the
         /// existing collection is reported by the collection itself, so the setter is not involved.
         /// </summary>
-        public ObservableCollection<ReviewModels.CalendarHeader> DataList
+        public ObservableCollection<ReviewModels.CountRow> DataList
         {
             get { return dataItems; }
             set
@@ -225,7 +225,7 @@ namespace App
                 OnPropertyChanged(ResourceStrings.ReadString(7332));
             }
         }
-        public ObservableCollection<ReviewModels.CalendarHeader> TotalList
+        public ObservableCollection<ReviewModels.CountRow> TotalList
         {
             get { return totalItems; }
             set
@@ -284,7 +284,7 @@ namespace App
                 OnPropertyChanged(ResourceStrings.ReadString(7368));
             }
         }
-        public ObservableCollection<ReviewModels.CalendarHeader> Datas
+        public ObservableCollection<ReviewModels.CountRow> Datas
         {
             get { return items; }
             set

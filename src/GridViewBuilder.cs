@@ -11,7 +11,7 @@ namespace App
 {
     /// <summary>
     /// Builds the columns of the analysis page's tables: the check box list of products or options,
-    /// and the count tables, whose cells bind the kind's list of a CalendarHeader row by position.
+    /// and the count tables, whose cells bind the kind's list of a CountRow row by position.
     /// </summary>
     public sealed class GridViewBuilder
     {
@@ -49,7 +49,7 @@ namespace App
         /// of the list that kind picks (see ListNames), and the row's sum, which BuildRowChart puts after
         /// the keys' cells.
         /// </summary>
-        public List<GridView> BuildGridViews(int columnIndex, IEnumerable<string> keys, string kind, ObservableCollection<ReviewModels.CalendarHeader> rows)
+        public List<GridView> BuildGridViews(int columnIndex, IEnumerable<string> keys, string kind, ObservableCollection<ReviewModels.CountRow> rows)
         {
             List<KeyValuePair<string, int>> columns = keys.Select((key, i) => new KeyValuePair<string, int>(key, i)).ToList();
             List<GridView> gridViews = new List<GridView>();
@@ -83,7 +83,7 @@ namespace App
             return gridView;
         }
 
-        /// <summary>The CalendarHeader lists of the day, month and year cells, in the order of AnalysisViewModel.KindIndex.</summary>
+        /// <summary>The CountRow lists of the day, month and year cells, in the order of AnalysisViewModel.KindIndex.</summary>
         private static readonly string[] ListNames = { "Day", "Mon", "Year" };
 
         /// <summary>A text cell styled by the row's Color, Color1, Align and fontWeight.</summary>

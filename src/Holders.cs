@@ -32,7 +32,7 @@ namespace App
 
     internal static class CharlieToken
     {
-        public static void Invoke(SearchViewModel vm, ObservableCollection<ReviewModels.CellStyle> value)
+        public static void Invoke(SearchViewModel vm, ObservableCollection<ReviewModels.PageButton> value)
         {
             vm.PageList = value;
         }
@@ -122,7 +122,7 @@ namespace App
 
     internal static class Holder017
     {
-        public static List<string> Call(ReviewModels.CalendarHeader header)
+        public static List<string> Call(ReviewModels.CountRow header)
         {
             return header.Day;
         }
@@ -266,9 +266,9 @@ namespace App
 
     internal static class Holder080
     {
-        public static ObservableCollection<ReviewModels.CellStyle> Invoke()
+        public static ObservableCollection<ReviewModels.PageButton> Invoke()
         {
-            return new ObservableCollection<ReviewModels.CellStyle>();
+            return new ObservableCollection<ReviewModels.PageButton>();
         }
     }
 
@@ -314,7 +314,7 @@ namespace App
 
     internal static class Holder110
     {
-        public static void Call(ReviewModels.FilterOption option, bool value)
+        public static void Call(ReviewModels.UrlEntry option, bool value)
         {
             option.IsChecked = value;
         }
@@ -402,7 +402,7 @@ namespace App
 
     internal static class Holder144
     {
-        public static void Call(ReviewModels.CellStyle style, string value)
+        public static void Call(ReviewModels.PageButton style, string value)
         {
             style.BackColor = value;
         }
@@ -559,7 +559,7 @@ namespace App
 
     internal static class InstanceHolder063
     {
-        public static void Call(ReviewModels.FilterOption option, string value)
+        public static void Call(ReviewModels.UrlEntry option, string value)
         {
             option.Visible2 = value;
         }
@@ -567,7 +567,7 @@ namespace App
 
     internal static class InstanceHolder066
     {
-        public static void Call(ReviewModels.CellStyle style, string value)
+        public static void Call(ReviewModels.PageButton style, string value)
         {
             style.Visible1 = value;
         }
@@ -591,7 +591,7 @@ namespace App
 
     internal static class InstanceHolder071
     {
-        public static ReviewModels.CellStyle Call(ObservableCollection<ReviewModels.CellStyle> list, int index)
+        public static ReviewModels.PageButton Call(ObservableCollection<ReviewModels.PageButton> list, int index)
         {
             return list[index];
         }
@@ -639,7 +639,7 @@ namespace App
 
     internal static class InstanceHolder09
     {
-        public static void Call(ReviewModels.CellStyle style, string value)
+        public static void Call(ReviewModels.PageButton style, string value)
         {
             style.Height1 = value;
         }
@@ -647,7 +647,7 @@ namespace App
 
     internal static class InstanceHolder090
     {
-        public static void Call(ReviewModels.FilterOption option, string value)
+        public static void Call(ReviewModels.UrlEntry option, string value)
         {
             option.Color = value;
         }
@@ -663,7 +663,7 @@ namespace App
 
     internal static class InstanceHolder1002
     {
-        public static void Call(ReviewModels.FilterOption option, string value)
+        public static void Call(ReviewModels.UrlEntry option, string value)
         {
             option.State = value;
         }
@@ -695,7 +695,7 @@ namespace App
 
     internal static class InstanceHolder1102
     {
-        public static void Call(ReviewModels.CellStyle style, string value)
+        public static void Call(ReviewModels.PageButton style, string value)
         {
             style.border = value;
         }
@@ -703,7 +703,7 @@ namespace App
 
     internal static class InstanceHolder1192
     {
-        public static List<string> Call(ReviewModels.CalendarHeader header)
+        public static List<string> Call(ReviewModels.CountRow header)
         {
             return header.Year;
         }
@@ -863,7 +863,7 @@ namespace App
 
     internal static class InstanceHolder61
     {
-        public static ReviewModels.CalendarHeader Call(ObservableCollection<ReviewModels.CalendarHeader> list, int index)
+        public static ReviewModels.CountRow Call(ObservableCollection<ReviewModels.CountRow> list, int index)
         {
             return list[index];
         }
@@ -903,7 +903,7 @@ namespace App
 
     internal static class KiloBeacon
     {
-        public static void Call(ObservableCollection<ReviewModels.CellStyle> list, int index, ReviewModels.CellStyle item)
+        public static void Call(ObservableCollection<ReviewModels.PageButton> list, int index, ReviewModels.PageButton item)
         {
             list.Insert(index, item);
         }
@@ -1011,7 +1011,7 @@ namespace App
 
     internal static class RomeoBeacon
     {
-        public static int Call(ObservableCollection<ReviewModels.CellStyle> list)
+        public static int Call(ObservableCollection<ReviewModels.PageButton> list)
         {
             return list.Count;
         }
@@ -1035,7 +1035,7 @@ namespace App
 
     internal static class SelfHolder02
     {
-        public static void Call(ReviewModels.CellStyle style, string value)
+        public static void Call(ReviewModels.PageButton style, string value)
         {
             style.Width = value;
         }
@@ -1075,7 +1075,7 @@ namespace App
 
     internal static class SelfHolder28
     {
-        public static List<string> Call(ReviewModels.CalendarHeader header)
+        public static List<string> Call(ReviewModels.CountRow header)
         {
             return header.Mon;
         }
@@ -1083,7 +1083,7 @@ namespace App
 
     internal static class SelfHolder30
     {
-        public static void Call(ReviewModels.FilterOption option, string value)
+        public static void Call(ReviewModels.UrlEntry option, string value)
         {
             option.URL = value;
         }
@@ -1171,7 +1171,7 @@ namespace App
 
     internal static class SingletonHolder039
     {
-        public static void Call(ReviewModels.FilterOption option, string value)
+        public static void Call(ReviewModels.UrlEntry option, string value)
         {
             option.Visible1 = value;
         }
@@ -1179,7 +1179,7 @@ namespace App
 
     internal static class SingletonHolder053
     {
-        public static bool Call(ReviewModels.FilterOption option)
+        public static bool Call(ReviewModels.UrlEntry option)
         {
             return option.IsChecked;
         }
@@ -1203,7 +1203,7 @@ namespace App
 
     internal static class SingletonHolder076
     {
-        public static void Call(ReviewModels.CellStyle style, string value)
+        public static void Call(ReviewModels.PageButton style, string value)
         {
             style.Path = value;
         }
@@ -1235,7 +1235,7 @@ namespace App
 
     internal static class SingletonHolder097
     {
-        public static string Call(ReviewModels.FilterOption option)
+        public static string Call(ReviewModels.UrlEntry option)
         {
             return option.URL;
         }
@@ -1331,7 +1331,7 @@ namespace App
 
     internal static class StaticHolder024
     {
-        public static void Call(ReviewModels.CellStyle style, string value)
+        public static void Call(ReviewModels.PageButton style, string value)
         {
             style.Visible2 = value;
         }
@@ -1371,7 +1371,7 @@ namespace App
 
     internal static class StaticHolder046
     {
-        public static void Call(ReviewModels.CellStyle style, string value)
+        public static void Call(ReviewModels.PageButton style, string value)
         {
             style.Name = value;
         }
@@ -1403,7 +1403,7 @@ namespace App
 
     internal static class StaticHolder056
     {
-        public static void Call(ObservableCollection<ReviewModels.CellStyle> list, int index)
+        public static void Call(ObservableCollection<ReviewModels.PageButton> list, int index)
         {
             list.RemoveAt(index);
         }
@@ -1459,7 +1459,7 @@ namespace App
 
     internal static class StaticHolder115
     {
-        public static string Call(ReviewModels.CellStyle style)
+        public static string Call(ReviewModels.PageButton style)
         {
             return style.Name;
         }
@@ -1467,7 +1467,7 @@ namespace App
 
     internal static class StaticHolder127
     {
-        public static void Call(ReviewModels.CellStyle style, string value)
+        public static void Call(ReviewModels.PageButton style, string value)
         {
             style.Width1 = value;
         }

@@ -4,7 +4,7 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Windows.Controls;
 using ReviewItem = App.ReviewModels.ReviewItem;
-using CalendarHeader = App.ReviewModels.CalendarHeader;
+using CountRow = App.ReviewModels.CountRow;
 
 namespace App
 {
@@ -130,7 +130,7 @@ namespace App
 		/// Counts each keyword against the newest calendar entries for the given kind, then passes
 		/// the counts to the grid builder.
 		/// </summary>
-		public GridView BuildGridView(ObservableCollection<CalendarHeader> headers, string kind, IEnumerable<string> keywords)
+		public GridView BuildGridView(ObservableCollection<CountRow> headers, string kind, IEnumerable<string> keywords)
 		{
 			Dictionary<string, int> counts = SingletonHolder134.Invoke();
 			int index = EmbeddedResourceReader.ReadInt32(7184);

@@ -238,7 +238,7 @@ namespace App
                     _isChecked = value;
                     // WPF matches the raised name against each binding path by exact,
                     // case-sensitive comparison, so resource 23305 has to yield this property's
-                    // name. FilterOption and CountOption read the same ID for their IsChecked.
+                    // name. UrlEntry and CountOption read the same ID for their IsChecked.
                     OnPropertyChanged(ResourceStrings.ReadString(23305));
                 }
             }
@@ -296,12 +296,12 @@ namespace App
         /// <summary>
         /// Every property except URL raises PropertyChanged.
         /// </summary>
-        public sealed class FilterOption : NotifyPropertyChangedBase
+        public sealed class UrlEntry : NotifyPropertyChangedBase
         {
             /// <summary>
             /// Defaults go straight to the backing fields, so construction raises no notification.
             /// </summary>
-            public FilterOption()
+            public UrlEntry()
             {
                 URL = StringHolder.Text;
                 _isChecked = EmbeddedResourceReader.ReadInt32(8620) != 0;
@@ -447,9 +447,9 @@ namespace App
         /// Field initializers run before the empty constructor body, so every property except
         /// BackColor already holds its default when construction ends. Name and IDX do not notify.
         /// </summary>
-        public sealed class CellStyle : NotifyPropertyChangedBase
+        public sealed class PageButton : NotifyPropertyChangedBase
         {
-            public CellStyle()
+            public PageButton()
             {
             }
 
@@ -538,7 +538,7 @@ namespace App
             }
 
             /// <summary>
-            /// The default comes from the same resource that CalendarHeader parses into its Color
+            /// The default comes from the same resource that CountRow parses into its Color
             /// brush.
             /// </summary>
             private string _path = ResourceStrings.ReadString(24139);
@@ -627,9 +627,9 @@ namespace App
         /// This class has no change notification, so the screen picks up a new value only when a
         /// binding reads it again.
         /// </summary>
-        public sealed class CalendarHeader
+        public sealed class CountRow
         {
-            public CalendarHeader()
+            public CountRow()
             {
             }
 

@@ -26,14 +26,14 @@ namespace App
             scope.owner = this;
             DateTime startDate = InstanceHolder041.Invoke(SDate);
             List<string> urls = null;
-            LimaBeacon.Call(InstanceHolder31.Call(InstanceHolder011.Invoke()), new System.Action(() => urls = URLList.Where(Selectors.PageUrlMatcher ?? (Selectors.PageUrlMatcher = new Func<ReviewModels.FilterOption, bool>(Selectors.Instance.IsUrlChecked))).Select(new Func<ReviewModels.FilterOption, string>(SingletonHolder097.Call)).ToList()));
+            LimaBeacon.Call(InstanceHolder31.Call(InstanceHolder011.Invoke()), new System.Action(() => urls = URLList.Where(Selectors.PageUrlMatcher ?? (Selectors.PageUrlMatcher = new Func<ReviewModels.UrlEntry, bool>(Selectors.Instance.IsUrlChecked))).Select(new Func<ReviewModels.UrlEntry, string>(SingletonHolder097.Call)).ToList()));
             foreach (string url in urls)
             {
                 UrlFilter filter = new UrlFilter();
                 filter.TargetUrl = url;
                 LimaBeacon.Call(InstanceHolder31.Call(InstanceHolder011.Invoke()), new System.Action(() =>
                 {
-                    foreach (ReviewModels.FilterOption row in URLList.Where(new Func<ReviewModels.FilterOption, bool>(filter.MatchesUrl)))
+                    foreach (ReviewModels.UrlEntry row in URLList.Where(new Func<ReviewModels.UrlEntry, bool>(filter.MatchesUrl)))
                     {
                         SingletonHolder039.Call(row, ResourceStrings.ReadString(6438));
                         InstanceHolder063.Call(row, ResourceStrings.ReadString(6423));
@@ -231,10 +231,10 @@ namespace App
             for (int i = 0; i < slots; i++)
             {
                 string number = (start + i).ToString();
-                ReviewModels.CellStyle style = InstanceHolder071.Call(PageList, 2 + i);
+                ReviewModels.PageButton style = InstanceHolder071.Call(PageList, 2 + i);
                 if (!InstanceHolder048.Invoke(StaticHolder115.Call(style), number))
                 {
-                    style = new ReviewModels.CellStyle();
+                    style = new ReviewModels.PageButton();
                     StaticHolder046.Call(style, number);
                     StaticHolder056.Call(PageList, 2 + i);
                     KiloBeacon.Call(PageList, 2 + i, style);

@@ -48,9 +48,9 @@ namespace App
 
         private ObservableCollection<ReviewModels.ReviewItem> storeCollection;
 
-        private ObservableCollection<ReviewModels.FilterOption> urlList;
+        private ObservableCollection<ReviewModels.UrlEntry> urlList;
 
-        private ObservableCollection<ReviewModels.CellStyle> pageList;
+        private ObservableCollection<ReviewModels.PageButton> pageList;
 
         public List<ObservableCollection<ReviewModels.ReviewItem>> storeGroups;
 
@@ -90,8 +90,8 @@ namespace App
         {
             isInitialize = EmbeddedResourceReader.ReadInt32(3720) != 0;
             logText = "";
-            urlList = new ObservableCollection<ReviewModels.FilterOption>();
-            pageList = new ObservableCollection<ReviewModels.CellStyle>();
+            urlList = new ObservableCollection<ReviewModels.UrlEntry>();
+            pageList = new ObservableCollection<ReviewModels.PageButton>();
             storeGroups = new List<ObservableCollection<ReviewModels.ReviewItem>>();
             searchUrl = string.Empty;
             DateTime dateTime = DateTime.Now;
@@ -321,7 +321,7 @@ namespace App
             }
         }
 
-        public ObservableCollection<ReviewModels.FilterOption> URLList
+        public ObservableCollection<ReviewModels.UrlEntry> URLList
         {
             get
             {
@@ -334,7 +334,7 @@ namespace App
             }
         }
 
-        public ObservableCollection<ReviewModels.CellStyle> PageList
+        public ObservableCollection<ReviewModels.PageButton> PageList
         {
             get
             {
@@ -564,7 +564,7 @@ namespace App
         {
             if (!AppState.IsBusy(EmbeddedResourceReader.ReadInt32(2932)))
             {
-                IEnumerable<ReviewModels.FilterOption> remaining = URLList.Where(Selectors.UrlMatcher ?? (Selectors.UrlMatcher = new Func<ReviewModels.FilterOption, bool>(Selectors.Instance.IsUnchecked))).ToList();
+                IEnumerable<ReviewModels.UrlEntry> remaining = URLList.Where(Selectors.UrlMatcher ?? (Selectors.UrlMatcher = new Func<ReviewModels.UrlEntry, bool>(Selectors.Instance.IsUnchecked))).ToList();
                 if (remaining.Count() == URLList.Count())
                 {
                     AppState.ShowMessage("", ResourceStrings.ReadString(10257), null, null, EmbeddedResourceReader.ReadInt32(2936));
@@ -578,7 +578,7 @@ namespace App
                     }
                     URLList.Clear();
                     StaticHolder048.Call(InstanceHolder038.Invoke());
-                    foreach (ReviewModels.FilterOption option in remaining)
+                    foreach (ReviewModels.UrlEntry option in remaining)
                     {
                         URLList.Add(option);
                         Holder130.Call(InstanceHolder038.Invoke(), SingletonHolder097.Call(option));
@@ -674,7 +674,7 @@ namespace App
 
         private void CheckAllUrls()
         {
-            foreach (ReviewModels.FilterOption option in URLList)
+            foreach (ReviewModels.UrlEntry option in URLList)
             {
                 Holder110.Call(option, RomeoToken.Invoke(this));
             }
@@ -700,13 +700,13 @@ namespace App
             {
                 AppState.ShowMessage("", ResourceStrings.ReadString(10593), null, null, EmbeddedResourceReader.ReadInt32(3004));
             }
-            else if (URLList.Any(new Func<ReviewModels.FilterOption, bool>(IsSameUrl)))
+            else if (URLList.Any(new Func<ReviewModels.UrlEntry, bool>(IsSameUrl)))
             {
                 AppState.ShowMessage("", ResourceStrings.ReadString(10791), null, null, EmbeddedResourceReader.ReadInt32(3008));
             }
             else
             {
-                ReviewModels.FilterOption option = new ReviewModels.FilterOption();
+                ReviewModels.UrlEntry option = new ReviewModels.UrlEntry();
                 SelfHolder30.Call(option, SearchURL);
                 if (URLList.Count % EmbeddedResourceReader.ReadInt32(3012) == EmbeddedResourceReader.ReadInt32(3016))
                 {
@@ -735,7 +735,7 @@ namespace App
                     }
                 }
                 DateTime startDate = InstanceHolder041.Invoke(SDate);
-                ReviewModels.CellStyle style;
+                ReviewModels.PageButton style;
                 DateTime now = DateTime.Now;
                 if (Holder077.Invoke(startDate, InstanceHolder041.Invoke(now.ToString(ResourceStrings.ReadString(8501)))) > EmbeddedResourceReader.ReadInt32(3064))
                 {
@@ -745,7 +745,7 @@ namespace App
                 {
                     AppState.ShowMessage("", ResourceStrings.ReadString(11228), null, null, EmbeddedResourceReader.ReadInt32(3080));
                 }
-                else if ((URLList.Any(Selectors.PageUrlMatcher ?? (Selectors.PageUrlMatcher = new Func<ReviewModels.FilterOption, bool>(Selectors.Instance.IsUrlChecked))) ? 1 : 0) == EmbeddedResourceReader.ReadInt32(3084))
+                else if ((URLList.Any(Selectors.PageUrlMatcher ?? (Selectors.PageUrlMatcher = new Func<ReviewModels.UrlEntry, bool>(Selectors.Instance.IsUrlChecked))) ? 1 : 0) == EmbeddedResourceReader.ReadInt32(3084))
                 {
                     AppState.ShowMessage("", ResourceStrings.ReadString(11257), null, null, EmbeddedResourceReader.ReadInt32(3088));
                 }
@@ -758,7 +758,7 @@ namespace App
                     storeGroups = InstanceHolder101.Invoke();
                     stores = InstanceHolder083.Invoke();
                     InstanceHolder017.Call(reviewCounts);
-                    style = new ReviewModels.CellStyle();
+                    style = new ReviewModels.PageButton();
                     InstanceHolder066.Call(style, ResourceStrings.ReadString(6438));
                     StaticHolder024.Call(style, ResourceStrings.ReadString(6423));
                     SelfHolder02.Call(style, ResourceStrings.ReadString(6420));
@@ -767,7 +767,7 @@ namespace App
                     SingletonHolder076.Call(style, ResourceStrings.ReadString(9934));
                     StaticHolder046.Call(style, ResourceStrings.ReadString(9897));
                     PageList.Add(style);
-                    style = new ReviewModels.CellStyle();
+                    style = new ReviewModels.PageButton();
                     StaticHolder046.Call(style, ResourceStrings.ReadString(10003));
                     InstanceHolder066.Call(style, ResourceStrings.ReadString(6438));
                     StaticHolder024.Call(style, ResourceStrings.ReadString(6423));
@@ -776,7 +776,7 @@ namespace App
                     InstanceHolder09.Call(style, ResourceStrings.ReadString(10009));
                     SingletonHolder076.Call(style, ResourceStrings.ReadString(10014));
                     PageList.Add(style);
-                    style = new ReviewModels.CellStyle();
+                    style = new ReviewModels.PageButton();
                     StaticHolder046.Call(style, ResourceStrings.ReadString(10075));
                     InstanceHolder066.Call(style, ResourceStrings.ReadString(6438));
                     StaticHolder024.Call(style, ResourceStrings.ReadString(6423));
@@ -785,7 +785,7 @@ namespace App
                     InstanceHolder09.Call(style, ResourceStrings.ReadString(10009));
                     SingletonHolder076.Call(style, ResourceStrings.ReadString(10078));
                     PageList.Add(style);
-                    style = new ReviewModels.CellStyle();
+                    style = new ReviewModels.PageButton();
                     StaticHolder046.Call(style, ResourceStrings.ReadString(10143));
                     InstanceHolder066.Call(style, ResourceStrings.ReadString(6438));
                     StaticHolder024.Call(style, ResourceStrings.ReadString(6423));
@@ -1024,7 +1024,7 @@ namespace App
                 IEnumerable<ReviewModels.ReviewItem> enumerable = GolfAnchor.Invoke().Where(new Func<ReviewModels.ReviewItem, bool>(filter.MatchesCategory));
                 SingletonHolder102.Call(AppState.storeMap, filter.Category, enumerable.ToList<ReviewModels.ReviewItem>());
             }
-            foreach (ReviewModels.FilterOption option in URLList)
+            foreach (ReviewModels.UrlEntry option in URLList)
             {
                 SingletonHolder039.Call(option, ResourceStrings.ReadString(6423));
                 InstanceHolder063.Call(option, ResourceStrings.ReadString(6438));
@@ -1032,7 +1032,7 @@ namespace App
             }
         }
 
-        private bool IsSameUrl(ReviewModels.FilterOption d)
+        private bool IsSameUrl(ReviewModels.UrlEntry d)
         {
             return InstanceHolder048.Invoke(SingletonHolder097.Call(d), SearchURL);
         }
@@ -1040,21 +1040,21 @@ namespace App
         [Serializable]
         internal sealed class Selectors
         {
-            public static Func<ReviewModels.FilterOption, bool> UrlMatcher;
+            public static Func<ReviewModels.UrlEntry, bool> UrlMatcher;
 
             public static Func<ReviewModels.ReviewItem, bool> StoreMatcher;
 
             public static Func<ReviewModels.ReviewItem, string> StoreNameSelector;
 
-            public static Func<ReviewModels.FilterOption, bool> PageUrlMatcher;
+            public static Func<ReviewModels.UrlEntry, bool> PageUrlMatcher;
 
-            public static Func<ReviewModels.CellStyle, bool> PageValidator;
+            public static Func<ReviewModels.PageButton, bool> PageValidator;
 
             public static System.Action OnRefresh;
 
             public static readonly Selectors Instance = new Selectors();
 
-            internal bool IsUnchecked(ReviewModels.FilterOption d)
+            internal bool IsUnchecked(ReviewModels.UrlEntry d)
             {
                 return (SingletonHolder053.Call(d) ? 1 : 0) == EmbeddedResourceReader.ReadInt32(8460);
             }
@@ -1069,12 +1069,12 @@ namespace App
                 return Holder134.Call(d);
             }
 
-            internal bool IsUrlChecked(ReviewModels.FilterOption d)
+            internal bool IsUrlChecked(ReviewModels.UrlEntry d)
             {
                 return SingletonHolder053.Call(d);
             }
 
-            internal bool HasPageName(ReviewModels.CellStyle d)
+            internal bool HasPageName(ReviewModels.PageButton d)
             {
                 return InstanceHolder048.Invoke(StaticHolder115.Call(d), ResourceStrings.ReadString(6451));
             }
@@ -1107,7 +1107,7 @@ namespace App
             {
             }
 
-            internal bool MatchesUrl(ReviewModels.FilterOption d)
+            internal bool MatchesUrl(ReviewModels.UrlEntry d)
             {
                 return InstanceHolder048.Invoke(SingletonHolder097.Call(d), TargetUrl);
             }
@@ -1123,16 +1123,16 @@ namespace App
 
             internal void EnsureSelectedStore()
             {
-                ObservableCollection<ReviewModels.CellStyle> pages = owner.PageList;
-                Func<ReviewModels.CellStyle, bool> validator = Selectors.PageValidator;
+                ObservableCollection<ReviewModels.PageButton> pages = owner.PageList;
+                Func<ReviewModels.PageButton, bool> validator = Selectors.PageValidator;
                 if (validator == null)
                 {
-                    validator = new Func<ReviewModels.CellStyle, bool>(Selectors.Instance.HasPageName);
+                    validator = new Func<ReviewModels.PageButton, bool>(Selectors.Instance.HasPageName);
                     Selectors.PageValidator = validator;
                 }
                 if ((pages.Any(validator) ? 1 : 0) == EmbeddedResourceReader.ReadInt32(8472))
                 {
-                    ReviewModels.CellStyle style = new ReviewModels.CellStyle();
+                    ReviewModels.PageButton style = new ReviewModels.PageButton();
                     Holder144.Call(style, ResourceStrings.ReadString(8229));
                     int page = Index / EmbeddedResourceReader.ReadInt32(8476) + EmbeddedResourceReader.ReadInt32(8480);
                     StaticHolder046.Call(style, page.ToString());
@@ -1181,7 +1181,7 @@ namespace App
                     PageRunClosure run = new PageRunClosure();
                     run.Closure = this;
                     VictorTag.Call(owner.storeGroups, InstanceHolder083.Invoke());
-                    run.Page = new ReviewModels.CellStyle();
+                    run.Page = new ReviewModels.PageButton();
                     int page = scope.Index / EmbeddedResourceReader.ReadInt32(8508) + EmbeddedResourceReader.ReadInt32(8512);
                     StaticHolder046.Call(run.Page, page.ToString());
                     Holder144.Call(run.Page, ResourceStrings.ReadString(8229));
@@ -1203,7 +1203,7 @@ namespace App
 
         private sealed class PageRunClosure
         {
-            public ReviewModels.CellStyle Page;
+            public ReviewModels.PageButton Page;
 
             public StoreProcessClosure Closure;
 

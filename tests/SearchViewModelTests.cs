@@ -9,9 +9,9 @@ namespace App.Tests
     // The page buttons of the review page: which group of results a click shows.
     public class SearchViewModelTests
     {
-        private static ReviewModels.CellStyle Button(string name)
+        private static ReviewModels.PageButton Button(string name)
         {
-            ReviewModels.CellStyle style = new ReviewModels.CellStyle();
+            ReviewModels.PageButton style = new ReviewModels.PageButton();
             style.Name = name;
             return style;
         }
@@ -26,7 +26,7 @@ namespace App.Tests
                 viewModel.storeGroups.Add(new ObservableCollection<ReviewModels.ReviewItem> { new ReviewModels.ReviewItem() });
             }
             // As SearchStores and the crawl leave them: first, previous, two numbered, next, last.
-            viewModel.PageList = new ObservableCollection<ReviewModels.CellStyle>
+            viewModel.PageList = new ObservableCollection<ReviewModels.PageButton>
             {
                 Button("first"), Button("prev"), Button("1"), Button("2"), Button("next"), Button("last")
             };
