@@ -928,7 +928,7 @@ namespace App
                     SingletonHolder142.Invoke(this, ResourceStrings.ReadString(6423));
                     HotelAnchor.Invoke(this, ResourceStrings.ReadString(6438));
                     CurrentPageViewModel = PageViewModels[EmbeddedResourceReader.ReadInt32(1064)];
-                    onlineMainViewModel.ResetStores();
+                    onlineMainViewModel.EnsureStores();
 
                 }
                 else if (_visibleIdx == EmbeddedResourceReader.ReadInt32(1068))

@@ -18,7 +18,7 @@ namespace App
         /// Body of the crawl thread that SearchStores starts. For each checked URL it reads the shop's
         /// public review listing page by page, newest first, until a review older than SDate, an empty
         /// page or a page with no new review, and hands each new review to the UI thread. An abort from
-        /// StopCrawl leaves the refresh to RefreshAfterStop.
+        /// StopCrawl leaves the refresh to RebuildStoreMap.
         /// </summary>
         private void CrawlStores()
         {
@@ -26,7 +26,7 @@ namespace App
             scope.owner = this;
             DateTime startDate = InstanceHolder041.Invoke(SDate);
             List<string> urls = null;
-            LimaBeacon.Call(InstanceHolder31.Call(InstanceHolder011.Invoke()), new System.Action(() => urls = URLList.Where(Selectors.PageUrlMatcher ?? (Selectors.PageUrlMatcher = new Func<ReviewModels.UrlEntry, bool>(Selectors.Instance.IsUrlChecked))).Select(new Func<ReviewModels.UrlEntry, string>(SingletonHolder097.Call)).ToList()));
+            LimaBeacon.Call(InstanceHolder31.Call(InstanceHolder011.Invoke()), new System.Action(() => urls = URLList.Where(Selectors.CheckedUrlMatcher ?? (Selectors.CheckedUrlMatcher = new Func<ReviewModels.UrlEntry, bool>(Selectors.Instance.IsUrlChecked))).Select(new Func<ReviewModels.UrlEntry, string>(SingletonHolder097.Call)).ToList()));
             foreach (string url in urls)
             {
                 UrlFilter filter = new UrlFilter();
@@ -73,15 +73,15 @@ namespace App
                             StoreProcessClosure closure = new StoreProcessClosure();
                             closure.State = state;
                             closure.Store = store;
-                            closure.Name2 = string.Join("|", url, Holder027.Call(store), SingletonHolder087.Call(store), InstanceHolder141.Call(store), StaticHolder054.Call(store));
-                            if (reviewCounts.Keys.Any(new Func<string, bool>(closure.MatchesName)))
+                            closure.ReviewKey = string.Join("|", url, Holder027.Call(store), SingletonHolder087.Call(store), InstanceHolder141.Call(store), StaticHolder054.Call(store));
+                            if (seenReviewKeys.Keys.Any(new Func<string, bool>(closure.MatchesKey)))
                             {
                                 continue;
                             }
-                            reviewCounts.Add(closure.Name2, scope.Index);
+                            seenReviewKeys.Add(closure.ReviewKey, scope.Index);
                             if (scope.Index == 0)
                             {
-                                LimaBeacon.Call(InstanceHolder31.Call(InstanceHolder011.Invoke()), scope.Callback ?? (scope.Callback = new System.Action(scope.EnsureSelectedStore)));
+                                LimaBeacon.Call(InstanceHolder31.Call(InstanceHolder011.Invoke()), scope.Callback ?? (scope.Callback = new System.Action(scope.AddFirstPage)));
                             }
                             SingletonHolder010.Call(SierraAnchor.Invoke(), store);
                             LimaBeacon.Call(InstanceHolder31.Call(InstanceHolder011.Invoke()), new System.Action(closure.ProcessStore));
@@ -98,9 +98,9 @@ namespace App
                     AppendLog("수집 실패: " + url + " (" + ex.Message + ")");
                 }
             }
-            RunStopRefresh();
+            RunStoreMapRebuild();
             AppendLog("수집 완료: " + scope.Index + "건");
-            (Selectors.OnRefresh ?? (Selectors.OnRefresh = new System.Action(Selectors.Instance.ShowMissingSelection)))();
+            (Selectors.CrawlFinished ?? (Selectors.CrawlFinished = new System.Action(Selectors.Instance.ShowCrawlFinished)))();
         }
 
         private static string ReadReviewPage(string address, string referer)

@@ -82,7 +82,7 @@ namespace App
 
         private ReviewModels.ReviewItem sstore;
 
-        private Dictionary<string, int> reviewCounts;
+        private Dictionary<string, int> seenReviewKeys;
 
         private int pageCount;
 
@@ -104,7 +104,7 @@ namespace App
             scHeader = ResourceStrings.ReadString(14767);
             coHeader = ResourceStrings.ReadString(7235);
             dateHeader = ResourceStrings.ReadString(7235);
-            reviewCounts = new Dictionary<string, int>();
+            seenReviewKeys = new Dictionary<string, int>();
             pageCount = EmbeddedResourceReader.ReadInt32(3728);
             mainViewModel = d;
             if (stores == null)
@@ -564,7 +564,7 @@ namespace App
         {
             if (!AppState.IsBusy(EmbeddedResourceReader.ReadInt32(2932)))
             {
-                IEnumerable<ReviewModels.UrlEntry> remaining = URLList.Where(Selectors.UrlMatcher ?? (Selectors.UrlMatcher = new Func<ReviewModels.UrlEntry, bool>(Selectors.Instance.IsUnchecked))).ToList();
+                IEnumerable<ReviewModels.UrlEntry> remaining = URLList.Where(Selectors.UncheckedUrlMatcher ?? (Selectors.UncheckedUrlMatcher = new Func<ReviewModels.UrlEntry, bool>(Selectors.Instance.IsUnchecked))).ToList();
                 if (remaining.Count() == URLList.Count())
                 {
                     AppState.ShowMessage("", ResourceStrings.ReadString(10257), null, null, EmbeddedResourceReader.ReadInt32(2936));
@@ -616,7 +616,7 @@ namespace App
         {
             if (!AppState.IsBusy(EmbeddedResourceReader.ReadInt32(2964)))
             {
-                IEnumerable<ReviewModels.ReviewItem> remaining = stores.Where(Selectors.StoreMatcher ?? (Selectors.StoreMatcher = new Func<ReviewModels.ReviewItem, bool>(Selectors.Instance.IsStoreUnchecked))).ToList();
+                IEnumerable<ReviewModels.ReviewItem> remaining = stores.Where(Selectors.UncheckedStoreMatcher ?? (Selectors.UncheckedStoreMatcher = new Func<ReviewModels.ReviewItem, bool>(Selectors.Instance.IsStoreUnchecked))).ToList();
                 if (remaining.Count() == stores.Count())
                 {
                     AppState.ShowMessage("", ResourceStrings.ReadString(10257), null, null, EmbeddedResourceReader.ReadInt32(2968));
@@ -661,7 +661,7 @@ namespace App
                 }
                 AppState.storeMap = Holder066.Invoke();
                 SingletonHolder113.Call(AppState.crawlThread);
-                AppState.saveThread = new Thread(new ThreadStart(RunStopRefresh));
+                AppState.saveThread = new Thread(new ThreadStart(RunStoreMapRebuild));
                 AppState.saveThread.IsBackground = EmbeddedResourceReader.ReadInt32(2988) != 0;
                 AppState.saveThread.Start();
                 AppState.crawlThread = null;
@@ -745,7 +745,7 @@ namespace App
                 {
                     AppState.ShowMessage("", ResourceStrings.ReadString(11228), null, null, EmbeddedResourceReader.ReadInt32(3080));
                 }
-                else if ((URLList.Any(Selectors.PageUrlMatcher ?? (Selectors.PageUrlMatcher = new Func<ReviewModels.UrlEntry, bool>(Selectors.Instance.IsUrlChecked))) ? 1 : 0) == EmbeddedResourceReader.ReadInt32(3084))
+                else if ((URLList.Any(Selectors.CheckedUrlMatcher ?? (Selectors.CheckedUrlMatcher = new Func<ReviewModels.UrlEntry, bool>(Selectors.Instance.IsUrlChecked))) ? 1 : 0) == EmbeddedResourceReader.ReadInt32(3084))
                 {
                     AppState.ShowMessage("", ResourceStrings.ReadString(11257), null, null, EmbeddedResourceReader.ReadInt32(3088));
                 }
@@ -757,7 +757,7 @@ namespace App
                     CharlieToken.Invoke(this, Holder080.Invoke());
                     storeGroups = InstanceHolder101.Invoke();
                     stores = InstanceHolder083.Invoke();
-                    InstanceHolder017.Call(reviewCounts);
+                    InstanceHolder017.Call(seenReviewKeys);
                     style = new ReviewModels.PageButton();
                     InstanceHolder066.Call(style, ResourceStrings.ReadString(6438));
                     StaticHolder024.Call(style, ResourceStrings.ReadString(6423));
@@ -803,7 +803,7 @@ namespace App
             }
         }
 
-        public void ResetStores()
+        public void EnsureStores()
         {
             if (stores == null)
             {
@@ -1001,28 +1001,28 @@ namespace App
             AppState.ShowMessage("", ResourceStrings.ReadString(11617), null, null, EmbeddedResourceReader.ReadInt32(3360));
         }
 
-        private void RunStopRefresh()
+        private void RunStoreMapRebuild()
         {
-            LimaBeacon.Call(InstanceHolder31.Call(InstanceHolder011.Invoke()), new System.Action(RefreshAfterStop));
+            LimaBeacon.Call(InstanceHolder31.Call(InstanceHolder011.Invoke()), new System.Action(RebuildStoreMap));
         }
 
-        private void RefreshAfterStop()
+        private void RebuildStoreMap()
         {
             List<ReviewModels.ReviewItem> items = GolfAnchor.Invoke();
-            Func<ReviewModels.ReviewItem, string> selector = Selectors.StoreNameSelector;
+            Func<ReviewModels.ReviewItem, string> selector = Selectors.UrlSelector;
             if (selector == null)
             {
-                selector = new Func<ReviewModels.ReviewItem, string>(Selectors.Instance.SelectStoreName);
-                Selectors.StoreNameSelector = selector;
+                selector = new Func<ReviewModels.ReviewItem, string>(Selectors.Instance.SelectUrl);
+                Selectors.UrlSelector = selector;
             }
             IEnumerable<string> source = items.Select(selector);
             source = source.Distinct<string>();
-            foreach (string category in source)
+            foreach (string url in source)
             {
-                CategoryFilter filter = new CategoryFilter();
-                filter.Category = category;
-                IEnumerable<ReviewModels.ReviewItem> enumerable = GolfAnchor.Invoke().Where(new Func<ReviewModels.ReviewItem, bool>(filter.MatchesCategory));
-                SingletonHolder102.Call(AppState.storeMap, filter.Category, enumerable.ToList<ReviewModels.ReviewItem>());
+                ReviewUrlFilter filter = new ReviewUrlFilter();
+                filter.Url = url;
+                IEnumerable<ReviewModels.ReviewItem> enumerable = GolfAnchor.Invoke().Where(new Func<ReviewModels.ReviewItem, bool>(filter.MatchesUrl));
+                SingletonHolder102.Call(AppState.storeMap, filter.Url, enumerable.ToList<ReviewModels.ReviewItem>());
             }
             foreach (ReviewModels.UrlEntry option in URLList)
             {
@@ -1040,17 +1040,17 @@ namespace App
         [Serializable]
         internal sealed class Selectors
         {
-            public static Func<ReviewModels.UrlEntry, bool> UrlMatcher;
+            public static Func<ReviewModels.UrlEntry, bool> UncheckedUrlMatcher;
 
-            public static Func<ReviewModels.ReviewItem, bool> StoreMatcher;
+            public static Func<ReviewModels.ReviewItem, bool> UncheckedStoreMatcher;
 
-            public static Func<ReviewModels.ReviewItem, string> StoreNameSelector;
+            public static Func<ReviewModels.ReviewItem, string> UrlSelector;
 
-            public static Func<ReviewModels.UrlEntry, bool> PageUrlMatcher;
+            public static Func<ReviewModels.UrlEntry, bool> CheckedUrlMatcher;
 
             public static Func<ReviewModels.PageButton, bool> PageValidator;
 
-            public static System.Action OnRefresh;
+            public static System.Action CrawlFinished;
 
             public static readonly Selectors Instance = new Selectors();
 
@@ -1064,7 +1064,7 @@ namespace App
                 return (InstanceHolder138.Call(d) ? 1 : 0) == EmbeddedResourceReader.ReadInt32(8464);
             }
 
-            internal string SelectStoreName(ReviewModels.ReviewItem d)
+            internal string SelectUrl(ReviewModels.ReviewItem d)
             {
                 return Holder134.Call(d);
             }
@@ -1079,23 +1079,23 @@ namespace App
                 return InstanceHolder048.Invoke(StaticHolder115.Call(d), ResourceStrings.ReadString(6451));
             }
 
-            internal void ShowMissingSelection()
+            internal void ShowCrawlFinished()
             {
                 AppState.ShowMessage("", ResourceStrings.ReadString(23720), null, null, EmbeddedResourceReader.ReadInt32(8468));
             }
         }
 
-        private sealed class CategoryFilter
+        private sealed class ReviewUrlFilter
         {
-            public string Category;
+            public string Url;
 
-            public CategoryFilter()
+            public ReviewUrlFilter()
             {
             }
 
-            internal bool MatchesCategory(ReviewModels.ReviewItem d)
+            internal bool MatchesUrl(ReviewModels.ReviewItem d)
             {
-                return InstanceHolder048.Invoke(Holder134.Call(d), Category);
+                return InstanceHolder048.Invoke(Holder134.Call(d), Url);
             }
         }
 
@@ -1121,7 +1121,7 @@ namespace App
 
             public System.Action Callback;
 
-            internal void EnsureSelectedStore()
+            internal void AddFirstPage()
             {
                 ObservableCollection<ReviewModels.PageButton> pages = owner.PageList;
                 Func<ReviewModels.PageButton, bool> validator = Selectors.PageValidator;
@@ -1155,15 +1155,15 @@ namespace App
 
         private sealed class StoreProcessClosure
         {
-            public string Name2;
+            public string ReviewKey;
 
             public ReviewModels.ReviewItem Store;
 
             public ProgressState State;
 
-            internal bool MatchesName(string d)
+            internal bool MatchesKey(string d)
             {
-                return InstanceHolder048.Invoke(d, Name2);
+                return InstanceHolder048.Invoke(d, ReviewKey);
             }
 
             internal void ProcessStore()
@@ -1188,11 +1188,11 @@ namespace App
                     owner.pageCount = scope.Index / EmbeddedResourceReader.ReadInt32(8516) + EmbeddedResourceReader.ReadInt32(8520);
                     if ((scope.Index / EmbeddedResourceReader.ReadInt32(8524) + EmbeddedResourceReader.ReadInt32(8528) > EmbeddedResourceReader.ReadInt32(8532) ? 1 : 0) == EmbeddedResourceReader.ReadInt32(8536))
                     {
-                        LimaBeacon.Call(InstanceHolder31.Call(InstanceHolder011.Invoke()), new System.Action(run.RunSuccessUpdate));
+                        LimaBeacon.Call(InstanceHolder31.Call(InstanceHolder011.Invoke()), new System.Action(run.AddPageButton));
                     }
                     else
                     {
-                        LimaBeacon.Call(InstanceHolder31.Call(InstanceHolder011.Invoke()), new System.Action(run.RunFailureUpdate));
+                        LimaBeacon.Call(InstanceHolder31.Call(InstanceHolder011.Invoke()), new System.Action(run.SlidePageButtons));
                     }
                 }
                 InstanceHolder044.Invoke(owner, Store);
@@ -1207,7 +1207,7 @@ namespace App
 
             public StoreProcessClosure Closure;
 
-            internal void RunSuccessUpdate()
+            internal void AddPageButton()
             {
                 SearchViewModel owner = Closure.State.Scope.owner;
                 Holder144.Call(InstanceHolder071.Call(owner.PageList, RomeoBeacon.Call(owner.PageList) - EmbeddedResourceReader.ReadInt32(8548)), ResourceStrings.ReadString(23799));
@@ -1215,7 +1215,7 @@ namespace App
                 owner.stores = owner.storeGroups[owner.storeGroups.Count - EmbeddedResourceReader.ReadInt32(8556)];
             }
 
-            internal void RunFailureUpdate()
+            internal void SlidePageButtons()
             {
                 SearchViewModel owner = Closure.State.Scope.owner;
                 Holder144.Call(InstanceHolder071.Call(owner.PageList, RomeoBeacon.Call(owner.PageList) - EmbeddedResourceReader.ReadInt32(8560)), ResourceStrings.ReadString(23799));
