@@ -43,18 +43,18 @@ namespace App
                     AppState.ShowMessage("", ResourceStrings.ReadString(23569), null, null, EmbeddedResourceReader.ReadInt32(7552));
                 }
 
-                owner.groupColumnKeys = owner.graphMethod.GetOrderedNames(Line.ItemIndex, fromDate, toDate, reviews, owner.filterKey, productNames);
-                owner.errorLines = owner.graphMethod.GetReversedNames(Line.ItemIndex, fromDate, toDate, reviews, owner.filterKey, productNames);
-                owner.filterColumnKeys = owner.graphMethod.GetTrailingNames(Line.ItemIndex, fromDate, toDate, reviews, owner.filterKey, productNames);
+                owner.yearKeys = owner.graphMethod.GetYears(Line.ItemIndex, fromDate, toDate, reviews, owner.filterKey, productNames);
+                owner.monthKeys = owner.graphMethod.GetMonths(Line.ItemIndex, fromDate, toDate, reviews, owner.filterKey, productNames);
+                owner.dayKeys = owner.graphMethod.GetDates(Line.ItemIndex, fromDate, toDate, reviews, owner.filterKey, productNames);
                 // The title is read from one position in reviews, so the list must hold an element
                 // there or the indexer throws.
                 if ((Line.ItemIndex == EmbeddedResourceReader.ReadInt32(7556) ? 1 : 0) == EmbeddedResourceReader.ReadInt32(7560))
                     owner.VProductName = reviews[EmbeddedResourceReader.ReadInt32(7564)].ProductName;
 
-                int nameCount = owner.errorLines.Count();
-                int codeCount = owner.groupColumnKeys.Count();
-                int typeCount = owner.filterColumnKeys.Count();
-                owner.Labels = owner.errorLines.ToArray();
+                int nameCount = owner.monthKeys.Count();
+                int codeCount = owner.yearKeys.Count();
+                int typeCount = owner.dayKeys.Count();
+                owner.Labels = owner.monthKeys.ToArray();
                 int slot;
                 int[] nameTotals = new int[nameCount + EmbeddedResourceReader.ReadInt32(7576)];
                 int[] typeTotals = new int[typeCount + EmbeddedResourceReader.ReadInt32(7580)];
@@ -84,16 +84,16 @@ namespace App
 
                     ChartValues<double> nameValues = new ChartValues<double>();
                     ChartValues<double> countValues;
-                    foreach (string key in owner.errorLines)
+                    foreach (string key in owner.monthKeys)
                     {
                         int count;
                         if ((Line.ItemIndex == EmbeddedResourceReader.ReadInt32(7596) ? 1 : 0) == EmbeddedResourceReader.ReadInt32(7600))
-                            count = FilterCounter.CountByName(reviews, Line.ItemIndex, key, formatter.Format, ReviewEntryListHolder.ReviewEntries);
+                            count = FilterCounter.CountByMonth(reviews, Line.ItemIndex, key, formatter.Format, ReviewEntryListHolder.ReviewEntries);
                         else
-                            count = FilterCounter.CountByName(reviews, Line.ItemIndex, key, formatter.Format, owner.children);
+                            count = FilterCounter.CountByMonth(reviews, Line.ItemIndex, key, formatter.Format, owner.children);
                         // The slot resets for each product and advances once per key. So each key
                         // adds into the same totals slot for every product, in the order of
-                        // errorLines.
+                        // monthKeys.
                         nameTotals[slot] += count;
                         slot += EmbeddedResourceReader.ReadInt32(7604);
                         nameValues.Add(count);
@@ -108,13 +108,13 @@ namespace App
 
                     slot = EmbeddedResourceReader.ReadInt32(7608);
                     countValues = new ChartValues<double>();
-                    foreach (string key in owner.filterColumnKeys)
+                    foreach (string key in owner.dayKeys)
                     {
                         int count;
                         if ((Line.ItemIndex == EmbeddedResourceReader.ReadInt32(7616) ? 1 : 0) == EmbeddedResourceReader.ReadInt32(7620))
-                            count = FilterCounter.CountByType(reviews, Line.ItemIndex, key, formatter.Format, ReviewEntryListHolder.ReviewEntries);
+                            count = FilterCounter.CountByDate(reviews, Line.ItemIndex, key, formatter.Format, ReviewEntryListHolder.ReviewEntries);
                         else
-                            count = FilterCounter.CountByType(reviews, Line.ItemIndex, key, formatter.Format, owner.children);
+                            count = FilterCounter.CountByDate(reviews, Line.ItemIndex, key, formatter.Format, owner.children);
                         typeTotals[slot] += count;
                         slot += EmbeddedResourceReader.ReadInt32(7624);
                         countValues.Add(count);
@@ -125,13 +125,13 @@ namespace App
 
                     slot = EmbeddedResourceReader.ReadInt32(7628);
                     countValues = new ChartValues<double>();
-                    foreach (string key in owner.groupColumnKeys)
+                    foreach (string key in owner.yearKeys)
                     {
                         int count;
                         if ((Line.ItemIndex == EmbeddedResourceReader.ReadInt32(7636) ? 1 : 0) == EmbeddedResourceReader.ReadInt32(7640))
-                            count = FilterCounter.CountByCode(reviews, Line.ItemIndex, key, formatter.Format, ReviewEntryListHolder.ReviewEntries);
+                            count = FilterCounter.CountByYear(reviews, Line.ItemIndex, key, formatter.Format, ReviewEntryListHolder.ReviewEntries);
                         else
-                            count = FilterCounter.CountByCode(reviews, Line.ItemIndex, key, formatter.Format, owner.children);
+                            count = FilterCounter.CountByYear(reviews, Line.ItemIndex, key, formatter.Format, owner.children);
                         codeTotals[slot] += count;
                         slot += EmbeddedResourceReader.ReadInt32(7644);
                         countValues.Add(count);
@@ -227,7 +227,7 @@ namespace App
 
                 // The grids are built only after the total row is added, so DataList already
                 // holds every product row and the total row.
-                List<GridView> gridViews = owner.MakeCustomListView.BuildGridViews(owner.columnIndex, owner.errorLines, ResourceStrings.ReadString(8192), owner.DataList);
+                List<GridView> gridViews = owner.MakeCustomListView.BuildGridViews(owner.columnIndex, owner.monthKeys, ResourceStrings.ReadString(8192), owner.DataList);
                 owner.gridView = gridViews[EmbeddedResourceReader.ReadInt32(7756)];
                 owner.gridView1 = gridViews[EmbeddedResourceReader.ReadInt32(7760)];
                 owner.ApplyColumnLayout(ResourceStrings.ReadString(8192), EmbeddedResourceReader.ReadInt32(7764) != 0, EmbeddedResourceReader.ReadInt32(7768));

@@ -210,9 +210,9 @@ namespace App
         private void ResetLayout(int kind)
         {
             columnIndex = kind;
-            errorLines = StringEnumerableHolder.Lines;
-            filterColumnKeys = StringEnumerableHolder.Lines;
-            groupColumnKeys = StringEnumerableHolder.Lines;
+            monthKeys = StringEnumerableHolder.Lines;
+            dayKeys = StringEnumerableHolder.Lines;
+            yearKeys = StringEnumerableHolder.Lines;
             columnKind = null;
             orderByTotal = false;
             columnOrder = 0;
@@ -313,7 +313,7 @@ namespace App
 
         private IEnumerable<string> ColumnKeys(int index)
         {
-            return index == 0 ? filterColumnKeys : index == 1 ? errorLines : groupColumnKeys;
+            return index == 0 ? dayKeys : index == 1 ? monthKeys : yearKeys;
         }
 
         private static List<string> ColumnCells(ReviewModels.CountRow row, int index)

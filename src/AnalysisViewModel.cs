@@ -26,9 +26,9 @@ namespace App
         readonly MainWindowViewModel mainViewModel;
 
         INamed currentPageViewModel;
-        IEnumerable<string> errorLines;
-        IEnumerable<string> filterColumnKeys;
-        IEnumerable<string> groupColumnKeys;
+        IEnumerable<string> monthKeys;
+        IEnumerable<string> dayKeys;
+        IEnumerable<string> yearKeys;
 
         private List<ReviewModels.ReviewItem> children;
         private List<string> entries;
@@ -123,9 +123,9 @@ namespace App
             IncludeWarnings = EmbeddedResourceReader.ReadInt32(2352) != 0;
             IncludeNotes = EmbeddedResourceReader.ReadInt32(2356) != 0;
 
-            errorLines = StringEnumerableHolder.Lines;
-            filterColumnKeys = StringEnumerableHolder.Lines;
-            groupColumnKeys = StringEnumerableHolder.Lines;
+            monthKeys = StringEnumerableHolder.Lines;
+            dayKeys = StringEnumerableHolder.Lines;
+            yearKeys = StringEnumerableHolder.Lines;
 
             children = new List<ReviewModels.ReviewItem>();
             entries = new List<string>();

@@ -15,19 +15,19 @@ namespace App
 	/// </summary>
 	public sealed class ResultBuilder : NotifyPropertyChangedBase
 	{
-		public List<string> SelectNames(int mode, string name, string kind, List<ReviewItem> items, string suffix)
+		public List<string> SelectNames(int mode, string fromDate, string toDate, List<ReviewItem> items, string url)
 		{
-			var criteria = new ResultBuilder.LengthCriteria();
-			criteria.Name = name;
-			criteria.Kind = kind;
-			criteria.Suffix = suffix;
+			var criteria = new ResultBuilder.DateRangeCriteria();
+			criteria.FromDate = fromDate;
+			criteria.ToDate = toDate;
+			criteria.Url = url;
 			List<string> names = StaticHolder073.Invoke();
 			List<ReviewItem> anchors = SierraAnchor.Invoke();
 			if (mode == EmbeddedResourceReader.ReadInt32(7120))
 			{
 				// Sorts by text length before Distinct, so each text keeps its shortest-first
 				// position. For example, "abc", "ab", "abc" becomes "ab", "abc".
-				var ordered = items.Where(criteria.IsWithinLengthRange).OrderBy((ReviewItem item) => InstanceHolder120.Call(item).Count()).Select((ReviewItem item) => InstanceHolder120.Call(item));
+				var ordered = items.Where(criteria.IsInDateRange).OrderBy((ReviewItem item) => InstanceHolder120.Call(item).Count()).Select((ReviewItem item) => InstanceHolder120.Call(item));
 				names = ordered.ToList();
 				// Distinct runs after ToList here, so the count check on the next line sees only
 				// unique texts.
@@ -41,12 +41,12 @@ namespace App
 			}
 			if (mode == EmbeddedResourceReader.ReadInt32(7140))
 			{
-				var matched = items.Where(criteria.HasSuffixMatch).OrderBy((ReviewItem item) => InstanceHolder120.Call(item).Count()).Select((ReviewItem item) => InstanceHolder120.Call(item));
+				var matched = items.Where(criteria.HasUrlMatch).OrderBy((ReviewItem item) => InstanceHolder120.Call(item).Count()).Select((ReviewItem item) => InstanceHolder120.Call(item));
 				names = matched.Distinct().ToList();
 			}
 			if (mode == EmbeddedResourceReader.ReadInt32(7144))
 			{
-				var outside = anchors.Where(criteria.IsOutsideLengthRange).OrderBy((ReviewItem item) => InstanceHolder141.Call(item).Count()).Select((ReviewItem item) => InstanceHolder141.Call(item));
+				var outside = anchors.Where(criteria.IsOutsideDateRange).OrderBy((ReviewItem item) => InstanceHolder141.Call(item).Count()).Select((ReviewItem item) => InstanceHolder141.Call(item));
 				names = outside.Distinct().ToList();
 			}
 			return names;
@@ -56,12 +56,12 @@ namespace App
 		/// The result is lazy. Filters, ordering and Distinct run on each enumeration and read the
 		/// filters list as it is at that moment. Enumerating it twice repeats the work.
 		/// </summary>
-		public IEnumerable<string> GetOrderedNames(int mode, string name, string kind, List<ReviewItem> items, string suffix, List<string> filters)
+		public IEnumerable<string> GetYears(int mode, string fromDate, string toDate, List<ReviewItem> items, string url, List<string> filters)
 		{
-			var criteria = new ResultBuilder.PrefixCriteria();
-			criteria.Prefixes = filters;
-			criteria.Name = name;
-			criteria.Kind = kind;
+			var criteria = new ResultBuilder.YearCriteria();
+			criteria.Names = filters;
+			criteria.FromDate = fromDate;
+			criteria.ToDate = toDate;
 			// This stays the result when mode matches neither value. Distinct is still applied to
 			// it.
 			IEnumerable<string> names = StringEnumerableHolder.Lines;
@@ -70,57 +70,57 @@ namespace App
 			{
 				// The sort key and the projected value come from the same call, so equal texts sit
 				// together and Distinct keeps one of each in descending order.
-				names = items.Where((ReviewItem item) => criteria.MatchesPrefix(item)).OrderByDescending((ReviewItem item) => Holder018.Call(item)).Select((ReviewItem item) => Holder018.Call(item));
+				names = items.Where((ReviewItem item) => criteria.MatchesOptionName(item)).OrderByDescending((ReviewItem item) => Holder018.Call(item)).Select((ReviewItem item) => Holder018.Call(item));
 			}
 			if (mode == EmbeddedResourceReader.ReadInt32(7156))
 			{
-				names = anchors.Where((ReviewItem item) => criteria.MatchesSuffixName(item)).OrderByDescending((ReviewItem item) => Holder018.Call(item)).Select((ReviewItem item) => Holder018.Call(item));
+				names = anchors.Where((ReviewItem item) => criteria.MatchesProductName(item)).OrderByDescending((ReviewItem item) => Holder018.Call(item)).Select((ReviewItem item) => Holder018.Call(item));
 			}
 			names = names.Distinct();
 			return names;
 		}
 
 		/// <summary>
-		/// Same shape as GetOrderedNames, but it uses the infix predicates. Its result is lazy too.
+		/// Same shape as GetYears, for the months. Its result is lazy too.
 		/// </summary>
-		public IEnumerable<string> GetReversedNames(int mode, string name, string kind, List<ReviewItem> items, string suffix, List<string> filters)
+		public IEnumerable<string> GetMonths(int mode, string fromDate, string toDate, List<ReviewItem> items, string url, List<string> filters)
 		{
-			var criteria = new ResultBuilder.InfixCriteria();
-			criteria.Infixes = filters;
-			criteria.Name = name;
-			criteria.Kind = kind;
+			var criteria = new ResultBuilder.MonthCriteria();
+			criteria.Names = filters;
+			criteria.FromDate = fromDate;
+			criteria.ToDate = toDate;
 			IEnumerable<string> names = StringEnumerableHolder.Lines;
 			List<ReviewItem> anchors = SierraAnchor.Invoke();
 			if ((mode == EmbeddedResourceReader.ReadInt32(7160) ? 1 : 0) == EmbeddedResourceReader.ReadInt32(7164))
 			{
-				names = items.Where((ReviewItem item) => criteria.MatchesInfix(item)).OrderByDescending((ReviewItem item) => SelfHolder01.Call(item)).Select((ReviewItem item) => SelfHolder01.Call(item));
+				names = items.Where((ReviewItem item) => criteria.MatchesOptionName(item)).OrderByDescending((ReviewItem item) => SelfHolder01.Call(item)).Select((ReviewItem item) => SelfHolder01.Call(item));
 			}
 			if (mode == EmbeddedResourceReader.ReadInt32(7168))
 			{
-				names = anchors.Where((ReviewItem item) => criteria.MatchesInfixName(item)).OrderByDescending((ReviewItem item) => SelfHolder01.Call(item)).Select((ReviewItem item) => SelfHolder01.Call(item));
+				names = anchors.Where((ReviewItem item) => criteria.MatchesProductName(item)).OrderByDescending((ReviewItem item) => SelfHolder01.Call(item)).Select((ReviewItem item) => SelfHolder01.Call(item));
 			}
 			names = names.Distinct();
 			return names;
 		}
 
 		/// <summary>
-		/// Same shape as GetOrderedNames, but it uses the exact-match predicates.
+		/// Same shape as GetYears, for the dates.
 		/// </summary>
-		public IEnumerable<string> GetTrailingNames(int mode, string name, string kind, List<ReviewItem> items, string suffix, List<string> filters)
+		public IEnumerable<string> GetDates(int mode, string fromDate, string toDate, List<ReviewItem> items, string url, List<string> filters)
 		{
-			var criteria = new ResultBuilder.ExactCriteria();
-			criteria.Exacts = filters;
-			criteria.Name = name;
-			criteria.Kind = kind;
+			var criteria = new ResultBuilder.DateCriteria();
+			criteria.Names = filters;
+			criteria.FromDate = fromDate;
+			criteria.ToDate = toDate;
 			IEnumerable<string> names = StringEnumerableHolder.Lines;
 			List<ReviewItem> anchors = SierraAnchor.Invoke();
 			if ((mode == EmbeddedResourceReader.ReadInt32(7172) ? 1 : 0) == EmbeddedResourceReader.ReadInt32(7176))
 			{
-				names = items.Where((ReviewItem item) => criteria.MatchesExact(item)).OrderByDescending((ReviewItem item) => SingletonHolder087.Call(item)).Select((ReviewItem item) => SingletonHolder087.Call(item));
+				names = items.Where((ReviewItem item) => criteria.MatchesOptionName(item)).OrderByDescending((ReviewItem item) => SingletonHolder087.Call(item)).Select((ReviewItem item) => SingletonHolder087.Call(item));
 			}
 			if (mode == EmbeddedResourceReader.ReadInt32(7180))
 			{
-				names = anchors.Where((ReviewItem item) => criteria.MatchesExactName(item)).OrderByDescending((ReviewItem item) => SingletonHolder087.Call(item)).Select((ReviewItem item) => SingletonHolder087.Call(item));
+				names = anchors.Where((ReviewItem item) => criteria.MatchesProductName(item)).OrderByDescending((ReviewItem item) => SingletonHolder087.Call(item)).Select((ReviewItem item) => SingletonHolder087.Call(item));
 			}
 			names = names.Distinct();
 			return names;
@@ -211,135 +211,135 @@ namespace App
 		}
 
 		/// <summary>
-		/// Holds the inputs that the length predicates read on each call. The fields must be set
+		/// Holds the inputs that the date-range predicates read on each call. The fields must be set
 		/// before a predicate runs.
 		/// </summary>
-		private sealed class LengthCriteria
+		private sealed class DateRangeCriteria
 		{
-			public string Name;
-			public string Kind;
-			public string Suffix;
+			public string FromDate;
+			public string ToDate;
+			public string Url;
 
-			internal bool IsWithinLengthRange(ReviewItem item)
+			internal bool IsInDateRange(ReviewItem item)
 			{
-				// When the Name comparison exceeds its bound, the stored value alone decides the
-				// result and the Kind comparison is skipped.
-				return (Holder077.Invoke(InstanceHolder41.Invoke(Name), InstanceHolder41.Invoke(SingletonHolder087.Call(item))) > EmbeddedResourceReader.ReadInt32(8692)
+				// When the FromDate comparison exceeds its bound, the stored value alone decides the
+				// result and the ToDate comparison is skipped.
+				return (Holder077.Invoke(InstanceHolder41.Invoke(FromDate), InstanceHolder41.Invoke(SingletonHolder087.Call(item))) > EmbeddedResourceReader.ReadInt32(8692)
 					? EmbeddedResourceReader.ReadInt32(8704)
-					: (Holder077.Invoke(InstanceHolder41.Invoke(Kind), InstanceHolder41.Invoke(SingletonHolder087.Call(item))) < EmbeddedResourceReader.ReadInt32(8696) ? 1 : 0) == EmbeddedResourceReader.ReadInt32(8700) ? 1 : 0) != 0;
+					: (Holder077.Invoke(InstanceHolder41.Invoke(ToDate), InstanceHolder41.Invoke(SingletonHolder087.Call(item))) < EmbeddedResourceReader.ReadInt32(8696) ? 1 : 0) == EmbeddedResourceReader.ReadInt32(8700) ? 1 : 0) != 0;
 			}
 
-			internal bool HasSuffixMatch(ReviewItem item)
+			internal bool HasUrlMatch(ReviewItem item)
 			{
 				int result;
-				// The && stops at the first failed test. A non-matching suffix skips both
+				// The && stops at the first failed test. A non-matching url skips both
 				// comparisons, and the stored value on the else branch decides the result.
-				if (InstanceHolder48.Invoke(Holder134.Call(item), Suffix)
-					&& Holder077.Invoke(InstanceHolder41.Invoke(Name), InstanceHolder41.Invoke(SingletonHolder087.Call(item))) <= EmbeddedResourceReader.ReadInt32(8708))
-					result = (Holder077.Invoke(InstanceHolder41.Invoke(Kind), InstanceHolder41.Invoke(SingletonHolder087.Call(item))) < EmbeddedResourceReader.ReadInt32(8712) ? 1 : 0) == EmbeddedResourceReader.ReadInt32(8716) ? 1 : 0;
+				if (InstanceHolder48.Invoke(Holder134.Call(item), Url)
+					&& Holder077.Invoke(InstanceHolder41.Invoke(FromDate), InstanceHolder41.Invoke(SingletonHolder087.Call(item))) <= EmbeddedResourceReader.ReadInt32(8708))
+					result = (Holder077.Invoke(InstanceHolder41.Invoke(ToDate), InstanceHolder41.Invoke(SingletonHolder087.Call(item))) < EmbeddedResourceReader.ReadInt32(8712) ? 1 : 0) == EmbeddedResourceReader.ReadInt32(8716) ? 1 : 0;
 				else
 					result = EmbeddedResourceReader.ReadInt32(8720);
 				return result != 0;
 			}
 
-			internal bool IsOutsideLengthRange(ReviewItem item)
+			internal bool IsOutsideDateRange(ReviewItem item)
 			{
-				return (Holder077.Invoke(InstanceHolder41.Invoke(Name), InstanceHolder41.Invoke(SingletonHolder087.Call(item))) > EmbeddedResourceReader.ReadInt32(8724)
+				return (Holder077.Invoke(InstanceHolder41.Invoke(FromDate), InstanceHolder41.Invoke(SingletonHolder087.Call(item))) > EmbeddedResourceReader.ReadInt32(8724)
 					? EmbeddedResourceReader.ReadInt32(8736)
-					: (Holder077.Invoke(InstanceHolder41.Invoke(Kind), InstanceHolder41.Invoke(SingletonHolder087.Call(item))) < EmbeddedResourceReader.ReadInt32(8728) ? 1 : 0) == EmbeddedResourceReader.ReadInt32(8732) ? 1 : 0) != 0;
+					: (Holder077.Invoke(InstanceHolder41.Invoke(ToDate), InstanceHolder41.Invoke(SingletonHolder087.Call(item))) < EmbeddedResourceReader.ReadInt32(8728) ? 1 : 0) == EmbeddedResourceReader.ReadInt32(8732) ? 1 : 0) != 0;
 			}
 		}
 
 		/// <summary>
-		/// Prefixes is read at each call. A null list makes Any throw.
+		/// Names is read at each call. A null list makes Any throw.
 		/// </summary>
-		private sealed class PrefixCriteria
+		private sealed class YearCriteria
 		{
-			public List<string> Prefixes;
-			public string Name;
-			public string Kind;
+			public List<string> Names;
+			public string FromDate;
+			public string ToDate;
 
-			internal bool MatchesPrefix(ReviewItem item)
+			internal bool MatchesOptionName(ReviewItem item)
 			{
 				int result;
-				// With an empty Prefixes list, Any is false, so every item gets the fixed value
+				// With an empty Names list, Any is false, so every item gets the fixed value
 				// from the else branch.
-				if (Prefixes.Any((string prefix) => InstanceHolder48.Invoke(prefix, InstanceHolder120.Call(item)))
-					&& Holder077.Invoke(InstanceHolder41.Invoke(Name), InstanceHolder41.Invoke(SingletonHolder087.Call(item))) <= EmbeddedResourceReader.ReadInt32(8740))
-					result = (Holder077.Invoke(InstanceHolder41.Invoke(Kind), InstanceHolder41.Invoke(SingletonHolder087.Call(item))) < EmbeddedResourceReader.ReadInt32(8744) ? 1 : 0) == EmbeddedResourceReader.ReadInt32(8748) ? 1 : 0;
+				if (Names.Any((string name) => InstanceHolder48.Invoke(name, InstanceHolder120.Call(item)))
+					&& Holder077.Invoke(InstanceHolder41.Invoke(FromDate), InstanceHolder41.Invoke(SingletonHolder087.Call(item))) <= EmbeddedResourceReader.ReadInt32(8740))
+					result = (Holder077.Invoke(InstanceHolder41.Invoke(ToDate), InstanceHolder41.Invoke(SingletonHolder087.Call(item))) < EmbeddedResourceReader.ReadInt32(8744) ? 1 : 0) == EmbeddedResourceReader.ReadInt32(8748) ? 1 : 0;
 				else
 					result = EmbeddedResourceReader.ReadInt32(8752);
 				return result != 0;
 			}
 
-			internal bool MatchesSuffixName(ReviewItem item)
+			internal bool MatchesProductName(ReviewItem item)
 			{
 				int result;
-				// Tests prefixes against the value from the other accessor, the same one the
-				// second branch of GetOrderedNames projects.
-				if (Prefixes.Any((string prefix) => InstanceHolder48.Invoke(prefix, InstanceHolder141.Call(item)))
-					&& Holder077.Invoke(InstanceHolder41.Invoke(Name), InstanceHolder41.Invoke(SingletonHolder087.Call(item))) <= EmbeddedResourceReader.ReadInt32(8756))
-					result = (Holder077.Invoke(InstanceHolder41.Invoke(Kind), InstanceHolder41.Invoke(SingletonHolder087.Call(item))) < EmbeddedResourceReader.ReadInt32(8760) ? 1 : 0) == EmbeddedResourceReader.ReadInt32(8764) ? 1 : 0;
+				// Tests the names against the value from the other accessor, the same one the
+				// second branch of GetYears projects.
+				if (Names.Any((string name) => InstanceHolder48.Invoke(name, InstanceHolder141.Call(item)))
+					&& Holder077.Invoke(InstanceHolder41.Invoke(FromDate), InstanceHolder41.Invoke(SingletonHolder087.Call(item))) <= EmbeddedResourceReader.ReadInt32(8756))
+					result = (Holder077.Invoke(InstanceHolder41.Invoke(ToDate), InstanceHolder41.Invoke(SingletonHolder087.Call(item))) < EmbeddedResourceReader.ReadInt32(8760) ? 1 : 0) == EmbeddedResourceReader.ReadInt32(8764) ? 1 : 0;
 				else
 					result = EmbeddedResourceReader.ReadInt32(8768);
 				return result != 0;
 			}
 		}
 
-		private sealed class InfixCriteria
+		private sealed class MonthCriteria
 		{
-			public List<string> Infixes;
-			public string Name;
-			public string Kind;
+			public List<string> Names;
+			public string FromDate;
+			public string ToDate;
 
-			internal bool MatchesInfix(ReviewItem item)
+			internal bool MatchesOptionName(ReviewItem item)
 			{
 				int result;
-				// An empty Infixes list always sends the item to the else branch's fixed value.
-				if (Infixes.Any((string infix) => InstanceHolder48.Invoke(infix, InstanceHolder120.Call(item)))
-					&& Holder077.Invoke(InstanceHolder41.Invoke(Name), InstanceHolder41.Invoke(SingletonHolder087.Call(item))) <= EmbeddedResourceReader.ReadInt32(8772))
-					result = (Holder077.Invoke(InstanceHolder41.Invoke(Kind), InstanceHolder41.Invoke(SingletonHolder087.Call(item))) < EmbeddedResourceReader.ReadInt32(8776) ? 1 : 0) == EmbeddedResourceReader.ReadInt32(8780) ? 1 : 0;
+				// An empty Names list always sends the item to the else branch's fixed value.
+				if (Names.Any((string name) => InstanceHolder48.Invoke(name, InstanceHolder120.Call(item)))
+					&& Holder077.Invoke(InstanceHolder41.Invoke(FromDate), InstanceHolder41.Invoke(SingletonHolder087.Call(item))) <= EmbeddedResourceReader.ReadInt32(8772))
+					result = (Holder077.Invoke(InstanceHolder41.Invoke(ToDate), InstanceHolder41.Invoke(SingletonHolder087.Call(item))) < EmbeddedResourceReader.ReadInt32(8776) ? 1 : 0) == EmbeddedResourceReader.ReadInt32(8780) ? 1 : 0;
 				else
 					result = EmbeddedResourceReader.ReadInt32(8784);
 				return result != 0;
 			}
 
-			internal bool MatchesInfixName(ReviewItem item)
+			internal bool MatchesProductName(ReviewItem item)
 			{
 				int result;
-				if (Infixes.Any((string infix) => InstanceHolder48.Invoke(infix, InstanceHolder141.Call(item)))
-					&& Holder077.Invoke(InstanceHolder41.Invoke(Name), InstanceHolder41.Invoke(SingletonHolder087.Call(item))) <= EmbeddedResourceReader.ReadInt32(8788))
-					result = (Holder077.Invoke(InstanceHolder41.Invoke(Kind), InstanceHolder41.Invoke(SingletonHolder087.Call(item))) < EmbeddedResourceReader.ReadInt32(8792) ? 1 : 0) == EmbeddedResourceReader.ReadInt32(8796) ? 1 : 0;
+				if (Names.Any((string name) => InstanceHolder48.Invoke(name, InstanceHolder141.Call(item)))
+					&& Holder077.Invoke(InstanceHolder41.Invoke(FromDate), InstanceHolder41.Invoke(SingletonHolder087.Call(item))) <= EmbeddedResourceReader.ReadInt32(8788))
+					result = (Holder077.Invoke(InstanceHolder41.Invoke(ToDate), InstanceHolder41.Invoke(SingletonHolder087.Call(item))) < EmbeddedResourceReader.ReadInt32(8792) ? 1 : 0) == EmbeddedResourceReader.ReadInt32(8796) ? 1 : 0;
 				else
 					result = EmbeddedResourceReader.ReadInt32(8800);
 				return result != 0;
 			}
 		}
 
-		private sealed class ExactCriteria
+		private sealed class DateCriteria
 		{
-			public List<string> Exacts;
-			public string Name;
-			public string Kind;
+			public List<string> Names;
+			public string FromDate;
+			public string ToDate;
 
-			internal bool MatchesExact(ReviewItem item)
+			internal bool MatchesOptionName(ReviewItem item)
 			{
 				int result;
-				// An empty Exacts list always sends the item to the else branch's fixed value.
-				if (Exacts.Any((string exact) => InstanceHolder48.Invoke(exact, InstanceHolder120.Call(item)))
-					&& Holder077.Invoke(InstanceHolder41.Invoke(Name), InstanceHolder41.Invoke(SingletonHolder087.Call(item))) <= EmbeddedResourceReader.ReadInt32(8804))
-					result = (Holder077.Invoke(InstanceHolder41.Invoke(Kind), InstanceHolder41.Invoke(SingletonHolder087.Call(item))) < EmbeddedResourceReader.ReadInt32(8808) ? 1 : 0) == EmbeddedResourceReader.ReadInt32(8812) ? 1 : 0;
+				// An empty Names list always sends the item to the else branch's fixed value.
+				if (Names.Any((string name) => InstanceHolder48.Invoke(name, InstanceHolder120.Call(item)))
+					&& Holder077.Invoke(InstanceHolder41.Invoke(FromDate), InstanceHolder41.Invoke(SingletonHolder087.Call(item))) <= EmbeddedResourceReader.ReadInt32(8804))
+					result = (Holder077.Invoke(InstanceHolder41.Invoke(ToDate), InstanceHolder41.Invoke(SingletonHolder087.Call(item))) < EmbeddedResourceReader.ReadInt32(8808) ? 1 : 0) == EmbeddedResourceReader.ReadInt32(8812) ? 1 : 0;
 				else
 					result = EmbeddedResourceReader.ReadInt32(8816);
 				return result != 0;
 			}
 
-			internal bool MatchesExactName(ReviewItem item)
+			internal bool MatchesProductName(ReviewItem item)
 			{
 				int result;
-				if (Exacts.Any((string exact) => InstanceHolder48.Invoke(exact, InstanceHolder141.Call(item)))
-					&& Holder077.Invoke(InstanceHolder41.Invoke(Name), InstanceHolder41.Invoke(SingletonHolder087.Call(item))) <= EmbeddedResourceReader.ReadInt32(8820))
-					result = (Holder077.Invoke(InstanceHolder41.Invoke(Kind), InstanceHolder41.Invoke(SingletonHolder087.Call(item))) < EmbeddedResourceReader.ReadInt32(8824) ? 1 : 0) == EmbeddedResourceReader.ReadInt32(8828) ? 1 : 0;
+				if (Names.Any((string name) => InstanceHolder48.Invoke(name, InstanceHolder141.Call(item)))
+					&& Holder077.Invoke(InstanceHolder41.Invoke(FromDate), InstanceHolder41.Invoke(SingletonHolder087.Call(item))) <= EmbeddedResourceReader.ReadInt32(8820))
+					result = (Holder077.Invoke(InstanceHolder41.Invoke(ToDate), InstanceHolder41.Invoke(SingletonHolder087.Call(item))) < EmbeddedResourceReader.ReadInt32(8824) ? 1 : 0) == EmbeddedResourceReader.ReadInt32(8828) ? 1 : 0;
 				else
 					result = EmbeddedResourceReader.ReadInt32(8832);
 				return result != 0;

@@ -10,10 +10,10 @@ namespace App
 
         public static ResultBuilder Instance = new ResultBuilder();
 
-        public static int CountByName(System.Collections.Generic.List<ReviewModels.ReviewItem> reviews, int mode, string name, string description, System.Collections.Generic.List<ReviewModels.ReviewItem> fallbackReviews = null)
+        public static int CountByMonth(System.Collections.Generic.List<ReviewModels.ReviewItem> reviews, int mode, string month, string description, System.Collections.Generic.List<ReviewModels.ReviewItem> fallbackReviews = null)
         {
-            NameFilterContext context = new NameFilterContext();
-            context.Name = name;
+            MonthFilterContext context = new MonthFilterContext();
+            context.Month = month;
             context.Description = description;
             try
             {
@@ -36,10 +36,10 @@ namespace App
             }
         }
 
-        public static int CountByCode(System.Collections.Generic.List<ReviewModels.ReviewItem> reviews, int mode, string code, string description, System.Collections.Generic.List<ReviewModels.ReviewItem> fallbackReviews = null)
+        public static int CountByYear(System.Collections.Generic.List<ReviewModels.ReviewItem> reviews, int mode, string year, string description, System.Collections.Generic.List<ReviewModels.ReviewItem> fallbackReviews = null)
         {
-            CodeFilterContext context = new CodeFilterContext();
-            context.Code = code;
+            YearFilterContext context = new YearFilterContext();
+            context.Year = year;
             context.Description = description;
             try
             {
@@ -62,10 +62,10 @@ namespace App
             }
         }
 
-        public static int CountByType(System.Collections.Generic.List<ReviewModels.ReviewItem> reviews, int mode, string type, string description, System.Collections.Generic.List<ReviewModels.ReviewItem> fallbackReviews = null)
+        public static int CountByDate(System.Collections.Generic.List<ReviewModels.ReviewItem> reviews, int mode, string date, string description, System.Collections.Generic.List<ReviewModels.ReviewItem> fallbackReviews = null)
         {
-            TypeFilterContext context = new TypeFilterContext();
-            context.Type = type;
+            DateFilterContext context = new DateFilterContext();
+            context.Date = date;
             context.Description = description;
             try
             {
@@ -89,24 +89,24 @@ namespace App
             }
         }
 
-        private sealed partial class NameFilterContext
+        private sealed partial class MonthFilterContext
         {
-            public string Name;
+            public string Month;
 
             public string Description;
 
-            public NameFilterContext()
+            public MonthFilterContext()
             {
             }
 
             internal bool Matches(ReviewModels.ReviewItem item)
             {
-                return item.OptionName == Description && item.reviewDateMonth == Name;
+                return item.OptionName == Description && item.reviewDateMonth == Month;
             }
 
             internal bool MatchesFallback(ReviewModels.ReviewItem item)
             {
-                return item.ProductName == Description && item.reviewDateMonth == Name;
+                return item.ProductName == Description && item.reviewDateMonth == Month;
             }
         }
 
@@ -144,45 +144,45 @@ namespace App
             internal string ReadTypeFallback(ReviewModels.ReviewItem item) => InstanceHolder141.Call(item);
         }
 
-        private sealed partial class CodeFilterContext
+        private sealed partial class YearFilterContext
         {
-            public string Code;
+            public string Year;
 
             public string Description;
 
-            public CodeFilterContext()
+            public YearFilterContext()
             {
             }
 
             internal bool Matches(ReviewModels.ReviewItem item)
             {
-                return item.OptionName == Description && item.reviewDateYear == Code;
+                return item.OptionName == Description && item.reviewDateYear == Year;
             }
 
             internal bool MatchesFallback(ReviewModels.ReviewItem item)
             {
-                return item.ProductName == Description && item.reviewDateYear == Code;
+                return item.ProductName == Description && item.reviewDateYear == Year;
             }
         }
 
-        private sealed partial class TypeFilterContext
+        private sealed partial class DateFilterContext
         {
-            public string Type;
+            public string Date;
 
             public string Description;
 
-            public TypeFilterContext()
+            public DateFilterContext()
             {
             }
 
             internal bool Matches(ReviewModels.ReviewItem item)
             {
-                return item.OptionName == Description && item.reviewDate == Type;
+                return item.OptionName == Description && item.reviewDate == Date;
             }
 
             internal bool MatchesFallback(ReviewModels.ReviewItem item)
             {
-                return item.ProductName == Description && item.reviewDate == Type;
+                return item.ProductName == Description && item.reviewDate == Date;
             }
         }
     }
@@ -429,7 +429,7 @@ namespace App
             return result;
         }
 
-        public static bool DeleteUserKey(string subKey, string valueName)
+        public static bool DeleteUserValue(string subKey, string valueName)
         {
             bool result;
             try
