@@ -32,7 +32,7 @@ namespace App
         {
             public IEnumerable<string> Categories;
 
-            public string GroupKey;
+            public string LowerBound;
 
             public string UpperBound;
         }
@@ -155,15 +155,15 @@ namespace App
             }
         }
 
-        /// <summary>Layout grows on ReadInt32(1564) alone, so any other value shrinks.</summary>
+        /// <summary>StepZoom grows on ReadInt32(1564) alone, so any other value shrinks.</summary>
         private void OnZoomOut(object d)
         {
-            Layout(EmbeddedResourceReader.ReadInt32(1564) - 1);
+            StepZoom(EmbeddedResourceReader.ReadInt32(1564) - 1);
         }
 
         private void OnZoomIn(object d)
         {
-            Layout(EmbeddedResourceReader.ReadInt32(1564));
+            StepZoom(EmbeddedResourceReader.ReadInt32(1564));
         }
 
         /// <summary>The legend goes where the chosen Locations entry says, by its index.</summary>
@@ -227,11 +227,11 @@ namespace App
             Labels1 = new string[0];
         }
 
-        /// <summary>Sizes the charts again from their shares of the main window (see Layout).</summary>
+        /// <summary>Sizes the charts again from their shares of the main window (see StepZoom).</summary>
         public void ScaleColumns()
         {
-            Height = ((int)(height * InstanceHolder011.Invoke().ActualHeight)).ToString();
-            Width = ((int)(minimum * InstanceHolder011.Invoke().ActualWidth)).ToString();
+            Height = ((int)(heightRatio * InstanceHolder011.Invoke().ActualHeight)).ToString();
+            Width = ((int)(widthRatio * InstanceHolder011.Invoke().ActualWidth)).ToString();
         }
 
         /// <summary>Logout: forgets the URLs, the list and the result.</summary>
@@ -371,7 +371,7 @@ namespace App
             AppState.ShowMessage("", "\ubc14\ud0d5\ud654\uba74\uc5d0 \uc800\uc7a5\ud588\uc2b5\ub2c8\ub2e4.", path, null, 1);
         }
 
-        private bool IsPageEnabled(ReviewModels.CountOption option)
+        private bool IsOptionChecked(ReviewModels.CountOption option)
         {
             return option.IsChecked;
         }
@@ -381,7 +381,7 @@ namespace App
         {
             FilterContext context = new FilterContext();
             context.Categories = categories.Select(option => option.Name);
-            context.GroupKey = SDate;
+            context.LowerBound = SDate;
             context.UpperBound = EDate;
             return context.HasPrimaryMatch(review);
         }

@@ -20,10 +20,10 @@ namespace App
                 PrimaryLabelPredicate predicate = new PrimaryLabelPredicate();
                 // Point must be set before Categories.Any starts calling the predicate.
                 predicate.Point = d;
-                // Categories.Any runs first and the || short-circuits, so the GroupKey comparison
+                // Categories.Any runs first and the || short-circuits, so the LowerBound comparison
                 // is evaluated only when at least one category matches. An empty Categories always
                 // takes the early return.
-                if (!Categories.Any(predicate.MatchesPrimaryLabel) || Holder077.Invoke(InstanceHolder41.Invoke(GroupKey), InstanceHolder41.Invoke(SingletonHolder087.Call(predicate.Point))) > EmbeddedResourceReader.ReadInt32(8260))
+                if (!Categories.Any(predicate.MatchesPrimaryLabel) || Holder077.Invoke(InstanceHolder41.Invoke(LowerBound), InstanceHolder41.Invoke(SingletonHolder087.Call(predicate.Point))) > EmbeddedResourceReader.ReadInt32(8260))
                     return EmbeddedResourceReader.ReadInt32(8272) != 0;
                 bool beforeUpper = Holder077.Invoke(InstanceHolder41.Invoke(UpperBound), InstanceHolder41.Invoke(SingletonHolder087.Call(predicate.Point))) < EmbeddedResourceReader.ReadInt32(8264);
                 // The flag is compared as 0 or 1 against a stored integer. The result is true only
@@ -35,9 +35,9 @@ namespace App
             {
                 SecondaryLabelPredicate predicate = new SecondaryLabelPredicate();
                 predicate.Point = d;
-                // The order is the same as in HasPrimaryMatch, so the GroupKey comparison runs
+                // The order is the same as in HasPrimaryMatch, so the LowerBound comparison runs
                 // only after a category match.
-                if (!Categories.Any(predicate.MatchesSecondaryLabel) || Holder077.Invoke(InstanceHolder41.Invoke(GroupKey), InstanceHolder41.Invoke(SingletonHolder087.Call(predicate.Point))) > EmbeddedResourceReader.ReadInt32(8276))
+                if (!Categories.Any(predicate.MatchesSecondaryLabel) || Holder077.Invoke(InstanceHolder41.Invoke(LowerBound), InstanceHolder41.Invoke(SingletonHolder087.Call(predicate.Point))) > EmbeddedResourceReader.ReadInt32(8276))
                     return EmbeddedResourceReader.ReadInt32(8288) != 0;
                 bool beforeUpper = Holder077.Invoke(InstanceHolder41.Invoke(UpperBound), InstanceHolder41.Invoke(SingletonHolder087.Call(predicate.Point))) < EmbeddedResourceReader.ReadInt32(8280);
                 return (beforeUpper ? 1 : 0) == EmbeddedResourceReader.ReadInt32(8284);
@@ -46,7 +46,7 @@ namespace App
             {
                 TertiaryLabelPredicate predicate = new TertiaryLabelPredicate();
                 predicate.Point = d;
-                if (!Categories.Any(predicate.MatchesTertiaryLabel) || Holder077.Invoke(InstanceHolder41.Invoke(GroupKey), InstanceHolder41.Invoke(SingletonHolder087.Call(predicate.Point))) > EmbeddedResourceReader.ReadInt32(8292))
+                if (!Categories.Any(predicate.MatchesTertiaryLabel) || Holder077.Invoke(InstanceHolder41.Invoke(LowerBound), InstanceHolder41.Invoke(SingletonHolder087.Call(predicate.Point))) > EmbeddedResourceReader.ReadInt32(8292))
                     return EmbeddedResourceReader.ReadInt32(8304) != 0;
                 bool beforeUpper = Holder077.Invoke(InstanceHolder41.Invoke(UpperBound), InstanceHolder41.Invoke(SingletonHolder087.Call(predicate.Point))) < EmbeddedResourceReader.ReadInt32(8296);
                 return (beforeUpper ? 1 : 0) == EmbeddedResourceReader.ReadInt32(8300);
@@ -55,7 +55,7 @@ namespace App
             {
                 QuaternaryLabelPredicate predicate = new QuaternaryLabelPredicate();
                 predicate.Point = d;
-                if (!Categories.Any(predicate.MatchesQuaternaryLabel) || Holder077.Invoke(InstanceHolder41.Invoke(GroupKey), InstanceHolder41.Invoke(SingletonHolder087.Call(predicate.Point))) > EmbeddedResourceReader.ReadInt32(8308))
+                if (!Categories.Any(predicate.MatchesQuaternaryLabel) || Holder077.Invoke(InstanceHolder41.Invoke(LowerBound), InstanceHolder41.Invoke(SingletonHolder087.Call(predicate.Point))) > EmbeddedResourceReader.ReadInt32(8308))
                     return EmbeddedResourceReader.ReadInt32(8320) != 0;
                 bool beforeUpper = Holder077.Invoke(InstanceHolder41.Invoke(UpperBound), InstanceHolder41.Invoke(SingletonHolder087.Call(predicate.Point))) < EmbeddedResourceReader.ReadInt32(8312);
                 return (beforeUpper ? 1 : 0) == EmbeddedResourceReader.ReadInt32(8316);
@@ -64,7 +64,7 @@ namespace App
             {
                 QuinaryLabelPredicate predicate = new QuinaryLabelPredicate();
                 predicate.Point = d;
-                if (!Categories.Any(predicate.MatchesQuinaryLabel) || Holder077.Invoke(InstanceHolder41.Invoke(GroupKey), InstanceHolder41.Invoke(SingletonHolder087.Call(predicate.Point))) > EmbeddedResourceReader.ReadInt32(8324))
+                if (!Categories.Any(predicate.MatchesQuinaryLabel) || Holder077.Invoke(InstanceHolder41.Invoke(LowerBound), InstanceHolder41.Invoke(SingletonHolder087.Call(predicate.Point))) > EmbeddedResourceReader.ReadInt32(8324))
                     return EmbeddedResourceReader.ReadInt32(8336) != 0;
                 bool beforeUpper = Holder077.Invoke(InstanceHolder41.Invoke(UpperBound), InstanceHolder41.Invoke(SingletonHolder087.Call(predicate.Point))) < EmbeddedResourceReader.ReadInt32(8328);
                 return (beforeUpper ? 1 : 0) == EmbeddedResourceReader.ReadInt32(8332);
@@ -73,7 +73,7 @@ namespace App
             {
                 SenaryLabelPredicate predicate = new SenaryLabelPredicate();
                 predicate.Point = d;
-                if (!Categories.Any(predicate.MatchesSenaryLabel) || Holder077.Invoke(InstanceHolder41.Invoke(GroupKey), InstanceHolder41.Invoke(SingletonHolder087.Call(predicate.Point))) > EmbeddedResourceReader.ReadInt32(8340))
+                if (!Categories.Any(predicate.MatchesSenaryLabel) || Holder077.Invoke(InstanceHolder41.Invoke(LowerBound), InstanceHolder41.Invoke(SingletonHolder087.Call(predicate.Point))) > EmbeddedResourceReader.ReadInt32(8340))
                     return EmbeddedResourceReader.ReadInt32(8352) != 0;
                 bool beforeUpper = Holder077.Invoke(InstanceHolder41.Invoke(UpperBound), InstanceHolder41.Invoke(SingletonHolder087.Call(predicate.Point))) < EmbeddedResourceReader.ReadInt32(8344);
                 return (beforeUpper ? 1 : 0) == EmbeddedResourceReader.ReadInt32(8348);

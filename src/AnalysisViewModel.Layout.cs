@@ -4,10 +4,10 @@ using System.Linq;
 namespace App {
     public sealed partial class AnalysisViewModel : NotifyPropertyChangedBase, INamed {
         /// <summary>
-        /// Steps the height and minimum text together. If the bound check on the height part fails,
+        /// Steps the height and width text together. If the bound check on the height part fails,
         /// the method returns first, so neither text nor field changes.
         /// </summary>
-        private void Layout( int direction ) {
+        private void StepZoom( int direction ) {
             int value;
             if( direction == EmbeddedResourceReader.ReadInt32( 1564 ) ) {
                 if( ( ReadPart( Height , 1568 ) < EmbeddedResourceReader.ReadInt32( 1584 ) ? 1 : 0 ) == EmbeddedResourceReader.ReadInt32( 1588 ) ) {
@@ -30,8 +30,8 @@ namespace App {
 
             // Reached only after a step was applied. The fields are re-derived from the updated
             // texts, not adjusted separately.
-            height = ReadPart( Height , 1696 ) / InstanceHolder011.Invoke().ActualHeight;
-            minimum = ReadPart( Width , 1712 ) / InstanceHolder011.Invoke().ActualWidth;
+            heightRatio = ReadPart( Height , 1696 ) / InstanceHolder011.Invoke().ActualHeight;
+            widthRatio = ReadPart( Width , 1712 ) / InstanceHolder011.Invoke().ActualWidth;
         }
 
         /// <summary>
@@ -79,7 +79,7 @@ namespace App {
         }
 
         private void FilterChildren() {
-            List<ReviewModels.CountOption> categories = TempList.Where( IsPageEnabled ).ToList();
+            List<ReviewModels.CountOption> categories = TempList.Where( IsOptionChecked ).ToList();
 
             // If filterKey is not in storeMap, it returns before the clear, so the previous
             // children stay shown.

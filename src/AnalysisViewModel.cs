@@ -35,8 +35,8 @@ namespace App
         private List<ReviewModels.ReviewItem> pendingItems;
         IEnumerable<string> titles;
         int columnIndex;
-        double minimum;
-        double height;
+        double widthRatio;
+        double heightRatio;
         ObservableCollection<ReviewModels.CountRow> dataItems;
         ObservableCollection<ReviewModels.CountRow> totalItems;
         ChartValues<ObservableValue> chartValues;
@@ -133,8 +133,8 @@ namespace App
             titles = StringEnumerableHolder.Lines;
 
             columnIndex = EmbeddedResourceReader.ReadInt32(2360);
-            minimum = EmbeddedResourceReader.ReadDouble(2364);
-            height = EmbeddedResourceReader.ReadDouble(2372);
+            widthRatio = EmbeddedResourceReader.ReadDouble(2364);
+            heightRatio = EmbeddedResourceReader.ReadDouble(2372);
 
             dataItems = new ObservableCollection<ReviewModels.CountRow>();
             totalItems = new ObservableCollection<ReviewModels.CountRow>();
