@@ -72,7 +72,7 @@ namespace App
         public void StartExport()
         {
             // Returns before any thread is created when this check passes, so
-            // AppState.refreshThread then keeps whatever thread it already held.
+            // AppState.saveThread then keeps whatever thread it already held.
             if (AppState.IsBusy(EmbeddedResourceReader.ReadInt32(1316)))
                 return;
             // RunCurrentTableSave runs off the UI thread. Any WPF objects it touches must be
@@ -83,11 +83,11 @@ namespace App
             thread.IsBackground = EmbeddedResourceReader.ReadInt32(1320) != 0;
             // Replaces the previous reference without waiting for that thread. After this, only
             // the newest export thread is reachable through AppState.
-            AppState.refreshThread = thread;
+            AppState.saveThread = thread;
             // Must come before Start. SetApartmentState throws ThreadStateException once the
             // thread has started.
-            AppState.refreshThread.SetApartmentState((ApartmentState)EmbeddedResourceReader.ReadInt32(1324));
-            AppState.refreshThread.Start();
+            AppState.saveThread.SetApartmentState((ApartmentState)EmbeddedResourceReader.ReadInt32(1324));
+            AppState.saveThread.Start();
         }
         public void StartAllExports()
         {
@@ -96,14 +96,14 @@ namespace App
                 return;
             Thread thread = new Thread(RunAllTablesSave);
             thread.IsBackground = EmbeddedResourceReader.ReadInt32(1332) != 0;
-            // Shares AppState.refreshThread with StartExport. Whichever method ran last owns the
+            // Shares AppState.saveThread with StartExport. Whichever method ran last owns the
             // reference.
-            AppState.refreshThread = thread;
-            AppState.refreshThread.SetApartmentState((ApartmentState)EmbeddedResourceReader.ReadInt32(1336));
-            AppState.refreshThread.Start();
+            AppState.saveThread = thread;
+            AppState.saveThread.SetApartmentState((ApartmentState)EmbeddedResourceReader.ReadInt32(1336));
+            AppState.saveThread.Start();
             // IsBackground is set a second time here, after Start. Unlike the apartment state, it
             // can be changed on a running thread.
-            AppState.refreshThread.IsBackground = EmbeddedResourceReader.ReadInt32(1340) != 0;
+            AppState.saveThread.IsBackground = EmbeddedResourceReader.ReadInt32(1340) != 0;
         }
         /// <summary>
         /// Each setter in this class notifies with a name read from resource strings instead of

@@ -7,7 +7,7 @@ namespace App
     {
         /// <summary>
         /// One modal message box on the UI thread. Kind 0 asks OK/Cancel (the logout reads the
-        /// answer from isRunning); any other kind shows OK with a warning image.
+        /// answer from isDialogConfirmed); any other kind shows OK with a warning image.
         /// </summary>
         public static void ShowMessage(string title, string message, string detail, Window owner, int kind = 0)
         {
@@ -32,7 +32,7 @@ namespace App
         /// </summary>
         public static bool IsBusy(int kind)
         {
-            if (!IsAlive(crawlThread) && !IsAlive(refreshThread) && !IsAlive(saveThread))
+            if (!IsAlive(crawlThread) && !IsAlive(saveThread) && !IsAlive(refreshThread))
                 return false;
             ShowMessage("", "\uc791\uc5c5\uc774 \uc9c4\ud589 \uc911\uc785\ub2c8\ub2e4.", null, null, kind);
             return true;
@@ -52,7 +52,7 @@ namespace App
             MessageBoxResult result = Application.Current == null || Application.Current.Dispatcher.CheckAccess()
                 ? show()
                 : (MessageBoxResult)Application.Current.Dispatcher.Invoke(show);
-            ParseFlags(result == MessageBoxResult.OK || result == MessageBoxResult.Yes ? "under55" : "over55");
+            SetDialogResult(result == MessageBoxResult.OK || result == MessageBoxResult.Yes ? "under55" : "over55");
         }
     }
 

@@ -42,13 +42,13 @@ namespace App
 
         public static Thread monitorThread;
 
-        public static Thread refreshThread;
-
         public static Thread saveThread;
+
+        public static Thread refreshThread;
 
         public static Thread notifyThread;
 
-        public static bool isRunning;
+        public static bool isDialogConfirmed;
 
         public static DESCryptoServiceProvider desProvider;
 
@@ -80,10 +80,10 @@ namespace App
             isProxyEnabled = false;
             crawlThread = null;
             monitorThread = null;
-            refreshThread = null;
             saveThread = null;
+            refreshThread = null;
             notifyThread = null;
-            isRunning = false;
+            isDialogConfirmed = false;
             desProvider = new DESCryptoServiceProvider();
             serviceLinks = new ServiceLinks();
             logger = new AppLogger();
@@ -109,13 +109,13 @@ namespace App
 
         public static Dictionary<string, int> ProductList { get; set; }
 
-        public static void ParseFlags(string flag)
+        public static void SetDialogResult(string flag)
         {
-            if (flag == "under55") isRunning = true;
-            if (flag == "over55") isRunning = false;
+            if (flag == "under55") isDialogConfirmed = true;
+            if (flag == "over55") isDialogConfirmed = false;
         }
 
-        public static void BindWindowEvents(Window window)
+        public static void CloseWindow(Window window)
         {
             if (window != null && window != _MainWindow)
             {
@@ -196,7 +196,7 @@ namespace App
         {
             try
             {
-                return GetCpuId() + RunShellCommand();
+                return GetCpuId() + GetVolumeSerial();
             }
             catch (Exception ex)
             {
@@ -205,7 +205,7 @@ namespace App
             }
         }
 
-        public static string RunShellCommand()
+        public static string GetVolumeSerial()
         {
             try
             {
@@ -231,7 +231,7 @@ namespace App
             }
         }
 
-        public static void SaveSettings()
+        public static void LoadSettings()
         {
             try
             {

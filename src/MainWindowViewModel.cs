@@ -389,7 +389,7 @@ namespace App
                 if (_windowCloseCommand == null)
                 {
                     _windowCloseCommand = new RelayCommand(
-                       param => AppState.BindWindowEvents(InstanceHolder011.Invoke()));
+                       param => AppState.CloseWindow(InstanceHolder011.Invoke()));
                 }
 
                 return _windowCloseCommand;
@@ -985,7 +985,7 @@ namespace App
                     if (AppState.isAutoStart)
                     {
                         AppState.ShowMessage("", ResourceStrings.ReadString(6917), null, null);
-                        if ((AppState.isRunning ? 1 : 0) == EmbeddedResourceReader.ReadInt32(1104))
+                        if ((AppState.isDialogConfirmed ? 1 : 0) == EmbeddedResourceReader.ReadInt32(1104))
                             return;
                         AppState.isSilentMode = EmbeddedResourceReader.ReadInt32(1108) != 0;
                     }
@@ -1034,7 +1034,7 @@ namespace App
                     StaticHolder094.Invoke(this, ResourceStrings.ReadString(6649));
                     InstanceHolder055.Invoke(this, ResourceStrings.ReadString(6845));
                     CurrentPageViewModel = PageViewModels[EmbeddedResourceReader.ReadInt32(1128)];
-                    InstanceHolder07.Invoke(this).LoadState();
+                    InstanceHolder07.Invoke(this).ResetState();
                     InstanceHolder50.Invoke(this).Refresh();
                 }
                 else if (_visibleIdx == EmbeddedResourceReader.ReadInt32(1132))
@@ -1084,7 +1084,7 @@ namespace App
                 else if (_visibleIdx == EmbeddedResourceReader.ReadInt32(1164))
                 {
                     CurrentPageViewModel = PageViewModels[EmbeddedResourceReader.ReadInt32(1168)];
-                    Holder143.Invoke(this).LoadState();
+                    Holder143.Invoke(this).ResetState();
                 }
                 else if (_visibleIdx == EmbeddedResourceReader.ReadInt32(1172))
                 {

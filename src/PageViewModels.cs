@@ -129,9 +129,9 @@ namespace App
         }
 
         /// <summary>Starts the sign-up form that follows this page afresh.</summary>
-        public void LoadState()
+        public void ResetState()
         {
-            mainViewModel.RegisterViewModel.LoadState();
+            mainViewModel.RegisterViewModel.ResetState();
         }
     }
 

@@ -554,9 +554,9 @@ namespace App
             {
                 Thread thread = new Thread(new ThreadStart(RunExcelSave));
                 thread.IsBackground = EmbeddedResourceReader.ReadInt32(2924) != 0;
-                AppState.refreshThread = thread;
-                AppState.refreshThread.SetApartmentState((ApartmentState)EmbeddedResourceReader.ReadInt32(2928));
-                AppState.refreshThread.Start();
+                AppState.saveThread = thread;
+                AppState.saveThread.SetApartmentState((ApartmentState)EmbeddedResourceReader.ReadInt32(2928));
+                AppState.saveThread.Start();
             }
         }
 
@@ -572,7 +572,7 @@ namespace App
                 else
                 {
                     AppState.ShowQuestion("", ResourceStrings.ReadString(10288), null, null);
-                    if ((AppState.isRunning ? 1 : 0) == EmbeddedResourceReader.ReadInt32(2940))
+                    if ((AppState.isDialogConfirmed ? 1 : 0) == EmbeddedResourceReader.ReadInt32(2940))
                     {
                         return;
                     }
@@ -602,7 +602,7 @@ namespace App
                 else
                 {
                     AppState.ShowQuestion("", ResourceStrings.ReadString(10348), null, null);
-                    if ((AppState.isRunning ? 1 : 0) == EmbeddedResourceReader.ReadInt32(2960))
+                    if ((AppState.isDialogConfirmed ? 1 : 0) == EmbeddedResourceReader.ReadInt32(2960))
                     {
                         return;
                     }
@@ -624,7 +624,7 @@ namespace App
                 else
                 {
                     AppState.ShowQuestion("", ResourceStrings.ReadString(10381), null, null);
-                    if ((AppState.isRunning ? 1 : 0) == EmbeddedResourceReader.ReadInt32(2972))
+                    if ((AppState.isDialogConfirmed ? 1 : 0) == EmbeddedResourceReader.ReadInt32(2972))
                     {
                         return;
                     }
@@ -655,15 +655,15 @@ namespace App
                     return;
                 }
                 AppState.ShowQuestion("", ResourceStrings.ReadString(10422), null, null);
-                if ((AppState.isRunning ? 1 : 0) == EmbeddedResourceReader.ReadInt32(2984))
+                if ((AppState.isDialogConfirmed ? 1 : 0) == EmbeddedResourceReader.ReadInt32(2984))
                 {
                     return;
                 }
                 AppState.storeMap = Holder066.Invoke();
                 SingletonHolder113.Call(AppState.crawlThread);
-                AppState.saveThread = new Thread(new ThreadStart(RunStoreMapRebuild));
-                AppState.saveThread.IsBackground = EmbeddedResourceReader.ReadInt32(2988) != 0;
-                AppState.saveThread.Start();
+                AppState.refreshThread = new Thread(new ThreadStart(RunStoreMapRebuild));
+                AppState.refreshThread.IsBackground = EmbeddedResourceReader.ReadInt32(2988) != 0;
+                AppState.refreshThread.Start();
                 AppState.crawlThread = null;
                 AppendLog(ResourceStrings.ReadString(10445));
             }
@@ -729,7 +729,7 @@ namespace App
                 if (storeGroups.Count() > EmbeddedResourceReader.ReadInt32(3056))
                 {
                     AppState.ShowQuestion("", ResourceStrings.ReadString(11159), null, null);
-                    if ((AppState.isRunning ? 1 : 0) == EmbeddedResourceReader.ReadInt32(3060))
+                    if ((AppState.isDialogConfirmed ? 1 : 0) == EmbeddedResourceReader.ReadInt32(3060))
                     {
                         return;
                     }

@@ -9,7 +9,7 @@ namespace App
     /// </summary>
     public sealed class SignUpViewModel : NotifyPropertyChangedBase, INamed
     {
-        public MainWindowViewModel window;
+        public MainWindowViewModel mainViewModel;
         private string _userId = "";
         private string _userPwd = "";
         private string _userPwdConfirm = "";
@@ -38,7 +38,7 @@ namespace App
 
         public SignUpViewModel(MainWindowViewModel mainWindowViewModel)
         {
-            window = mainWindowViewModel;
+            mainViewModel = mainWindowViewModel;
         }
 
         public string Name { get { return ResourceStrings.ReadString(15113); } }
@@ -198,7 +198,7 @@ namespace App
         }
 
         //회원가입 초기화
-        public void LoadState()
+        public void ResetState()
         {
             userId = (userPwd = (userPwdConfirm = (userName = (userEmail = (userPhoneNum = (userPhoneNumConfirm = string.Empty))))));
             checkedUserEmail = string.Empty;
@@ -221,8 +221,8 @@ namespace App
             bool flag = AccountClient.SignUp(userId, userPwd, userPwdConfirm, userName, userPhoneNum, userEmail);
             if (flag)
             {
-                Holder044.Invoke(window).SaveUserName(userName);
-                InstanceHolder140.Invoke(window, EmbeddedResourceReader.ReadInt32(3812));
+                Holder044.Invoke(mainViewModel).SaveUserName(userName);
+                InstanceHolder140.Invoke(mainViewModel, EmbeddedResourceReader.ReadInt32(3812));
             }
         }
 
@@ -396,11 +396,11 @@ namespace App
         public void Cancel()
         {
             AppState.ShowConfirm("", ResourceStrings.ReadString(16282), null, WindowHolder.Window);
-            if ((AppState.isRunning ? 1 : 0) == EmbeddedResourceReader.ReadInt32(4004))
+            if ((AppState.isDialogConfirmed ? 1 : 0) == EmbeddedResourceReader.ReadInt32(4004))
             {
                 return;
             }
-            InstanceHolder140.Invoke(window, EmbeddedResourceReader.ReadInt32(4008));
+            InstanceHolder140.Invoke(mainViewModel, EmbeddedResourceReader.ReadInt32(4008));
         }
         private void OnCancel(object d)
         {

@@ -14,8 +14,7 @@ namespace App
         {
             if (AppState.IsAlreadyRunning())
                 return;
-            // Despite its name, SaveSettings reads the stored settings.
-            AppState.SaveSettings();
+            AppState.LoadSettings();
             AppState.HomePageUrl = ConfigurationManager.AppSettings["HomePageUrl"] ?? string.Empty;
             AppState.serviceLinks.KakaoUrl = ConfigurationManager.AppSettings["KakaoUrl"];
 
