@@ -72,7 +72,7 @@ namespace App
                     ReviewModels.CountRow row = new ReviewModels.CountRow();
                     slot = EmbeddedResourceReader.ReadInt32(7588);
                     // Only adjacent duplicates are skipped, because the name is compared with the
-                    // previous one alone. A skipped name gets no row and no series, and GroupIndex
+                    // previous one alone. A skipped name gets no row and no series, and ColorIndex
                     // does not advance for it.
                     if (string.Equals(formatter.Format, lastName))
                         continue;
@@ -152,7 +152,7 @@ namespace App
                             DataLabels = EmbeddedResourceReader.ReadInt32(7656) != 0,
                             MaxRowHeigth = EmbeddedResourceReader.ReadDouble(7660),
                             Foreground = new SolidColorBrush((Color)ColorConverter.ConvertFromString(ResourceStrings.ReadString(23610))),
-                            Fill = new SolidColorBrush((Color)ColorConverter.ConvertFromString(Line.Lines[GroupIndex])),
+                            Fill = new SolidColorBrush((Color)ColorConverter.ConvertFromString(Line.FillColors[ColorIndex])),
                             FontFamily = new FontFamily(ResourceStrings.ReadString(23625)),
                             FontWeight = FontWeights.Bold,
                             FontSize = EmbeddedResourceReader.ReadDouble(7668)
@@ -166,7 +166,7 @@ namespace App
                             Values = nameValues,
                             FontWeight = FontWeights.Bold,
                             LabelPoint = formatter.FormatPointValueLabel,
-                            Fill = new SolidColorBrush((Color)ColorConverter.ConvertFromString(Line.Lines[GroupIndex])),
+                            Fill = new SolidColorBrush((Color)ColorConverter.ConvertFromString(Line.FillColors[ColorIndex])),
                             DataLabels = EmbeddedResourceReader.ReadInt32(7676) != 0,
                             FontFamily = new FontFamily(ResourceStrings.ReadString(23625)),
                             MaxRowHeigth = EmbeddedResourceReader.ReadDouble(7680),
@@ -176,8 +176,8 @@ namespace App
                     }
 
                     // The index advances once per added series, so each product takes the next
-                    // fill color from Line.Lines in order.
-                    GroupIndex += EmbeddedResourceReader.ReadInt32(7696);
+                    // fill color from Line.FillColors in order.
+                    ColorIndex += EmbeddedResourceReader.ReadInt32(7696);
                     row.Align = (TextAlignment)EmbeddedResourceReader.ReadInt32(7700);
                     owner.DataList.Add(row);
                 }

@@ -15,7 +15,7 @@ namespace App
         {
             public ChartLine Line;
 
-            public int GroupIndex;
+            public int ColorIndex;
         }
 
         /// <summary>What one chart build works on: its kind, its page and the series colours.</summary>
@@ -25,7 +25,7 @@ namespace App
 
             public AnalysisViewModel Owner;
 
-            public string[] Lines;
+            public string[] FillColors;
         }
 
         private sealed partial class FilterContext
@@ -37,7 +37,7 @@ namespace App
             public string UpperBound;
         }
 
-        /// <summary>The fill colours of the row series, taken in turn through ChartBuilder.GroupIndex.</summary>
+        /// <summary>The fill colours of the row series, taken in turn through ChartBuilder.ColorIndex.</summary>
         private static readonly string[] SeriesColors = { "#FF4E79A7", "#FFF28E2B", "#FFE15759", "#FF76B7B2", "#FF59A14F", "#FFEDC948", "#FFB07AA1", "#FFFF9DA7", "#FF9C755F", "#FFBAB0AC" };
 
         /// <summary>The tables' kind names in the order of KindIndex: day, month, year.</summary>
@@ -97,8 +97,8 @@ namespace App
             // BuildRowChart takes one colour per distinct name, and every name comes from a stored
             // review, so the palette repeats for as many names as there are stored reviews.
             int nameCount = AppState.storeMap.Values.Sum(reviews => reviews.Count);
-            builder.Line.Lines = Enumerable.Range(0, nameCount + 1).Select(i => SeriesColors[i % SeriesColors.Length]).ToArray();
-            builder.GroupIndex = 0;
+            builder.Line.FillColors = Enumerable.Range(0, nameCount + 1).Select(i => SeriesColors[i % SeriesColors.Length]).ToArray();
+            builder.ColorIndex = 0;
             LimaBeacon.Call(InstanceHolder31.Call(InstanceHolder011.Invoke()), new Action(builder.BuildRowChart));
         }
 
