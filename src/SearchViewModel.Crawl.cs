@@ -22,7 +22,7 @@ namespace App
         /// </summary>
         private void CrawlStores()
         {
-            StoreUpdateClosure scope = new StoreUpdateClosure();
+            CrawlScope scope = new CrawlScope();
             scope.owner = this;
             DateTime startDate = InstanceHolder041.Invoke(SDate);
             List<string> urls = null;
@@ -70,7 +70,7 @@ namespace App
                                 older = true;
                                 break;
                             }
-                            StoreProcessClosure closure = new StoreProcessClosure();
+                            ReviewClosure closure = new ReviewClosure();
                             closure.State = state;
                             closure.Store = store;
                             closure.ReviewKey = string.Join("|", url, Holder027.Call(store), SingletonHolder087.Call(store), InstanceHolder141.Call(store), StaticHolder054.Call(store));

@@ -1113,7 +1113,7 @@ namespace App
             }
         }
 
-        private sealed class StoreUpdateClosure
+        private sealed class CrawlScope
         {
             public int Index;
 
@@ -1146,14 +1146,14 @@ namespace App
         {
             public int Progress;
 
-            public StoreUpdateClosure Scope;
+            public CrawlScope Scope;
 
             public ProgressState()
             {
             }
         }
 
-        private sealed class StoreProcessClosure
+        private sealed class ReviewClosure
         {
             public string ReviewKey;
 
@@ -1168,7 +1168,7 @@ namespace App
 
             internal void ProcessStore()
             {
-                StoreUpdateClosure scope = State.Scope;
+                CrawlScope scope = State.Scope;
                 SearchViewModel owner = scope.owner;
                 State.Progress = EmbeddedResourceReader.ReadInt32(8488);
                 SingletonHolder010.Call(GolfAnchor.Invoke(), Store);
@@ -1178,7 +1178,7 @@ namespace App
                 }
                 if ((scope.Index / EmbeddedResourceReader.ReadInt32(8500) < owner.storeGroups.Count ? 1 : 0) == EmbeddedResourceReader.ReadInt32(8504))
                 {
-                    PageRunClosure run = new PageRunClosure();
+                    PageButtonClosure run = new PageButtonClosure();
                     run.Closure = this;
                     VictorTag.Call(owner.storeGroups, InstanceHolder083.Invoke());
                     run.Page = new ReviewModels.PageButton();
@@ -1201,11 +1201,11 @@ namespace App
             }
         }
 
-        private sealed class PageRunClosure
+        private sealed class PageButtonClosure
         {
             public ReviewModels.PageButton Page;
 
-            public StoreProcessClosure Closure;
+            public ReviewClosure Closure;
 
             internal void AddPageButton()
             {
