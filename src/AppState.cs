@@ -20,7 +20,7 @@ namespace App
 
         public static UserSettings configDocument;
 
-        public static readonly string dataDirectory;
+        public static readonly string registryKeyPath;
 
         public static readonly string settingsFileName;
 
@@ -69,7 +69,7 @@ namespace App
             storeMap =
                 new Dictionary<string, List<ReviewModels.ReviewItem>>();
             configDocument = new UserSettings();
-            dataDirectory = "SOFTWARE\\astroreview\\";
+            registryKeyPath = "SOFTWARE\\astroreview\\";
             settingsFileName = "SOFTWARE";
             isAutoStart = false;
             isSilentMode = false;
@@ -236,25 +236,25 @@ namespace App
             try
             {
                 configDocument.AutoStart =
-                    bool.Parse(RegistryHelper.ReadUserValue(dataDirectory, "StartUP", true).ToString());
+                    bool.Parse(RegistryHelper.ReadUserValue(registryKeyPath, "StartUP", true).ToString());
                 configDocument.CheckVersion =
-                    bool.Parse(RegistryHelper.ReadUserValue(dataDirectory, "Version", true).ToString());
+                    bool.Parse(RegistryHelper.ReadUserValue(registryKeyPath, "Version", true).ToString());
                 configDocument.IsNew =
-                    bool.Parse(RegistryHelper.ReadUserValue(dataDirectory, "NEW", true).ToString());
+                    bool.Parse(RegistryHelper.ReadUserValue(registryKeyPath, "NEW", true).ToString());
                 configDocument.Temp =
-                    (string)RegistryHelper.ReadUserValue(dataDirectory, "Temp", Guid.NewGuid().ToString());
+                    (string)RegistryHelper.ReadUserValue(registryKeyPath, "Temp", Guid.NewGuid().ToString());
                 var settings = configDocument;
-                var directory = dataDirectory;
+                var directory = registryKeyPath;
                 var valueName = "CR";
                 var now = DateTime.Now;
                 settings.CreatedYear = RegistryHelper.ReadUserValue(directory, valueName,
                     now.ToString("yyyy")).ToString();
                 configDocument.AutoStart =
-                    bool.Parse(RegistryHelper.ReadUserValue(dataDirectory, "StartUP", true).ToString());
+                    bool.Parse(RegistryHelper.ReadUserValue(registryKeyPath, "StartUP", true).ToString());
                 desProvider.Key = CryptoKey;
                 desProvider.IV = CryptoKey;
-                configDocument.UserId = (string)RegistryHelper.ReadUserValue(dataDirectory, "Dirvers", "");
-                configDocument.UserPassword = DecryptText((string)RegistryHelper.ReadUserValue(dataDirectory, "Dirvers", ""));
+                configDocument.UserId = (string)RegistryHelper.ReadUserValue(registryKeyPath, "Dirvers", "");
+                configDocument.UserPassword = DecryptText((string)RegistryHelper.ReadUserValue(registryKeyPath, "Dirvers", ""));
                 Directory.CreateDirectory(configDocument.SavePath);
             }
             catch (Exception ex)

@@ -225,7 +225,7 @@ namespace App
             set
             {
                 GuidValue = value;
-                bool saved = RegistryHelper.WriteUserValue(AppState.dataDirectory, ResourceStrings.ReadString(20974), Holder148.Invoke(this));
+                bool saved = RegistryHelper.WriteUserValue(AppState.registryKeyPath, ResourceStrings.ReadString(20974), Holder148.Invoke(this));
             }
         }
 
@@ -238,7 +238,7 @@ namespace App
             set
             {
                 loginIdSaveFlag = value;
-                bool saved = RegistryHelper.WriteUserValue(AppState.dataDirectory, ResourceStrings.ReadString(458), StaticHolder039.Invoke(this));
+                bool saved = RegistryHelper.WriteUserValue(AppState.registryKeyPath, ResourceStrings.ReadString(458), StaticHolder039.Invoke(this));
                 RaisePropertyChanged(ResourceStrings.ReadString(458));
             }
         }
@@ -252,7 +252,7 @@ namespace App
             set
             {
                 autoStart = value;
-                bool saved = RegistryHelper.WriteUserValue(AppState.dataDirectory, ResourceStrings.ReadString(20983), InstanceHolder67.Invoke(this));
+                bool saved = RegistryHelper.WriteUserValue(AppState.registryKeyPath, ResourceStrings.ReadString(20983), InstanceHolder67.Invoke(this));
             }
         }
 
@@ -265,7 +265,7 @@ namespace App
             set
             {
                 auto3DayAlarm = value;
-                bool saved = RegistryHelper.WriteUserValue(AppState.dataDirectory, ResourceStrings.ReadString(508), InstanceHolder127.Invoke(this));
+                bool saved = RegistryHelper.WriteUserValue(AppState.registryKeyPath, ResourceStrings.ReadString(508), InstanceHolder127.Invoke(this));
             }
         }
 
@@ -278,7 +278,7 @@ namespace App
             set
             {
                 autoOrgnExpandAll = value;
-                bool saved = RegistryHelper.WriteUserValue(AppState.dataDirectory, ResourceStrings.ReadString(21002), CharlieHolder.Invoke(this));
+                bool saved = RegistryHelper.WriteUserValue(AppState.registryKeyPath, ResourceStrings.ReadString(21002), CharlieHolder.Invoke(this));
             }
         }
 
@@ -291,7 +291,7 @@ namespace App
             set
             {
                 autoLogin = value;
-                bool saved = RegistryHelper.WriteUserValue(AppState.dataDirectory, ResourceStrings.ReadString(489), InstanceHolder048.Invoke(this));
+                bool saved = RegistryHelper.WriteUserValue(AppState.registryKeyPath, ResourceStrings.ReadString(489), InstanceHolder048.Invoke(this));
             }
         }
 
@@ -304,7 +304,7 @@ namespace App
             set
             {
                 readAlarmDate = value;
-                bool saved = RegistryHelper.WriteUserValue(AppState.dataDirectory, ResourceStrings.ReadString(544), SingletonHolder125.Invoke(this));
+                bool saved = RegistryHelper.WriteUserValue(AppState.registryKeyPath, ResourceStrings.ReadString(544), SingletonHolder125.Invoke(this));
             }
         }
 
@@ -343,7 +343,7 @@ namespace App
             set
             {
                 loginId = value;
-                bool saved = RegistryHelper.WriteUserValue(AppState.dataDirectory, ResourceStrings.ReadString(610), Holder098.Invoke(this));
+                bool saved = RegistryHelper.WriteUserValue(AppState.registryKeyPath, ResourceStrings.ReadString(610), Holder098.Invoke(this));
             }
         }
 
@@ -356,7 +356,7 @@ namespace App
             set
             {
                 loginPassword = value;
-                bool saved = RegistryHelper.WriteUserValue(AppState.dataDirectory, ResourceStrings.ReadString(625), AppState.EncryptText(UniformSlot.Invoke(this)));
+                bool saved = RegistryHelper.WriteUserValue(AppState.registryKeyPath, ResourceStrings.ReadString(625), AppState.EncryptText(UniformSlot.Invoke(this)));
             }
         }
     }
