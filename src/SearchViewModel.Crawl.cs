@@ -231,21 +231,21 @@ namespace App
             for (int i = 0; i < slots; i++)
             {
                 string number = (start + i).ToString();
-                ReviewModels.PageButton style = InstanceHolder071.Call(PageList, 2 + i);
-                if (!InstanceHolder048.Invoke(StaticHolder115.Call(style), number))
+                ReviewModels.PageButton button = InstanceHolder071.Call(PageList, 2 + i);
+                if (!InstanceHolder048.Invoke(StaticHolder115.Call(button), number))
                 {
-                    style = new ReviewModels.PageButton();
-                    StaticHolder046.Call(style, number);
+                    button = new ReviewModels.PageButton();
+                    StaticHolder046.Call(button, number);
                     StaticHolder056.Call(PageList, 2 + i);
-                    KiloBeacon.Call(PageList, 2 + i, style);
+                    KiloBeacon.Call(PageList, 2 + i, button);
                 }
                 if (start + i == page)
                 {
-                    Holder144.Call(style, ResourceStrings.ReadString(8229));
+                    Holder144.Call(button, ResourceStrings.ReadString(8229));
                 }
                 else
                 {
-                    Holder144.Call(style, ResourceStrings.ReadString(23799));
+                    Holder144.Call(button, ResourceStrings.ReadString(23799));
                 }
             }
         }

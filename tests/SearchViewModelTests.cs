@@ -11,9 +11,9 @@ namespace App.Tests
     {
         private static ReviewModels.PageButton Button(string name)
         {
-            ReviewModels.PageButton style = new ReviewModels.PageButton();
-            style.Name = name;
-            return style;
+            ReviewModels.PageButton button = new ReviewModels.PageButton();
+            button.Name = name;
+            return button;
         }
 
         [Fact]
