@@ -11,7 +11,7 @@ namespace App
 {
     /// <summary>
     /// Builds the columns of the analysis page's tables: the check box list of products or options,
-    /// and the count tables, whose cells bind the kind's list of a CountRow row by position.
+    /// and the count tables, whose cells bind the kind's list of a CountRow by position.
     /// </summary>
     public sealed class GridViewBuilder
     {
